@@ -5,6 +5,7 @@ using System;
 using System.Windows.Forms;
 using NetShop.Common;
 using NetShop.Controls;
+using NetShop.Stock.Controller;
 
 namespace NetShop.Stock
 {

@@ -1,4 +1,4 @@
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     partial class AddOrEditBaseInfoForm
     {
@@ -16,14 +16,14 @@ namespace MisaZo.Stock.Client
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddOrEditBaseInfoForm));
-            this.txtCode = new MisaZo.Controls.MyTextBox();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.txtName = new MisaZo.Controls.MyTextBox();
-            this.myLabel2 = new MisaZo.Controls.MyLabel();
-            this.txtRemark = new MisaZo.Controls.MyTextBox();
-            this.myLabel3 = new MisaZo.Controls.MyLabel();
-            this.btnCancel = new MisaZo.Controls.MyButton();
-            this.btnOk = new MisaZo.Controls.MyButton();
+            this.txtCode = new NetShop.Controls.MyTextBox();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.txtName = new NetShop.Controls.MyTextBox();
+            this.myLabel2 = new NetShop.Controls.MyLabel();
+            this.txtRemark = new NetShop.Controls.MyTextBox();
+            this.myLabel3 = new NetShop.Controls.MyLabel();
+            this.btnCancel = new NetShop.Controls.MyButton();
+            this.btnOk = new NetShop.Controls.MyButton();
             this.SuspendLayout();
             // 
             // txtCode
@@ -142,13 +142,13 @@ namespace MisaZo.Stock.Client
             this.PerformLayout();
         }
 
-        private MisaZo.Controls.MyTextBox txtCode;
-        private MisaZo.Controls.MyLabel myLabel1;
-        private MisaZo.Controls.MyTextBox txtName;
-        private MisaZo.Controls.MyLabel myLabel2;
-        private MisaZo.Controls.MyTextBox txtRemark;
-        private MisaZo.Controls.MyLabel myLabel3;
-        private MisaZo.Controls.MyButton btnCancel;
-        private MisaZo.Controls.MyButton btnOk;
+        private NetShop.Controls.MyTextBox txtCode;
+        private NetShop.Controls.MyLabel myLabel1;
+        private NetShop.Controls.MyTextBox txtName;
+        private NetShop.Controls.MyLabel myLabel2;
+        private NetShop.Controls.MyTextBox txtRemark;
+        private NetShop.Controls.MyLabel myLabel3;
+        private NetShop.Controls.MyButton btnCancel;
+        private NetShop.Controls.MyButton btnOk;
     }
 }

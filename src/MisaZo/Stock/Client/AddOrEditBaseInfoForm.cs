@@ -1,8 +1,8 @@
-using MisaZo.Common;
-using MisaZo.OperateUtil;
-using MisaZo.Stock.Common;
-using MisaZo.Stock.Controller;
-using MisaZo.Stock.DTO;
+using NetShop.Common;
+using NetShop.OperateUtil;
+using NetShop.Stock.Common;
+using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
 using System;
 using System.Data;
 using System.Drawing;
@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using CommonUtil;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     public partial class AddOrEditBaseInfoForm : Form
     {
@@ -49,7 +49,7 @@ namespace MisaZo.Stock.Client
 
                 // Only new entries get a proposed code. When editing, InitInfo fills the code from
                 // the stored record.
-                this.txtCode.Text = MisaZo.Common.CodeGenerator.GetNextCode(MisaZo.Common.CodeRuleEnum.StockBaseInfo);//设置为最新数据
+                this.txtCode.Text = NetShop.Common.CodeGenerator.GetNextCode(NetShop.Common.CodeRuleEnum.StockBaseInfo);//设置为最新数据
             }
             InitInfo();
         }

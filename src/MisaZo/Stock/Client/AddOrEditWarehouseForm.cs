@@ -8,18 +8,18 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using MisaZo.Common;
-using MisaZo.Controls;
-using MisaZo.Stock.Common;
-using MisaZo.Stock.Controller;
+using NetShop.Common;
+using NetShop.Controls;
+using NetShop.Stock.Common;
+using NetShop.Stock.Controller;
 using DataUtil;
 using CommonUtil;
 
-using MisaZo.Stock.DTO;
-using MisaZo.OperateUtil;
+using NetShop.Stock.DTO;
+using NetShop.OperateUtil;
 #endregion
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     /// <summary>
     /// Dialog that adds or edits one warehouse, checks the code and name, saves the record and
@@ -74,7 +74,7 @@ namespace MisaZo.Stock.Client
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddOrEditWarehouseForm));
-            this.cmbWarehouseType = new MisaZo.Controls.MyImageComboBox();
+            this.cmbWarehouseType = new NetShop.Controls.MyImageComboBox();
             this.txtRemark = new MyTextBox();
             this.txtMobile = new MyTextBox();
             this.txtContact = new MyTextBox();

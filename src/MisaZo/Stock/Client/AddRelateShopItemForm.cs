@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using MisaZo.Stock.DTO;
-using MisaZo.Stock.Controller;
+using NetShop.Stock.DTO;
+using NetShop.Stock.Controller;
 using System.Collections;
 using DataUtil;
 using System.Data;
-using MisaZo.Controls;
+using NetShop.Controls;
 using System.Windows.Forms;
-using MisaZo.OperateUtil;
+using NetShop.OperateUtil;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     /// <summary>
     /// 添加关联网店货品
@@ -53,25 +53,25 @@ namespace MisaZo.Stock.Client
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddRelateShopItemForm));
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.txtSysInfo = new MisaZo.Controls.MyTextBox();
-            this.myLabel2 = new MisaZo.Controls.MyLabel();
-            this.txtShopName = new MisaZo.Controls.MyTextBox();
-            this.myLabel3 = new MisaZo.Controls.MyLabel();
-            this.txtShopItemName = new MisaZo.Controls.MyTextBox();
-            this.myLabel4 = new MisaZo.Controls.MyLabel();
-            this.myLabel5 = new MisaZo.Controls.MyLabel();
-            this.txtItemName = new MisaZo.Controls.MyTextBox();
-            this.myLabel6 = new MisaZo.Controls.MyLabel();
-            this.txtItemCode = new MisaZo.Controls.MyTextBox();
-            this.myLabel7 = new MisaZo.Controls.MyLabel();
-            this.myLabel8 = new MisaZo.Controls.MyLabel();
-            this.txtItemSkuCode = new MisaZo.Controls.MyTextBox();
-            this.cmbShopItemSku = new MisaZo.Controls.MyComboBox();
-            this.btnSelectItem = new MisaZo.Controls.MyButton();
-            this.btnOk = new MisaZo.Controls.MyButton();
-            this.btnCancel = new MisaZo.Controls.MyButton();
-            this.cmbItemSku = new MisaZo.Controls.MyComboBox();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.txtSysInfo = new NetShop.Controls.MyTextBox();
+            this.myLabel2 = new NetShop.Controls.MyLabel();
+            this.txtShopName = new NetShop.Controls.MyTextBox();
+            this.myLabel3 = new NetShop.Controls.MyLabel();
+            this.txtShopItemName = new NetShop.Controls.MyTextBox();
+            this.myLabel4 = new NetShop.Controls.MyLabel();
+            this.myLabel5 = new NetShop.Controls.MyLabel();
+            this.txtItemName = new NetShop.Controls.MyTextBox();
+            this.myLabel6 = new NetShop.Controls.MyLabel();
+            this.txtItemCode = new NetShop.Controls.MyTextBox();
+            this.myLabel7 = new NetShop.Controls.MyLabel();
+            this.myLabel8 = new NetShop.Controls.MyLabel();
+            this.txtItemSkuCode = new NetShop.Controls.MyTextBox();
+            this.cmbShopItemSku = new NetShop.Controls.MyComboBox();
+            this.btnSelectItem = new NetShop.Controls.MyButton();
+            this.btnOk = new NetShop.Controls.MyButton();
+            this.btnCancel = new NetShop.Controls.MyButton();
+            this.cmbItemSku = new NetShop.Controls.MyComboBox();
             this.SuspendLayout();
             // 
             // myLabel1
@@ -247,7 +247,7 @@ namespace MisaZo.Stock.Client
             // 
             // btnSelectItem
             // 
-            this.btnSelectItem.BackgroundImage = global::MisaZo.Stock.Properties.Resources.选择;
+            this.btnSelectItem.BackgroundImage = global::NetShop.Stock.Properties.Resources.选择;
             this.btnSelectItem.Location = new System.Drawing.Point(468, 122);
             this.btnSelectItem.Name = "btnSelectItem";
             this.btnSelectItem.Size = new System.Drawing.Size(19, 20);

@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using CommonUtil;
-using MisaZo.Controls;   
-using MisaZo.OperateUtil;
-using MisaZo.Stock.Controller;
+using NetShop.Controls;   
+using NetShop.OperateUtil;
+using NetShop.Stock.Controller;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     public partial class ChoosePurchaseForm : Form
     {

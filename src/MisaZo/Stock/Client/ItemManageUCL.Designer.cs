@@ -1,4 +1,4 @@
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     partial class ItemManageUCL
     {
@@ -50,9 +50,9 @@ namespace MisaZo.Stock.Client
             this.tcItemManage = new System.Windows.Forms.TabControl();
             this.tpItem = new System.Windows.Forms.TabPage();
             this.tvItemSort = new System.Windows.Forms.TreeView();
-            this.myPanel2 = new MisaZo.Controls.MyPanel();
-            this.itemDetailUCL1 = new MisaZo.Stock.Client.ItemDetailUCL();
-            this.dgvItem = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.myPanel2 = new NetShop.Controls.MyPanel();
+            this.itemDetailUCL1 = new NetShop.Stock.Client.ItemDetailUCL();
+            this.dgvItem = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.itemId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemSkuId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -74,14 +74,14 @@ namespace MisaZo.Stock.Client
             this.itemValid = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemValidName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemMeno = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.myPanel1 = new MisaZo.Controls.MyPanel();
+            this.myPanel1 = new NetShop.Controls.MyPanel();
             this.cmbProvider = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.cmbState = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnItemRefresh = new MisaZo.Controls.MyButton();
-            this.txtItemCompositionText = new MisaZo.Controls.MyTextBox();
-            this.tsItemMenu = new MisaZo.Controls.MyToolStrip();
+            this.btnItemRefresh = new NetShop.Controls.MyButton();
+            this.txtItemCompositionText = new NetShop.Controls.MyTextBox();
+            this.tsItemMenu = new NetShop.Controls.MyToolStrip();
             this.tsbItemAdd = new System.Windows.Forms.ToolStripButton();
             this.tsbItemCopyAndAdd = new System.Windows.Forms.ToolStripButton();
             this.tsbImportByShop = new System.Windows.Forms.ToolStripButton();
@@ -94,7 +94,7 @@ namespace MisaZo.Stock.Client
             this.btnMoveToProvider = new System.Windows.Forms.ToolStripButton();
             this.tpItemSort = new System.Windows.Forms.TabPage();
             this.tvSort = new System.Windows.Forms.TreeView();
-            this.tsSortMenu = new MisaZo.Controls.MyToolStrip();
+            this.tsSortMenu = new NetShop.Controls.MyToolStrip();
             this.tsbSortRefresh = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbSortAdd = new System.Windows.Forms.ToolStripButton();
@@ -106,12 +106,12 @@ namespace MisaZo.Stock.Client
             this.tsbSortUp = new System.Windows.Forms.ToolStripButton();
             this.tsbSortDown = new System.Windows.Forms.ToolStripButton();
             this.tpBrand = new System.Windows.Forms.TabPage();
-            this.dgvBrand = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvBrand = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.brandId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.brandName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.brandCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.brandRemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.tsBranMenu = new MisaZo.Controls.MyToolStrip();
+            this.tsBranMenu = new NetShop.Controls.MyToolStrip();
             this.tsbBrandRefresh = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbBrandAdd = new System.Windows.Forms.ToolStripButton();
@@ -121,16 +121,16 @@ namespace MisaZo.Stock.Client
             this.tsbBrandUp = new System.Windows.Forms.ToolStripButton();
             this.tsbBrandDown = new System.Windows.Forms.ToolStripButton();
             this.tpSku = new System.Windows.Forms.TabPage();
-            this.tcSkuDetail = new MisaZo.Controls.MyTabControl();
+            this.tcSkuDetail = new NetShop.Controls.MyTabControl();
             this.tpSkuDetail = new System.Windows.Forms.TabPage();
-            this.dgvSkuDeail = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvSkuDeail = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.skuPropertyName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skuPropertyValues = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgvSku = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvSku = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.skuId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skuName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skuInfo = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.tsSkuMenu = new MisaZo.Controls.MyToolStrip();
+            this.tsSkuMenu = new NetShop.Controls.MyToolStrip();
             this.tsbSkuRefresh = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbSkuAdd = new System.Windows.Forms.ToolStripButton();
@@ -139,7 +139,7 @@ namespace MisaZo.Stock.Client
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbSkuImport = new System.Windows.Forms.ToolStripButton();
             this.tpShopItem = new System.Windows.Forms.TabPage();
-            this.dgvShopItem = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvShopItem = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.relateType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shopItemSysId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shopItemShopId = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -162,24 +162,24 @@ namespace MisaZo.Stock.Client
             this.sysItemSort = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shopItemNums = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shopItemState = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.myPanel3 = new MisaZo.Controls.MyPanel();
-            this.btnShopItemRefresh = new MisaZo.Controls.MyButton();
-            this.txtShopItemCode = new MisaZo.Controls.MyTextBox();
-            this.txtShopItemName = new MisaZo.Controls.MyTextBox();
-            this.myLabel8 = new MisaZo.Controls.MyLabel();
-            this.cmbShopItemShop = new MisaZo.Controls.MyImageComboBox();
-            this.myLabel6 = new MisaZo.Controls.MyLabel();
-            this.myLabel7 = new MisaZo.Controls.MyLabel();
-            this.tsShopItemMenu = new MisaZo.Controls.MyToolStrip();
+            this.myPanel3 = new NetShop.Controls.MyPanel();
+            this.btnShopItemRefresh = new NetShop.Controls.MyButton();
+            this.txtShopItemCode = new NetShop.Controls.MyTextBox();
+            this.txtShopItemName = new NetShop.Controls.MyTextBox();
+            this.myLabel8 = new NetShop.Controls.MyLabel();
+            this.cmbShopItemShop = new NetShop.Controls.MyImageComboBox();
+            this.myLabel6 = new NetShop.Controls.MyLabel();
+            this.myLabel7 = new NetShop.Controls.MyLabel();
+            this.tsShopItemMenu = new NetShop.Controls.MyToolStrip();
             this.tspShopItemEdit = new System.Windows.Forms.ToolStripButton();
-            this.txtItemName = new MisaZo.Controls.MyTextBox();
-            this.myLabel2 = new MisaZo.Controls.MyLabel();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.myTextBox3 = new MisaZo.Controls.MyTextBox();
-            this.myImageComboBox1 = new MisaZo.Controls.MyImageComboBox();
-            this.myLabel4 = new MisaZo.Controls.MyLabel();
-            this.myLabel5 = new MisaZo.Controls.MyLabel();
-            this.myToolTip1 = new MisaZo.Controls.MyToolTip();
+            this.txtItemName = new NetShop.Controls.MyTextBox();
+            this.myLabel2 = new NetShop.Controls.MyLabel();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.myTextBox3 = new NetShop.Controls.MyTextBox();
+            this.myImageComboBox1 = new NetShop.Controls.MyImageComboBox();
+            this.myLabel4 = new NetShop.Controls.MyLabel();
+            this.myLabel5 = new NetShop.Controls.MyLabel();
+            this.myToolTip1 = new NetShop.Controls.MyToolTip();
             this.tsbRefresh = new System.Windows.Forms.ToolStripButton();
             this.tsbAdd = new System.Windows.Forms.ToolStripButton();
             this.tsbEdit = new System.Windows.Forms.ToolStripButton();
@@ -602,7 +602,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbItemAdd
             // 
-            this.tsbItemAdd.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbItemAdd.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbItemAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbItemAdd.Name = "tsbItemAdd";
             this.tsbItemAdd.Size = new System.Drawing.Size(52, 22);
@@ -612,7 +612,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbItemCopyAndAdd
             // 
-            this.tsbItemCopyAndAdd.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbItemCopyAndAdd.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbItemCopyAndAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbItemCopyAndAdd.Name = "tsbItemCopyAndAdd";
             this.tsbItemCopyAndAdd.Size = new System.Drawing.Size(76, 22);
@@ -621,7 +621,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbImportByShop
             // 
-            this.tsbImportByShop.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbImportByShop.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbImportByShop.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbImportByShop.Name = "tsbImportByShop";
             this.tsbImportByShop.Size = new System.Drawing.Size(88, 22);
@@ -631,7 +631,7 @@ namespace MisaZo.Stock.Client
             // tsbItemEdit
             // 
             this.tsbItemEdit.Enabled = false;
-            this.tsbItemEdit.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.tsbItemEdit.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.tsbItemEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbItemEdit.Name = "tsbItemEdit";
             this.tsbItemEdit.Size = new System.Drawing.Size(52, 22);
@@ -641,7 +641,7 @@ namespace MisaZo.Stock.Client
             // tsbItemDel
             // 
             this.tsbItemDel.Enabled = false;
-            this.tsbItemDel.Image = global::MisaZo.Stock.Properties.Resources.删除;
+            this.tsbItemDel.Image = global::NetShop.Stock.Properties.Resources.删除;
             this.tsbItemDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbItemDel.Name = "tsbItemDel";
             this.tsbItemDel.Size = new System.Drawing.Size(52, 22);
@@ -656,7 +656,7 @@ namespace MisaZo.Stock.Client
             // tsbItemValid
             // 
             this.tsbItemValid.Enabled = false;
-            this.tsbItemValid.Image = global::MisaZo.Stock.Properties.Resources.启用;
+            this.tsbItemValid.Image = global::NetShop.Stock.Properties.Resources.启用;
             this.tsbItemValid.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbItemValid.Name = "tsbItemValid";
             this.tsbItemValid.Size = new System.Drawing.Size(52, 22);
@@ -666,7 +666,7 @@ namespace MisaZo.Stock.Client
             // tsbItemInvalid
             // 
             this.tsbItemInvalid.Enabled = false;
-            this.tsbItemInvalid.Image = global::MisaZo.Stock.Properties.Resources.停用;
+            this.tsbItemInvalid.Image = global::NetShop.Stock.Properties.Resources.停用;
             this.tsbItemInvalid.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbItemInvalid.Name = "tsbItemInvalid";
             this.tsbItemInvalid.Size = new System.Drawing.Size(52, 22);
@@ -676,7 +676,7 @@ namespace MisaZo.Stock.Client
             // tsbAssignItemSort
             // 
             this.tsbAssignItemSort.Enabled = false;
-            this.tsbAssignItemSort.Image = global::MisaZo.Stock.Properties.Resources.指定分类;
+            this.tsbAssignItemSort.Image = global::NetShop.Stock.Properties.Resources.指定分类;
             this.tsbAssignItemSort.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAssignItemSort.Name = "tsbAssignItemSort";
             this.tsbAssignItemSort.Size = new System.Drawing.Size(88, 22);
@@ -686,7 +686,7 @@ namespace MisaZo.Stock.Client
             // btnMoveToProvider
             // 
             this.btnMoveToProvider.Enabled = false;
-            this.btnMoveToProvider.Image = global::MisaZo.Stock.Properties.Resources.指定分类;
+            this.btnMoveToProvider.Image = global::NetShop.Stock.Properties.Resources.指定分类;
             this.btnMoveToProvider.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnMoveToProvider.Name = "btnMoveToProvider";
             this.btnMoveToProvider.Size = new System.Drawing.Size(100, 22);
@@ -738,7 +738,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbSortRefresh
             // 
-            this.tsbSortRefresh.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.tsbSortRefresh.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.tsbSortRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSortRefresh.Name = "tsbSortRefresh";
             this.tsbSortRefresh.Size = new System.Drawing.Size(52, 22);
@@ -753,7 +753,7 @@ namespace MisaZo.Stock.Client
             // tsbSortAdd
             // 
             this.tsbSortAdd.Enabled = false;
-            this.tsbSortAdd.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbSortAdd.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbSortAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSortAdd.Name = "tsbSortAdd";
             this.tsbSortAdd.Size = new System.Drawing.Size(52, 22);
@@ -763,7 +763,7 @@ namespace MisaZo.Stock.Client
             // tsbSortEdit
             // 
             this.tsbSortEdit.Enabled = false;
-            this.tsbSortEdit.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.tsbSortEdit.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.tsbSortEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSortEdit.Name = "tsbSortEdit";
             this.tsbSortEdit.Size = new System.Drawing.Size(52, 22);
@@ -773,7 +773,7 @@ namespace MisaZo.Stock.Client
             // tsbSortDel
             // 
             this.tsbSortDel.Enabled = false;
-            this.tsbSortDel.Image = global::MisaZo.Stock.Properties.Resources.删除;
+            this.tsbSortDel.Image = global::NetShop.Stock.Properties.Resources.删除;
             this.tsbSortDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSortDel.Name = "tsbSortDel";
             this.tsbSortDel.Size = new System.Drawing.Size(52, 22);
@@ -787,7 +787,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbSortInport
             // 
-            this.tsbSortInport.Image = global::MisaZo.Stock.Properties.Resources.导入;
+            this.tsbSortInport.Image = global::NetShop.Stock.Properties.Resources.导入;
             this.tsbSortInport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSortInport.Name = "tsbSortInport";
             this.tsbSortInport.Size = new System.Drawing.Size(88, 22);
@@ -802,7 +802,7 @@ namespace MisaZo.Stock.Client
             // tsbSortUp
             // 
             this.tsbSortUp.Enabled = false;
-            this.tsbSortUp.Image = global::MisaZo.Stock.Properties.Resources.上移;
+            this.tsbSortUp.Image = global::NetShop.Stock.Properties.Resources.上移;
             this.tsbSortUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSortUp.Name = "tsbSortUp";
             this.tsbSortUp.Size = new System.Drawing.Size(52, 22);
@@ -812,7 +812,7 @@ namespace MisaZo.Stock.Client
             // tsbSortDown
             // 
             this.tsbSortDown.Enabled = false;
-            this.tsbSortDown.Image = global::MisaZo.Stock.Properties.Resources.下移;
+            this.tsbSortDown.Image = global::NetShop.Stock.Properties.Resources.下移;
             this.tsbSortDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSortDown.Name = "tsbSortDown";
             this.tsbSortDown.Size = new System.Drawing.Size(52, 22);
@@ -924,7 +924,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbBrandRefresh
             // 
-            this.tsbBrandRefresh.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.tsbBrandRefresh.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.tsbBrandRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBrandRefresh.Name = "tsbBrandRefresh";
             this.tsbBrandRefresh.Size = new System.Drawing.Size(52, 22);
@@ -938,7 +938,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbBrandAdd
             // 
-            this.tsbBrandAdd.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbBrandAdd.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbBrandAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBrandAdd.Name = "tsbBrandAdd";
             this.tsbBrandAdd.Size = new System.Drawing.Size(52, 22);
@@ -948,7 +948,7 @@ namespace MisaZo.Stock.Client
             // tsbBrandEdit
             // 
             this.tsbBrandEdit.Enabled = false;
-            this.tsbBrandEdit.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.tsbBrandEdit.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.tsbBrandEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBrandEdit.Name = "tsbBrandEdit";
             this.tsbBrandEdit.Size = new System.Drawing.Size(52, 22);
@@ -958,7 +958,7 @@ namespace MisaZo.Stock.Client
             // tsbBrandDel
             // 
             this.tsbBrandDel.Enabled = false;
-            this.tsbBrandDel.Image = global::MisaZo.Stock.Properties.Resources.删除;
+            this.tsbBrandDel.Image = global::NetShop.Stock.Properties.Resources.删除;
             this.tsbBrandDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBrandDel.Name = "tsbBrandDel";
             this.tsbBrandDel.Size = new System.Drawing.Size(52, 22);
@@ -973,7 +973,7 @@ namespace MisaZo.Stock.Client
             // tsbBrandUp
             // 
             this.tsbBrandUp.Enabled = false;
-            this.tsbBrandUp.Image = global::MisaZo.Stock.Properties.Resources.上移;
+            this.tsbBrandUp.Image = global::NetShop.Stock.Properties.Resources.上移;
             this.tsbBrandUp.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBrandUp.Name = "tsbBrandUp";
             this.tsbBrandUp.Size = new System.Drawing.Size(52, 22);
@@ -983,7 +983,7 @@ namespace MisaZo.Stock.Client
             // tsbBrandDown
             // 
             this.tsbBrandDown.Enabled = false;
-            this.tsbBrandDown.Image = global::MisaZo.Stock.Properties.Resources.下移;
+            this.tsbBrandDown.Image = global::NetShop.Stock.Properties.Resources.下移;
             this.tsbBrandDown.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbBrandDown.Name = "tsbBrandDown";
             this.tsbBrandDown.Size = new System.Drawing.Size(52, 22);
@@ -1156,7 +1156,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbSkuRefresh
             // 
-            this.tsbSkuRefresh.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.tsbSkuRefresh.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.tsbSkuRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSkuRefresh.Name = "tsbSkuRefresh";
             this.tsbSkuRefresh.Size = new System.Drawing.Size(52, 22);
@@ -1170,7 +1170,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbSkuAdd
             // 
-            this.tsbSkuAdd.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbSkuAdd.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbSkuAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSkuAdd.Name = "tsbSkuAdd";
             this.tsbSkuAdd.Size = new System.Drawing.Size(52, 22);
@@ -1180,7 +1180,7 @@ namespace MisaZo.Stock.Client
             // tsbSkuEdit
             // 
             this.tsbSkuEdit.Enabled = false;
-            this.tsbSkuEdit.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.tsbSkuEdit.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.tsbSkuEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSkuEdit.Name = "tsbSkuEdit";
             this.tsbSkuEdit.Size = new System.Drawing.Size(52, 22);
@@ -1190,7 +1190,7 @@ namespace MisaZo.Stock.Client
             // tsbSkuDel
             // 
             this.tsbSkuDel.Enabled = false;
-            this.tsbSkuDel.Image = global::MisaZo.Stock.Properties.Resources.删除;
+            this.tsbSkuDel.Image = global::NetShop.Stock.Properties.Resources.删除;
             this.tsbSkuDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSkuDel.Name = "tsbSkuDel";
             this.tsbSkuDel.Size = new System.Drawing.Size(52, 22);
@@ -1204,7 +1204,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbSkuImport
             // 
-            this.tsbSkuImport.Image = global::MisaZo.Stock.Properties.Resources.导入;
+            this.tsbSkuImport.Image = global::NetShop.Stock.Properties.Resources.导入;
             this.tsbSkuImport.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbSkuImport.Name = "tsbSkuImport";
             this.tsbSkuImport.Size = new System.Drawing.Size(112, 22);
@@ -1535,7 +1535,7 @@ namespace MisaZo.Stock.Client
             // tspShopItemEdit
             // 
             this.tspShopItemEdit.Enabled = false;
-            this.tspShopItemEdit.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.tspShopItemEdit.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.tspShopItemEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tspShopItemEdit.Name = "tspShopItemEdit";
             this.tspShopItemEdit.Size = new System.Drawing.Size(52, 22);
@@ -1622,7 +1622,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbRefresh
             // 
-            this.tsbRefresh.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.tsbRefresh.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.tsbRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbRefresh.Name = "tsbRefresh";
             this.tsbRefresh.Size = new System.Drawing.Size(49, 22);
@@ -1630,7 +1630,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbAdd
             // 
-            this.tsbAdd.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbAdd.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAdd.Name = "tsbAdd";
             this.tsbAdd.Size = new System.Drawing.Size(49, 22);
@@ -1638,7 +1638,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbEdit
             // 
-            this.tsbEdit.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.tsbEdit.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.tsbEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbEdit.Name = "tsbEdit";
             this.tsbEdit.Size = new System.Drawing.Size(49, 22);
@@ -1646,7 +1646,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbDelete
             // 
-            this.tsbDelete.Image = global::MisaZo.Stock.Properties.Resources.删除;
+            this.tsbDelete.Image = global::NetShop.Stock.Properties.Resources.删除;
             this.tsbDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbDelete.Name = "tsbDelete";
             this.tsbDelete.Size = new System.Drawing.Size(49, 22);
@@ -1654,7 +1654,7 @@ namespace MisaZo.Stock.Client
             // 
             // toolStripButton1
             // 
-            this.toolStripButton1.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.toolStripButton1.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(49, 22);
@@ -1662,7 +1662,7 @@ namespace MisaZo.Stock.Client
             // 
             // toolStripButton2
             // 
-            this.toolStripButton2.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.toolStripButton2.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Size = new System.Drawing.Size(49, 22);
@@ -1671,7 +1671,7 @@ namespace MisaZo.Stock.Client
             // toolStripButton3
             // 
             this.toolStripButton3.Enabled = false;
-            this.toolStripButton3.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.toolStripButton3.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new System.Drawing.Size(49, 22);
@@ -1680,7 +1680,7 @@ namespace MisaZo.Stock.Client
             // toolStripButton4
             // 
             this.toolStripButton4.Enabled = false;
-            this.toolStripButton4.Image = global::MisaZo.Stock.Properties.Resources.删除;
+            this.toolStripButton4.Image = global::NetShop.Stock.Properties.Resources.删除;
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(49, 22);
@@ -1689,7 +1689,7 @@ namespace MisaZo.Stock.Client
             // toolStripButton5
             // 
             this.toolStripButton5.Enabled = false;
-            this.toolStripButton5.Image = global::MisaZo.Stock.Properties.Resources.上移;
+            this.toolStripButton5.Image = global::NetShop.Stock.Properties.Resources.上移;
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(49, 22);
@@ -1698,7 +1698,7 @@ namespace MisaZo.Stock.Client
             // toolStripButton6
             // 
             this.toolStripButton6.Enabled = false;
-            this.toolStripButton6.Image = global::MisaZo.Stock.Properties.Resources.下移;
+            this.toolStripButton6.Image = global::NetShop.Stock.Properties.Resources.下移;
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(49, 22);
@@ -1706,7 +1706,7 @@ namespace MisaZo.Stock.Client
             // 
             // toolStripButton7
             // 
-            this.toolStripButton7.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.toolStripButton7.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new System.Drawing.Size(49, 22);
@@ -1714,7 +1714,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbOk
             // 
-            this.tsbOk.Image = global::MisaZo.Stock.Properties.Resources.确定;
+            this.tsbOk.Image = global::NetShop.Stock.Properties.Resources.确定;
             this.tsbOk.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbOk.Name = "tsbOk";
             this.tsbOk.Size = new System.Drawing.Size(49, 22);
@@ -1723,7 +1723,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbCancel
             // 
-            this.tsbCancel.Image = global::MisaZo.Stock.Properties.Resources.取消;
+            this.tsbCancel.Image = global::NetShop.Stock.Properties.Resources.取消;
             this.tsbCancel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbCancel.Name = "tsbCancel";
             this.tsbCancel.Size = new System.Drawing.Size(49, 22);
@@ -1731,7 +1731,7 @@ namespace MisaZo.Stock.Client
             // 
             // toolStripButton8
             // 
-            this.toolStripButton8.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.toolStripButton8.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.toolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Size = new System.Drawing.Size(49, 22);
@@ -1739,7 +1739,7 @@ namespace MisaZo.Stock.Client
             // 
             // toolStripButton9
             // 
-            this.toolStripButton9.Image = global::MisaZo.Stock.Properties.Resources.确定;
+            this.toolStripButton9.Image = global::NetShop.Stock.Properties.Resources.确定;
             this.toolStripButton9.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton9.Name = "toolStripButton9";
             this.toolStripButton9.Size = new System.Drawing.Size(49, 22);
@@ -1748,7 +1748,7 @@ namespace MisaZo.Stock.Client
             // 
             // toolStripButton10
             // 
-            this.toolStripButton10.Image = global::MisaZo.Stock.Properties.Resources.取消;
+            this.toolStripButton10.Image = global::NetShop.Stock.Properties.Resources.取消;
             this.toolStripButton10.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton10.Name = "toolStripButton10";
             this.toolStripButton10.Size = new System.Drawing.Size(49, 22);
@@ -1812,7 +1812,7 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.ToolStripButton tsbAdd;
         private System.Windows.Forms.ToolStripButton tsbEdit;
         private System.Windows.Forms.ToolStripButton tsbDelete;
-        private MisaZo.Controls.MyToolStrip tsSortMenu;
+        private NetShop.Controls.MyToolStrip tsSortMenu;
         private System.Windows.Forms.ToolStripButton tsbSortRefresh;
         private System.Windows.Forms.ToolStripButton tsbSortAdd;
         private System.Windows.Forms.ToolStripButton tsbSortEdit;
@@ -1821,15 +1821,15 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.ToolStripButton tsbSortUp;
         private System.Windows.Forms.ToolStripButton tsbSortDown;
         private System.Windows.Forms.TreeView tvSort;
-        private MisaZo.Controls.MyToolStrip tsBranMenu;
+        private NetShop.Controls.MyToolStrip tsBranMenu;
         private System.Windows.Forms.ToolStripButton tsbBrandRefresh;
         private System.Windows.Forms.ToolStripButton tsbBrandAdd;
         private System.Windows.Forms.ToolStripButton tsbBrandEdit;
         private System.Windows.Forms.ToolStripButton tsbBrandDel;
         private System.Windows.Forms.ToolStripButton tsbBrandUp;
         private System.Windows.Forms.ToolStripButton tsbBrandDown;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvBrand;
-        private MisaZo.Controls.MyToolStrip tsSkuMenu;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvBrand;
+        private NetShop.Controls.MyToolStrip tsSkuMenu;
         private System.Windows.Forms.ToolStripButton tsbSkuRefresh;
         private System.Windows.Forms.ToolStripButton tsbSkuAdd;
         private System.Windows.Forms.ToolStripButton tsbSkuEdit;
@@ -1841,22 +1841,22 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.ToolStripButton toolStripButton4;
         private System.Windows.Forms.ToolStripButton toolStripButton5;
         private System.Windows.Forms.ToolStripButton toolStripButton6;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvSku;
-        private MisaZo.Controls.MyTabControl tcSkuDetail;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvSku;
+        private NetShop.Controls.MyTabControl tcSkuDetail;
         private System.Windows.Forms.TabPage tpSkuDetail;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvSkuDeail;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvSkuDeail;
         private System.Windows.Forms.DataGridViewTextBoxColumn skuPropertyName;
         private System.Windows.Forms.DataGridViewTextBoxColumn skuPropertyValues;
         private System.Windows.Forms.DataGridViewTextBoxColumn skuId;
         private System.Windows.Forms.DataGridViewTextBoxColumn skuName;
         private System.Windows.Forms.DataGridViewTextBoxColumn skuInfo;
-        private MisaZo.Controls.MyPanel myPanel1;
-        private MisaZo.Controls.MyToolStrip tsItemMenu;
+        private NetShop.Controls.MyPanel myPanel1;
+        private NetShop.Controls.MyToolStrip tsItemMenu;
         private System.Windows.Forms.ToolStripButton tsbItemAdd;
         private System.Windows.Forms.ToolStripButton tsbItemCopyAndAdd;
-        private MisaZo.Controls.MyTextBox txtItemName;
-        private MisaZo.Controls.MyLabel myLabel2;
-        private MisaZo.Controls.MyLabel myLabel1;
+        private NetShop.Controls.MyTextBox txtItemName;
+        private NetShop.Controls.MyLabel myLabel2;
+        private NetShop.Controls.MyLabel myLabel1;
         private System.Windows.Forms.ToolStripButton toolStripButton7;
         private System.Windows.Forms.ToolStripButton tsbOk;
         private System.Windows.Forms.ToolStripButton tsbCancel;
@@ -1864,25 +1864,25 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.ToolStripButton tsbItemValid;
         private System.Windows.Forms.ToolStripButton tsbItemInvalid;
         private System.Windows.Forms.ToolStripButton tsbItemDel;
-        private MisaZo.Controls.MyTextBox txtItemCompositionText;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvItem;
-        private MisaZo.Controls.MyPanel myPanel2;
+        private NetShop.Controls.MyTextBox txtItemCompositionText;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvItem;
+        private NetShop.Controls.MyPanel myPanel2;
         private ItemDetailUCL itemDetailUCL1;
-        private MisaZo.Controls.MyPanel myPanel3;
-        private MisaZo.Controls.MyTextBox txtShopItemName;
-        private MisaZo.Controls.MyImageComboBox cmbShopItemShop;
-        private MisaZo.Controls.MyLabel myLabel6;
-        private MisaZo.Controls.MyLabel myLabel7;
-        private MisaZo.Controls.MyTextBox myTextBox3;
-        private MisaZo.Controls.MyImageComboBox myImageComboBox1;
-        private MisaZo.Controls.MyLabel myLabel4;
-        private MisaZo.Controls.MyLabel myLabel5;
+        private NetShop.Controls.MyPanel myPanel3;
+        private NetShop.Controls.MyTextBox txtShopItemName;
+        private NetShop.Controls.MyImageComboBox cmbShopItemShop;
+        private NetShop.Controls.MyLabel myLabel6;
+        private NetShop.Controls.MyLabel myLabel7;
+        private NetShop.Controls.MyTextBox myTextBox3;
+        private NetShop.Controls.MyImageComboBox myImageComboBox1;
+        private NetShop.Controls.MyLabel myLabel4;
+        private NetShop.Controls.MyLabel myLabel5;
         private System.Windows.Forms.ToolStripButton toolStripButton8;
         private System.Windows.Forms.ToolStripButton toolStripButton9;
         private System.Windows.Forms.ToolStripButton toolStripButton10;
-        private MisaZo.Controls.MyTextBox txtShopItemCode;
-        private MisaZo.Controls.MyLabel myLabel8;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvShopItem;
+        private NetShop.Controls.MyTextBox txtShopItemCode;
+        private NetShop.Controls.MyLabel myLabel8;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvShopItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn relateType;
         private System.Windows.Forms.DataGridViewTextBoxColumn shopItemSysId;
         private System.Windows.Forms.DataGridViewTextBoxColumn shopItemShopId;
@@ -1909,10 +1909,10 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.DataGridViewTextBoxColumn brandName;
         private System.Windows.Forms.DataGridViewTextBoxColumn brandCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn brandRemark;
-        private MisaZo.Controls.MyToolTip myToolTip1;
-        private MisaZo.Controls.MyButton btnShopItemRefresh;
-        private MisaZo.Controls.MyButton btnItemRefresh;
-        private MisaZo.Controls.MyToolStrip tsShopItemMenu;
+        private NetShop.Controls.MyToolTip myToolTip1;
+        private NetShop.Controls.MyButton btnShopItemRefresh;
+        private NetShop.Controls.MyButton btnItemRefresh;
+        private NetShop.Controls.MyToolStrip tsShopItemMenu;
         private System.Windows.Forms.ToolStripButton tspShopItemEdit;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;

@@ -5,16 +5,16 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using MisaZo.Stock.Common;
-using MisaZo.Stock.Controller;
-using MisaZo.Stock.DTO;
+using NetShop.Stock.Common;
+using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     /// <summary>
     /// 货品管理
     /// </summary>
-    public partial class ItemManageUCL : UserControl, MisaZo.Common.ITabUCL
+    public partial class ItemManageUCL : UserControl, NetShop.Common.ITabUCL
     {
         /// <summary>
         /// 货品信息管理

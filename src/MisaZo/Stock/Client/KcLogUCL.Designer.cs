@@ -1,4 +1,4 @@
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     partial class KcLogUCL
     {
@@ -31,7 +31,7 @@ namespace MisaZo.Stock.Client
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KcLogUCL));
-            this.dgvLog = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvLog = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.functionName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.functionType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.operateType = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -40,29 +40,29 @@ namespace MisaZo.Stock.Client
             this.manipulater = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.content = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.modifyTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dtpTimeEnd = new MisaZo.Controls.MyDateTimePicker();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.dtpTimeStar = new MisaZo.Controls.MyDateTimePicker();
-            this.label2 = new MisaZo.Controls.MyLabel();
-            this.cmbFuction = new MisaZo.Controls.MyImageComboBox();
-            this.myLabel5 = new MisaZo.Controls.MyLabel();
-            this.cmbOperation = new MisaZo.Controls.MyImageComboBox();
-            this.myLabel2 = new MisaZo.Controls.MyLabel();
-            this.myLabel3 = new MisaZo.Controls.MyLabel();
-            this.txtLogName = new MisaZo.Controls.MyTextBox();
+            this.dtpTimeEnd = new NetShop.Controls.MyDateTimePicker();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.dtpTimeStar = new NetShop.Controls.MyDateTimePicker();
+            this.label2 = new NetShop.Controls.MyLabel();
+            this.cmbFuction = new NetShop.Controls.MyImageComboBox();
+            this.myLabel5 = new NetShop.Controls.MyLabel();
+            this.cmbOperation = new NetShop.Controls.MyImageComboBox();
+            this.myLabel2 = new NetShop.Controls.MyLabel();
+            this.myLabel3 = new NetShop.Controls.MyLabel();
+            this.txtLogName = new NetShop.Controls.MyTextBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.txtPageIndex = new MisaZo.Controls.MyTextBox();
-            this.txtPageSize = new MisaZo.Controls.MyTextBox();
-            this.lblPageCount = new MisaZo.Controls.MyLabel();
-            this.myLabel6 = new MisaZo.Controls.MyLabel();
-            this.myLabel7 = new MisaZo.Controls.MyLabel();
-            this.myLabel9 = new MisaZo.Controls.MyLabel();
-            this.myLabel4 = new MisaZo.Controls.MyLabel();
+            this.txtPageIndex = new NetShop.Controls.MyTextBox();
+            this.txtPageSize = new NetShop.Controls.MyTextBox();
+            this.lblPageCount = new NetShop.Controls.MyLabel();
+            this.myLabel6 = new NetShop.Controls.MyLabel();
+            this.myLabel7 = new NetShop.Controls.MyLabel();
+            this.myLabel9 = new NetShop.Controls.MyLabel();
+            this.myLabel4 = new NetShop.Controls.MyLabel();
             this.lbNext = new System.Windows.Forms.LinkLabel();
             this.lbLast = new System.Windows.Forms.LinkLabel();
             this.lbFirst = new System.Windows.Forms.LinkLabel();
             this.lbPrev = new System.Windows.Forms.LinkLabel();
-            this.btnRefresh = new MisaZo.Controls.MyButton();
+            this.btnRefresh = new NetShop.Controls.MyButton();
             ((System.ComponentModel.ISupportInitialize)(this.dgvLog)).BeginInit();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -508,7 +508,7 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.LinkLabel lbFirst;
         private Controls.MyTextBox txtPageIndex;
         private Controls.MyTextBox txtPageSize;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvLog;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvLog;
         private System.Windows.Forms.DataGridViewTextBoxColumn functionName;
         private System.Windows.Forms.DataGridViewTextBoxColumn functionType;
         private System.Windows.Forms.DataGridViewTextBoxColumn operateType;

@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CommonUtil;
-using MisaZo.OperateUtil;
-using MisaZo.Stock.Controller;
-using MisaZo.Stock.DTO;
+using NetShop.OperateUtil;
+using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     /// <summary>
     /// 库存用日志自定义控件

@@ -1,4 +1,4 @@
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     partial class KcPurchaseCheckUCL
     {
@@ -38,8 +38,8 @@ namespace MisaZo.Stock.Client
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle14 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.splPrd = new MisaZo.Controls.MySplitContainer();
-            this.dgvPurchaseCheck = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.splPrd = new NetShop.Controls.MySplitContainer();
+            this.dgvPurchaseCheck = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.stateValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.state = new System.Windows.Forms.DataGridViewImageColumn();
@@ -54,17 +54,17 @@ namespace MisaZo.Stock.Client
             this.functionary = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.checkDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemRemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.myPanel1 = new MisaZo.Controls.MyPanel();
-            this.myLabel16 = new MisaZo.Controls.MyLabel();
-            this.cmbAudit = new MisaZo.Controls.MyComboBox();
-            this.btnSearch = new MisaZo.Controls.MyButton();
-            this.dtpTimeTwo = new MisaZo.Controls.MyDateTimePicker();
-            this.dtpTimeOne = new MisaZo.Controls.MyDateTimePicker();
-            this.myLabel2 = new MisaZo.Controls.MyLabel();
-            this.txtSearchText = new MisaZo.Controls.MyTextBox();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.cmbSearchData = new MisaZo.Controls.MyComboBox();
-            this.tsMenu = new MisaZo.Controls.MyToolStrip();
+            this.myPanel1 = new NetShop.Controls.MyPanel();
+            this.myLabel16 = new NetShop.Controls.MyLabel();
+            this.cmbAudit = new NetShop.Controls.MyComboBox();
+            this.btnSearch = new NetShop.Controls.MyButton();
+            this.dtpTimeTwo = new NetShop.Controls.MyDateTimePicker();
+            this.dtpTimeOne = new NetShop.Controls.MyDateTimePicker();
+            this.myLabel2 = new NetShop.Controls.MyLabel();
+            this.txtSearchText = new NetShop.Controls.MyTextBox();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.cmbSearchData = new NetShop.Controls.MyComboBox();
+            this.tsMenu = new NetShop.Controls.MyToolStrip();
             this.tsbRefresh = new System.Windows.Forms.ToolStripButton();
             this.tsbAdd = new System.Windows.Forms.ToolStripButton();
             this.tsbEdit = new System.Windows.Forms.ToolStripButton();
@@ -76,36 +76,36 @@ namespace MisaZo.Stock.Client
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbPrint = new System.Windows.Forms.ToolStripButton();
             this.tsQuery = new System.Windows.Forms.ToolStripButton();
-            this.tabBase = new MisaZo.Controls.MyTabControl();
+            this.tabBase = new NetShop.Controls.MyTabControl();
             this.tabBaseInfo = new System.Windows.Forms.TabPage();
-            this.txtManipulater = new MisaZo.Controls.MyTextBox();
-            this.myLabel15 = new MisaZo.Controls.MyLabel();
-            this.txtRemark = new MisaZo.Controls.MyTextBox();
-            this.txtShipCompany = new MisaZo.Controls.MyTextBox();
-            this.txtFunctionary = new MisaZo.Controls.MyTextBox();
-            this.txtLogisticsNo = new MisaZo.Controls.MyTextBox();
-            this.txTotherCharge = new MisaZo.Controls.MyTextBox();
-            this.txtTotalAmount = new MisaZo.Controls.MyTextBox();
-            this.txtSourceCode = new MisaZo.Controls.MyTextBox();
-            this.txtWarehouseName = new MisaZo.Controls.MyTextBox();
-            this.txtProviderId = new MisaZo.Controls.MyTextBox();
-            this.txtBillNo = new MisaZo.Controls.MyTextBox();
-            this.txtCreateTime = new MisaZo.Controls.MyTextBox();
-            this.txtCode = new MisaZo.Controls.MyTextBox();
-            this.myLabel14 = new MisaZo.Controls.MyLabel();
-            this.myLabel13 = new MisaZo.Controls.MyLabel();
-            this.myLabel12 = new MisaZo.Controls.MyLabel();
-            this.myLabel11 = new MisaZo.Controls.MyLabel();
-            this.myLabel10 = new MisaZo.Controls.MyLabel();
-            this.myLabel9 = new MisaZo.Controls.MyLabel();
-            this.myLabel8 = new MisaZo.Controls.MyLabel();
-            this.myLabel7 = new MisaZo.Controls.MyLabel();
-            this.myLabel6 = new MisaZo.Controls.MyLabel();
-            this.myLabel5 = new MisaZo.Controls.MyLabel();
-            this.myLabel4 = new MisaZo.Controls.MyLabel();
-            this.myLabel3 = new MisaZo.Controls.MyLabel();
+            this.txtManipulater = new NetShop.Controls.MyTextBox();
+            this.myLabel15 = new NetShop.Controls.MyLabel();
+            this.txtRemark = new NetShop.Controls.MyTextBox();
+            this.txtShipCompany = new NetShop.Controls.MyTextBox();
+            this.txtFunctionary = new NetShop.Controls.MyTextBox();
+            this.txtLogisticsNo = new NetShop.Controls.MyTextBox();
+            this.txTotherCharge = new NetShop.Controls.MyTextBox();
+            this.txtTotalAmount = new NetShop.Controls.MyTextBox();
+            this.txtSourceCode = new NetShop.Controls.MyTextBox();
+            this.txtWarehouseName = new NetShop.Controls.MyTextBox();
+            this.txtProviderId = new NetShop.Controls.MyTextBox();
+            this.txtBillNo = new NetShop.Controls.MyTextBox();
+            this.txtCreateTime = new NetShop.Controls.MyTextBox();
+            this.txtCode = new NetShop.Controls.MyTextBox();
+            this.myLabel14 = new NetShop.Controls.MyLabel();
+            this.myLabel13 = new NetShop.Controls.MyLabel();
+            this.myLabel12 = new NetShop.Controls.MyLabel();
+            this.myLabel11 = new NetShop.Controls.MyLabel();
+            this.myLabel10 = new NetShop.Controls.MyLabel();
+            this.myLabel9 = new NetShop.Controls.MyLabel();
+            this.myLabel8 = new NetShop.Controls.MyLabel();
+            this.myLabel7 = new NetShop.Controls.MyLabel();
+            this.myLabel6 = new NetShop.Controls.MyLabel();
+            this.myLabel5 = new NetShop.Controls.MyLabel();
+            this.myLabel4 = new NetShop.Controls.MyLabel();
+            this.myLabel3 = new NetShop.Controls.MyLabel();
             this.tabItemInfo = new System.Windows.Forms.TabPage();
-            this.dgvItemSkuDetail = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvItemSkuDetail = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.itemCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemSortName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -119,8 +119,8 @@ namespace MisaZo.Stock.Client
             this.lastPurchasePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.stockLocation = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.remark = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.myToolTip1 = new MisaZo.Controls.MyToolTip();
-            this.myToolStrip1 = new MisaZo.Controls.MyToolStrip();
+            this.myToolTip1 = new NetShop.Controls.MyToolTip();
+            this.myToolStrip1 = new NetShop.Controls.MyToolStrip();
             this.tsddbSelect = new System.Windows.Forms.ToolStripSplitButton();
             this.tsQuerySearch = new System.Windows.Forms.ToolStripMenuItem();
             this.splPrd.Panel1.SuspendLayout();
@@ -464,7 +464,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbRefresh
             // 
-            this.tsbRefresh.Image = global::MisaZo.Stock.Properties.Resources.刷新;
+            this.tsbRefresh.Image = global::NetShop.Stock.Properties.Resources.刷新;
             this.tsbRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbRefresh.Name = "tsbRefresh";
             this.tsbRefresh.Size = new System.Drawing.Size(51, 22);
@@ -474,7 +474,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbAdd
             // 
-            this.tsbAdd.Image = global::MisaZo.Stock.Properties.Resources.添加;
+            this.tsbAdd.Image = global::NetShop.Stock.Properties.Resources.添加;
             this.tsbAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAdd.Name = "tsbAdd";
             this.tsbAdd.Size = new System.Drawing.Size(51, 22);
@@ -483,7 +483,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbEdit
             // 
-            this.tsbEdit.Image = global::MisaZo.Stock.Properties.Resources.编辑;
+            this.tsbEdit.Image = global::NetShop.Stock.Properties.Resources.编辑;
             this.tsbEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbEdit.Name = "tsbEdit";
             this.tsbEdit.Size = new System.Drawing.Size(51, 22);
@@ -492,7 +492,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbDelete
             // 
-            this.tsbDelete.Image = global::MisaZo.Stock.Properties.Resources.删除;
+            this.tsbDelete.Image = global::NetShop.Stock.Properties.Resources.删除;
             this.tsbDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbDelete.Name = "tsbDelete";
             this.tsbDelete.Size = new System.Drawing.Size(51, 22);
@@ -506,7 +506,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbAudit
             // 
-            this.tsbAudit.Image = global::MisaZo.Stock.Properties.Resources.确定;
+            this.tsbAudit.Image = global::NetShop.Stock.Properties.Resources.确定;
             this.tsbAudit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAudit.Name = "tsbAudit";
             this.tsbAudit.Size = new System.Drawing.Size(51, 22);
@@ -515,7 +515,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbRAudit
             // 
-            this.tsbRAudit.Image = global::MisaZo.Stock.Properties.Resources.反审核;
+            this.tsbRAudit.Image = global::NetShop.Stock.Properties.Resources.反审核;
             this.tsbRAudit.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbRAudit.Name = "tsbRAudit";
             this.tsbRAudit.Size = new System.Drawing.Size(63, 22);
@@ -524,7 +524,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbCancel
             // 
-            this.tsbCancel.Image = global::MisaZo.Stock.Properties.Resources.取消;
+            this.tsbCancel.Image = global::NetShop.Stock.Properties.Resources.取消;
             this.tsbCancel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbCancel.Name = "tsbCancel";
             this.tsbCancel.Size = new System.Drawing.Size(51, 22);
@@ -539,7 +539,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbPrint
             // 
-            this.tsbPrint.Image = global::MisaZo.Stock.Properties.Resources.print;
+            this.tsbPrint.Image = global::NetShop.Stock.Properties.Resources.print;
             this.tsbPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbPrint.Name = "tsbPrint";
             this.tsbPrint.Size = new System.Drawing.Size(51, 22);
@@ -1127,22 +1127,22 @@ namespace MisaZo.Stock.Client
 
         #endregion
 
-        private MisaZo.Controls.MyTextBox txtManipulater;
-        private MisaZo.Controls.MyLabel myLabel15;
-        private MisaZo.Controls.MyTextBox txtRemark;
-        private MisaZo.Controls.MyTextBox txtShipCompany;
-        private MisaZo.Controls.MyTextBox txtFunctionary;
-        private MisaZo.Controls.MyTextBox txtLogisticsNo;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvPurchaseCheck;
-        private MisaZo.Controls.MyTextBox txTotherCharge;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvItemSkuDetail;
-        private MisaZo.Controls.MyTextBox txtTotalAmount;
-        private MisaZo.Controls.MyTextBox txtSourceCode;
-        private MisaZo.Controls.MyTextBox txtWarehouseName;
-        private MisaZo.Controls.MyTextBox txtProviderId;
-        private MisaZo.Controls.MyTextBox txtBillNo;
-        private MisaZo.Controls.MyTextBox txtCreateTime;
-        private MisaZo.Controls.MyTextBox txtCode;
+        private NetShop.Controls.MyTextBox txtManipulater;
+        private NetShop.Controls.MyLabel myLabel15;
+        private NetShop.Controls.MyTextBox txtRemark;
+        private NetShop.Controls.MyTextBox txtShipCompany;
+        private NetShop.Controls.MyTextBox txtFunctionary;
+        private NetShop.Controls.MyTextBox txtLogisticsNo;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvPurchaseCheck;
+        private NetShop.Controls.MyTextBox txTotherCharge;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvItemSkuDetail;
+        private NetShop.Controls.MyTextBox txtTotalAmount;
+        private NetShop.Controls.MyTextBox txtSourceCode;
+        private NetShop.Controls.MyTextBox txtWarehouseName;
+        private NetShop.Controls.MyTextBox txtProviderId;
+        private NetShop.Controls.MyTextBox txtBillNo;
+        private NetShop.Controls.MyTextBox txtCreateTime;
+        private NetShop.Controls.MyTextBox txtCode;
         private System.Windows.Forms.ToolStripButton tsbEdit;
         private System.Windows.Forms.ToolStripButton tsbAdd;
         private System.Windows.Forms.ToolStripButton tsbCancel;
@@ -1150,37 +1150,37 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.ToolStripButton tsbRAudit;
         private System.Windows.Forms.ToolStripButton tsbPrint;
         private System.Windows.Forms.TabPage tabItemInfo;
-        private MisaZo.Controls.MyLabel myLabel11;
-        private MisaZo.Controls.MySplitContainer splPrd;
-        private MisaZo.Controls.MyPanel myPanel1;
-        private MisaZo.Controls.MyTextBox txtSearchText;
-        private MisaZo.Controls.MyLabel myLabel1;
-        private MisaZo.Controls.MyComboBox cmbSearchData;
-        private MisaZo.Controls.MyToolStrip tsMenu;
+        private NetShop.Controls.MyLabel myLabel11;
+        private NetShop.Controls.MySplitContainer splPrd;
+        private NetShop.Controls.MyPanel myPanel1;
+        private NetShop.Controls.MyTextBox txtSearchText;
+        private NetShop.Controls.MyLabel myLabel1;
+        private NetShop.Controls.MyComboBox cmbSearchData;
+        private NetShop.Controls.MyToolStrip tsMenu;
         private System.Windows.Forms.ToolStripButton tsbDelete;
-        private MisaZo.Controls.MyTabControl tabBase;
+        private NetShop.Controls.MyTabControl tabBase;
         private System.Windows.Forms.TabPage tabBaseInfo;
-        private MisaZo.Controls.MyLabel myLabel14;
-        private MisaZo.Controls.MyLabel myLabel13;
-        private MisaZo.Controls.MyLabel myLabel12;
-        private MisaZo.Controls.MyLabel myLabel10;
-        private MisaZo.Controls.MyLabel myLabel9;
-        private MisaZo.Controls.MyLabel myLabel8;
-        private MisaZo.Controls.MyLabel myLabel7;
-        private MisaZo.Controls.MyLabel myLabel6;
-        private MisaZo.Controls.MyLabel myLabel5;
-        private MisaZo.Controls.MyLabel myLabel4;
-        private MisaZo.Controls.MyLabel myLabel3;
-        private MisaZo.Controls.MyDateTimePicker dtpTimeTwo;
-        private MisaZo.Controls.MyDateTimePicker dtpTimeOne;
-        private MisaZo.Controls.MyLabel myLabel2;
-        private MisaZo.Controls.MyToolTip myToolTip1;
-        private MisaZo.Controls.MyButton btnSearch;
+        private NetShop.Controls.MyLabel myLabel14;
+        private NetShop.Controls.MyLabel myLabel13;
+        private NetShop.Controls.MyLabel myLabel12;
+        private NetShop.Controls.MyLabel myLabel10;
+        private NetShop.Controls.MyLabel myLabel9;
+        private NetShop.Controls.MyLabel myLabel8;
+        private NetShop.Controls.MyLabel myLabel7;
+        private NetShop.Controls.MyLabel myLabel6;
+        private NetShop.Controls.MyLabel myLabel5;
+        private NetShop.Controls.MyLabel myLabel4;
+        private NetShop.Controls.MyLabel myLabel3;
+        private NetShop.Controls.MyDateTimePicker dtpTimeTwo;
+        private NetShop.Controls.MyDateTimePicker dtpTimeOne;
+        private NetShop.Controls.MyLabel myLabel2;
+        private NetShop.Controls.MyToolTip myToolTip1;
+        private NetShop.Controls.MyButton btnSearch;
         private System.Windows.Forms.ToolStripButton tsbRefresh;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private MisaZo.Controls.MyComboBox cmbAudit;
-        private MisaZo.Controls.MyLabel myLabel16;
+        private NetShop.Controls.MyComboBox cmbAudit;
+        private NetShop.Controls.MyLabel myLabel16;
         private System.Windows.Forms.DataGridViewTextBoxColumn id;
         private System.Windows.Forms.DataGridViewTextBoxColumn stateValue;
         private System.Windows.Forms.DataGridViewImageColumn state;
@@ -1209,7 +1209,7 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.DataGridViewTextBoxColumn stockLocation;
         private System.Windows.Forms.DataGridViewTextBoxColumn remark;
         private System.Windows.Forms.ToolStripButton tsQuery;
-        private MisaZo.Controls.MyToolStrip myToolStrip1;
+        private NetShop.Controls.MyToolStrip myToolStrip1;
         private System.Windows.Forms.ToolStripSplitButton tsddbSelect;
         private System.Windows.Forms.ToolStripMenuItem tsQuerySearch;
     }

@@ -4,16 +4,16 @@ using System.Data;
 using System.Text;
 using System.Linq;
 using System.Windows.Forms;
-using MisaZo.Stock.DTO;
-using MisaZo.Common;
-using MisaZo.OperateUtil;
-using MisaZo.Stock.Controller;
-using MisaZo.Stock.Common;
+using NetShop.Stock.DTO;
+using NetShop.Common;
+using NetShop.OperateUtil;
+using NetShop.Stock.Controller;
+using NetShop.Stock.Common;
 using DataUtil;
 using CommonUtil;
 
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     public partial class KcPurchaseCheckUCL : UserControl
     {

@@ -1,4 +1,4 @@
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     partial class ReportItemSaleBadUCL
     {
@@ -32,18 +32,18 @@ namespace MisaZo.Stock.Client
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportItemSaleBadUCL));
             this.tsbExportExcel = new System.Windows.Forms.ToolStripButton();
-            this.dgvSaleBadList = new MisaZo.Controls.MyDataGridViewWithCheckBox();
-            this.myLabel9 = new MisaZo.Controls.MyLabel();
-            this.myLabel3 = new MisaZo.Controls.MyLabel();
-            this.myPanel1 = new MisaZo.Controls.MyPanel();
-            this.btnRefresh = new MisaZo.Controls.MyButton();
-            this.dtpTimeTwo = new MisaZo.Controls.MyDateTimePicker();
-            this.dtpTimeOne = new MisaZo.Controls.MyDateTimePicker();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.cmbSort = new MisaZo.Controls.MyComboBox();
-            this.myLabel2 = new MisaZo.Controls.MyLabel();
-            this.txtSearchLines = new MisaZo.Controls.MyTextBox();
-            this.tsMenu = new MisaZo.Controls.MyToolStrip();
+            this.dgvSaleBadList = new NetShop.Controls.MyDataGridViewWithCheckBox();
+            this.myLabel9 = new NetShop.Controls.MyLabel();
+            this.myLabel3 = new NetShop.Controls.MyLabel();
+            this.myPanel1 = new NetShop.Controls.MyPanel();
+            this.btnRefresh = new NetShop.Controls.MyButton();
+            this.dtpTimeTwo = new NetShop.Controls.MyDateTimePicker();
+            this.dtpTimeOne = new NetShop.Controls.MyDateTimePicker();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.cmbSort = new NetShop.Controls.MyComboBox();
+            this.myLabel2 = new NetShop.Controls.MyLabel();
+            this.txtSearchLines = new NetShop.Controls.MyTextBox();
+            this.tsMenu = new NetShop.Controls.MyToolStrip();
             this.itemCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shortName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -61,7 +61,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbExportExcel
             // 
-            this.tsbExportExcel.Image = global::MisaZo.Stock.Properties.Resources.导出Excel;
+            this.tsbExportExcel.Image = global::NetShop.Stock.Properties.Resources.导出Excel;
             this.tsbExportExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbExportExcel.Name = "tsbExportExcel";
             this.tsbExportExcel.Size = new System.Drawing.Size(79, 20);

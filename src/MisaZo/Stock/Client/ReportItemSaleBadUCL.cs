@@ -1,12 +1,12 @@
 using CommonUtil;
-using MisaZo.Stock.Controller;
-using MisaZo.OperateUtil;
+using NetShop.Stock.Controller;
+using NetShop.OperateUtil;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     public partial class ReportItemSaleBadUCL : UserControl
     {
@@ -16,7 +16,7 @@ namespace MisaZo.Stock.Client
             InitializeComponent();
             reportItemSaleController = new ReportItemSaleController();
             dgvSaleBadList.AddCheckBoxColumn();
-            Common.OperateRecordOpt.AddOperateRecord(0, Common.OperateRecordOpt.UserOperateEnum.滞销售货品统计, string.Empty);
+            NetShop.Common.OperateRecordOpt.AddOperateRecord(0, NetShop.Common.OperateRecordOpt.UserOperateEnum.滞销售货品统计, string.Empty);
         }
 
         private void ReportItemSaleBadUCL_Load(object sender, EventArgs e)
@@ -56,7 +56,7 @@ namespace MisaZo.Stock.Client
             object[] refPare = { this.txtSearchLines.Text.Trim(), beginTime, endTime,this.cmbSort.Text };
             frmWait.BeginExc(reportItemSaleController, refPare);
             // BeginExc leaves its result in the wait form's Tag.
-            MisaZo.OperateUtil.ExcResult excReslt = frmWait.Tag as MisaZo.OperateUtil.ExcResult;
+            NetShop.OperateUtil.ExcResult excReslt = frmWait.Tag as NetShop.OperateUtil.ExcResult;
             // If the query returns nothing usable, this returns before Rows.Clear, so the grid
             // keeps the previous results.
             if (excReslt == null || excReslt.ResultList == null || excReslt.ResultList.Count < 1)

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using MisaZo.Controls;
+using NetShop.Controls;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     partial class ReportStockCountUCL
     {
@@ -34,7 +34,7 @@ namespace MisaZo.Stock.Client
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportStockCountUCL));
-            this.dgvList = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvList = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.wareHouse = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.type = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -52,23 +52,23 @@ namespace MisaZo.Stock.Client
             this.takeDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.location = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.state = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.myPanel1 = new MisaZo.Controls.MyPanel();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.myLabel16 = new MisaZo.Controls.MyLabel();
-            this.cmbValid = new MisaZo.Controls.MyComboBox();
-            this.cmbAudit = new MisaZo.Controls.MyComboBox();
-            this.btnRefresh = new MisaZo.Controls.MyButton();
-            this.txtSort = new MisaZo.Controls.MyTextBox();
-            this.btnSort = new MisaZo.Controls.MyButton();
-            this.myLabel3 = new MisaZo.Controls.MyLabel();
-            this.myLabel2 = new MisaZo.Controls.MyLabel();
-            this.cmbWareHouse = new MisaZo.Controls.MyComboBox();
-            this.txtSearchText = new MisaZo.Controls.MyTextBox();
-            this.tsMenu = new MisaZo.Controls.MyToolStrip();
+            this.myPanel1 = new NetShop.Controls.MyPanel();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.myLabel16 = new NetShop.Controls.MyLabel();
+            this.cmbValid = new NetShop.Controls.MyComboBox();
+            this.cmbAudit = new NetShop.Controls.MyComboBox();
+            this.btnRefresh = new NetShop.Controls.MyButton();
+            this.txtSort = new NetShop.Controls.MyTextBox();
+            this.btnSort = new NetShop.Controls.MyButton();
+            this.myLabel3 = new NetShop.Controls.MyLabel();
+            this.myLabel2 = new NetShop.Controls.MyLabel();
+            this.cmbWareHouse = new NetShop.Controls.MyComboBox();
+            this.txtSearchText = new NetShop.Controls.MyTextBox();
+            this.tsMenu = new NetShop.Controls.MyToolStrip();
             this.tsbPurchase = new System.Windows.Forms.ToolStripButton();
             this.tsbPurchaseIn = new System.Windows.Forms.ToolStripButton();
             this.tsbExportExcel = new System.Windows.Forms.ToolStripButton();
-            this.myToolTip1 = new MisaZo.Controls.MyToolTip();
+            this.myToolTip1 = new NetShop.Controls.MyToolTip();
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).BeginInit();
             this.myPanel1.SuspendLayout();
             this.tsMenu.SuspendLayout();
@@ -394,7 +394,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbPurchase
             // 
-            this.tsbPurchase.Image = global::MisaZo.Stock.Properties.Resources.发货出库;
+            this.tsbPurchase.Image = global::NetShop.Stock.Properties.Resources.发货出库;
             this.tsbPurchase.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbPurchase.Name = "tsbPurchase";
             this.tsbPurchase.Size = new System.Drawing.Size(85, 20);
@@ -404,7 +404,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbPurchaseIn
             // 
-            this.tsbPurchaseIn.Image = global::MisaZo.Stock.Properties.Resources.退货入库;
+            this.tsbPurchaseIn.Image = global::NetShop.Stock.Properties.Resources.退货入库;
             this.tsbPurchaseIn.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbPurchaseIn.Name = "tsbPurchaseIn";
             this.tsbPurchaseIn.Size = new System.Drawing.Size(109, 20);
@@ -414,7 +414,7 @@ namespace MisaZo.Stock.Client
             // 
             // tsbExportExcel
             // 
-            this.tsbExportExcel.Image = global::MisaZo.Stock.Properties.Resources.导出Excel;
+            this.tsbExportExcel.Image = global::NetShop.Stock.Properties.Resources.导出Excel;
             this.tsbExportExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbExportExcel.Name = "tsbExportExcel";
             this.tsbExportExcel.Size = new System.Drawing.Size(79, 20);
@@ -443,7 +443,7 @@ namespace MisaZo.Stock.Client
 
         #endregion
 
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvList;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvList;
         private DataGridViewTextBoxColumn wareHouse;
         private DataGridViewTextBoxColumn type;
         private DataGridViewTextBoxColumn itemCode;

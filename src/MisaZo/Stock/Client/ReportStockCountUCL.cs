@@ -4,16 +4,16 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using MisaZo.Common;
-using MisaZo.Stock.DTO;
-using MisaZo.Stock.IService;
-using MisaZo.Stock.Service;
-using MisaZo.Stock.Controller;
+using NetShop.Common;
+using NetShop.Stock.DTO;
+using NetShop.Stock.IService;
+using NetShop.Stock.Service;
+using NetShop.Stock.Controller;
 using CommonUtil;
 using DataUtil;
-using MisaZo.OperateUtil;
+using NetShop.OperateUtil;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     public partial class ReportStockCountUCL : UserControl
     {

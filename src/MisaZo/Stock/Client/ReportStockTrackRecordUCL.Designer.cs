@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     // 说明：库存跟踪记录报表
     public partial class ReportStockTrackRecordUCL : System.Windows.Forms.UserControl
@@ -25,21 +25,21 @@ namespace MisaZo.Stock.Client
                 System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
                 System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportStockTrackRecordUCL));
-                this.dgvList = new MisaZo.Controls.MyDataGridViewWithCheckBox();
-                this.myLabel9 = new MisaZo.Controls.MyLabel();
-                this.myPanel1 = new MisaZo.Controls.MyPanel();
-                this.btnRefresh = new MisaZo.Controls.MyButton();
-                this.myLabel3 = new MisaZo.Controls.MyLabel();
-                this.cmbType = new MisaZo.Controls.MyComboBox();
-                this.dtpTimeTwo = new MisaZo.Controls.MyDateTimePicker();
-                this.dtpTimeOne = new MisaZo.Controls.MyDateTimePicker();
-                this.myLabel1 = new MisaZo.Controls.MyLabel();
-                this.cmbWareHouse = new MisaZo.Controls.MyComboBox();
-                this.myLabel2 = new MisaZo.Controls.MyLabel();
-                this.txtSearchText = new MisaZo.Controls.MyTextBox();
-                this.tsMenu = new MisaZo.Controls.MyToolStrip();
+                this.dgvList = new NetShop.Controls.MyDataGridViewWithCheckBox();
+                this.myLabel9 = new NetShop.Controls.MyLabel();
+                this.myPanel1 = new NetShop.Controls.MyPanel();
+                this.btnRefresh = new NetShop.Controls.MyButton();
+                this.myLabel3 = new NetShop.Controls.MyLabel();
+                this.cmbType = new NetShop.Controls.MyComboBox();
+                this.dtpTimeTwo = new NetShop.Controls.MyDateTimePicker();
+                this.dtpTimeOne = new NetShop.Controls.MyDateTimePicker();
+                this.myLabel1 = new NetShop.Controls.MyLabel();
+                this.cmbWareHouse = new NetShop.Controls.MyComboBox();
+                this.myLabel2 = new NetShop.Controls.MyLabel();
+                this.txtSearchText = new NetShop.Controls.MyTextBox();
+                this.tsMenu = new NetShop.Controls.MyToolStrip();
                 this.tsbExportExcel = new System.Windows.Forms.ToolStripButton();
-                this.myToolTip1 = new MisaZo.Controls.MyToolTip();
+                this.myToolTip1 = new NetShop.Controls.MyToolTip();
                 this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 this.operateType = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 this.operate = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -254,7 +254,7 @@ namespace MisaZo.Stock.Client
                 //
                 // tsbExportExcel
                 //
-                this.tsbExportExcel.Image = MisaZo.Stock.Properties.Resources.导出Excel;
+                this.tsbExportExcel.Image = NetShop.Stock.Properties.Resources.导出Excel;
                 this.tsbExportExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
                 this.tsbExportExcel.Name = "tsbExportExcel";
                 this.tsbExportExcel.Size = new System.Drawing.Size(79, 20);
@@ -390,21 +390,21 @@ namespace MisaZo.Stock.Client
         }
         #endregion
 
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvList;
-        private MisaZo.Controls.MyLabel myLabel9;
-        private MisaZo.Controls.MyPanel myPanel1;
-        private MisaZo.Controls.MyDateTimePicker dtpTimeTwo;
-        private MisaZo.Controls.MyDateTimePicker dtpTimeOne;
-        private MisaZo.Controls.MyLabel myLabel1;
-        private MisaZo.Controls.MyComboBox cmbWareHouse;
-        private MisaZo.Controls.MyLabel myLabel2;
-        private MisaZo.Controls.MyTextBox txtSearchText;
-        private MisaZo.Controls.MyToolStrip tsMenu;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvList;
+        private NetShop.Controls.MyLabel myLabel9;
+        private NetShop.Controls.MyPanel myPanel1;
+        private NetShop.Controls.MyDateTimePicker dtpTimeTwo;
+        private NetShop.Controls.MyDateTimePicker dtpTimeOne;
+        private NetShop.Controls.MyLabel myLabel1;
+        private NetShop.Controls.MyComboBox cmbWareHouse;
+        private NetShop.Controls.MyLabel myLabel2;
+        private NetShop.Controls.MyTextBox txtSearchText;
+        private NetShop.Controls.MyToolStrip tsMenu;
         private System.Windows.Forms.ToolStripButton tsbExportExcel;
-        private MisaZo.Controls.MyLabel myLabel3;
-        private MisaZo.Controls.MyComboBox cmbType;
-        private MisaZo.Controls.MyToolTip myToolTip1;
-        private MisaZo.Controls.MyButton btnRefresh;
+        private NetShop.Controls.MyLabel myLabel3;
+        private NetShop.Controls.MyComboBox cmbType;
+        private NetShop.Controls.MyToolTip myToolTip1;
+        private NetShop.Controls.MyButton btnRefresh;
         private System.Windows.Forms.DataGridViewTextBoxColumn id;
         private System.Windows.Forms.DataGridViewTextBoxColumn operateType;
         private System.Windows.Forms.DataGridViewTextBoxColumn operate;

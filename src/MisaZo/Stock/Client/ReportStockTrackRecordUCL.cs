@@ -2,19 +2,19 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using MisaZo.OperateUtil;
+using NetShop.OperateUtil;
 using CommonUtil;
-using MisaZo.Stock.Controller;
-using MisaZo.Stock.ClientService;
-using MisaZo.Common;
-using MisaZo.Client;
-using MisaZo.Controls;
-using MisaZo.Common.ClientAuthorize;
+using NetShop.Stock.Controller;
+using NetShop.Stock.ClientService;
+using NetShop.Common;
+using NetShop.Client;
+using NetShop.Controls;
+using NetShop.Common.ClientAuthorize;
 
 /*****************************
    * 说    明：库存跟踪记录统计
   ******************************/
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     public partial class ReportStockTrackRecordUCL : UserControl
     {

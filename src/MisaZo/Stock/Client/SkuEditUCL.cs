@@ -1,12 +1,12 @@
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     using System;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
-    using MisaZo.Controls;
-    using MisaZo.Stock.DTO;
-    using MisaZo.Stock.Properties;
+    using NetShop.Controls;
+    using NetShop.Stock.DTO;
+    using NetShop.Stock.Properties;
 
     public class SkuEditUCL : UserControl
     {
@@ -169,7 +169,7 @@ namespace MisaZo.Stock.Client
             {
                 Visible = false,
                 Tag=null,
-                Image = MisaZo.Stock.Properties.Resources.删除,
+                Image = NetShop.Stock.Properties.Resources.删除,
                 SizeMode = PictureBoxSizeMode.AutoSize
             };
             pic.Click += new EventHandler(pic_Click_Del);
@@ -209,7 +209,7 @@ namespace MisaZo.Stock.Client
             }
             pic = new PictureBox()
             {
-                Image = MisaZo.Stock.Properties.Resources.添加,
+                Image = NetShop.Stock.Properties.Resources.添加,
                 SizeMode = PictureBoxSizeMode.AutoSize
             };
             pic.Click += new EventHandler(pic_Click_Add);
@@ -695,13 +695,13 @@ namespace MisaZo.Stock.Client
 
         private void InitializeComponent()
         {
-            this.tcSkuDetail = new MisaZo.Controls.MyTabControl();
+            this.tcSkuDetail = new NetShop.Controls.MyTabControl();
             this.tpSkuDetail = new System.Windows.Forms.TabPage();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.btnNewRow = new System.Windows.Forms.Button();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.ToolTip = new MisaZo.Controls.MyToolTip();
+            this.ToolTip = new NetShop.Controls.MyToolTip();
             this.tcSkuDetail.SuspendLayout();
             this.tpSkuDetail.SuspendLayout();
             this.SuspendLayout();

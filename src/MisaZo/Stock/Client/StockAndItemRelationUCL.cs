@@ -6,13 +6,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonUtil;
-using MisaZo.Controls;
-using MisaZo.OperateUtil;
-using MisaZo.Stock.Controller;
-using MisaZo.Stock.DTO;
+using NetShop.Controls;
+using NetShop.OperateUtil;
+using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
 #endregion
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     /// <summary>
     /// 用于物料与库位的对照
@@ -64,38 +64,38 @@ namespace MisaZo.Stock.Client
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StockAndItemRelationUCL));
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle9 = new DataGridViewCellStyle();
-            this.dgvRole = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.dgvRole = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.whId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.locationId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.warehouseCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.warehouseName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.locationCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.locationName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.tabControl = new MisaZo.Controls.MyTabControl();
+            this.tabControl = new NetShop.Controls.MyTabControl();
             this.tabstockItem = new System.Windows.Forms.TabPage();
-            this.mySplitContainer2 = new MisaZo.Controls.MySplitContainer();
-            this.dgvItemLocation = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.mySplitContainer2 = new NetShop.Controls.MySplitContainer();
+            this.dgvItemLocation = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.code = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shortName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.myPanel2 = new MisaZo.Controls.MyPanel();
-            this.btnSearch = new MisaZo.Controls.MyButton();
-            this.txtEmployeeSearch = new MisaZo.Controls.MyTextBox();
-            this.tbWarehouse = new MisaZo.Controls.MyTabControl();
+            this.myPanel2 = new NetShop.Controls.MyPanel();
+            this.btnSearch = new NetShop.Controls.MyButton();
+            this.txtEmployeeSearch = new NetShop.Controls.MyTextBox();
+            this.tbWarehouse = new NetShop.Controls.MyTabControl();
             this.tabEmployeeRole = new System.Windows.Forms.TabPage();
             this.tabCustomerRole = new System.Windows.Forms.TabPage();
-            this.mySplitContainer1 = new MisaZo.Controls.MySplitContainer();
-            this.myPanel1 = new MisaZo.Controls.MyPanel();
-            this.btnSearch2 = new MisaZo.Controls.MyButton();
-            this.cmbWarehouse = new MisaZo.Controls.MyComboBox();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.txtRoleSearch = new MisaZo.Controls.MyTextBox();
-            this.tabBase = new MisaZo.Controls.MyTabControl();
+            this.mySplitContainer1 = new NetShop.Controls.MySplitContainer();
+            this.myPanel1 = new NetShop.Controls.MyPanel();
+            this.btnSearch2 = new NetShop.Controls.MyButton();
+            this.cmbWarehouse = new NetShop.Controls.MyComboBox();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.txtRoleSearch = new NetShop.Controls.MyTextBox();
+            this.tabBase = new NetShop.Controls.MyTabControl();
             this.tabHasEmployee = new System.Windows.Forms.TabPage();
-            this.btnDel = new MisaZo.Controls.MyButton();
-            this.btnAdd = new MisaZo.Controls.MyButton();
-            this.dgvRoleEmployee = new MisaZo.Controls.MyDataGridViewWithCheckBox();
+            this.btnDel = new NetShop.Controls.MyButton();
+            this.btnAdd = new NetShop.Controls.MyButton();
+            this.dgvRoleEmployee = new NetShop.Controls.MyDataGridViewWithCheckBox();
             this.itemCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skId = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -103,10 +103,10 @@ namespace MisaZo.Stock.Client
             this.itemSortName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemSkuCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skuInfoName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.myToolTip1 = new MisaZo.Controls.MyToolTip();
-            this.myToolTip2 = new MisaZo.Controls.MyToolTip();
-            this.myLabel3 = new MisaZo.Controls.MyLabel();
-            this.cmbValid = new MisaZo.Controls.MyComboBox();
+            this.myToolTip1 = new NetShop.Controls.MyToolTip();
+            this.myToolTip2 = new NetShop.Controls.MyToolTip();
+            this.myLabel3 = new NetShop.Controls.MyLabel();
+            this.cmbValid = new NetShop.Controls.MyComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRole)).BeginInit();
             this.tabControl.SuspendLayout();
             this.tabstockItem.SuspendLayout();
@@ -664,26 +664,26 @@ namespace MisaZo.Stock.Client
 
         }
 
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvRole;
-        private MisaZo.Controls.MyTabControl tabControl;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvRole;
+        private NetShop.Controls.MyTabControl tabControl;
         private System.Windows.Forms.TabPage tabstockItem;
-        private MisaZo.Controls.MySplitContainer mySplitContainer2;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvItemLocation;
-        private MisaZo.Controls.MyPanel myPanel2;
-        private MisaZo.Controls.MyTextBox txtEmployeeSearch;
-        private MisaZo.Controls.MyTabControl tbWarehouse;
+        private NetShop.Controls.MySplitContainer mySplitContainer2;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvItemLocation;
+        private NetShop.Controls.MyPanel myPanel2;
+        private NetShop.Controls.MyTextBox txtEmployeeSearch;
+        private NetShop.Controls.MyTabControl tbWarehouse;
         private System.Windows.Forms.TabPage tabEmployeeRole;
         private System.Windows.Forms.TabPage tabCustomerRole;
-        private MisaZo.Controls.MySplitContainer mySplitContainer1;
-        private MisaZo.Controls.MyPanel myPanel1;
-        private MisaZo.Controls.MyTextBox txtRoleSearch;
-        private MisaZo.Controls.MyTabControl tabBase;
+        private NetShop.Controls.MySplitContainer mySplitContainer1;
+        private NetShop.Controls.MyPanel myPanel1;
+        private NetShop.Controls.MyTextBox txtRoleSearch;
+        private NetShop.Controls.MyTabControl tabBase;
         private System.Windows.Forms.TabPage tabHasEmployee;
-        private MisaZo.Controls.MyDataGridViewWithCheckBox dgvRoleEmployee;
-        private MisaZo.Controls.MyComboBox cmbWarehouse;
-        private MisaZo.Controls.MyLabel myLabel1;
-        private MisaZo.Controls.MyButton btnDel;
-        private MisaZo.Controls.MyButton btnAdd;
+        private NetShop.Controls.MyDataGridViewWithCheckBox dgvRoleEmployee;
+        private NetShop.Controls.MyComboBox cmbWarehouse;
+        private NetShop.Controls.MyLabel myLabel1;
+        private NetShop.Controls.MyButton btnDel;
+        private NetShop.Controls.MyButton btnAdd;
         private System.Windows.Forms.DataGridViewTextBoxColumn id;
         private System.Windows.Forms.DataGridViewTextBoxColumn code;
         private System.Windows.Forms.DataGridViewTextBoxColumn name;
@@ -701,12 +701,12 @@ namespace MisaZo.Stock.Client
         private System.Windows.Forms.DataGridViewTextBoxColumn warehouseName;
         private System.Windows.Forms.DataGridViewTextBoxColumn locationCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn locationName;
-        private MisaZo.Controls.MyToolTip myToolTip1;
-        private MisaZo.Controls.MyToolTip myToolTip2;
-        private MisaZo.Controls.MyButton btnSearch;
-        private MisaZo.Controls.MyButton btnSearch2;
-        private MisaZo.Controls.MyLabel myLabel3;
-        private MisaZo.Controls.MyComboBox cmbValid;
+        private NetShop.Controls.MyToolTip myToolTip1;
+        private NetShop.Controls.MyToolTip myToolTip2;
+        private NetShop.Controls.MyButton btnSearch;
+        private NetShop.Controls.MyButton btnSearch2;
+        private NetShop.Controls.MyLabel myLabel3;
+        private NetShop.Controls.MyComboBox cmbValid;
         #endregion
 
         #region 构造函数

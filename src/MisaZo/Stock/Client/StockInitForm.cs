@@ -7,16 +7,16 @@ using System.Windows.Forms;
 
 using CommonUtil;
 
-using MisaZo.OperateUtil;
-using MisaZo.Common;
-using MisaZo.Stock.Common;
-using MisaZo.Controls;
-using MisaZo.Stock.Controller;
-using MisaZo.Stock.DTO;
+using NetShop.OperateUtil;
+using NetShop.Common;
+using NetShop.Stock.Common;
+using NetShop.Controls;
+using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
 
 
 
-namespace MisaZo.Stock.Client
+namespace NetShop.Stock.Client
 {
     /// <summary>
     /// 初始化库存
@@ -233,7 +233,7 @@ namespace MisaZo.Stock.Client
                 MessageBox.Show("保存成功,设置原始库存功能将会关闭，你可以在进销存设置中重新启用此功能", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // After a successful save the opening-stock setting is switched off, so this form
                 // is meant to complete once per enablement.
-                UserConfig.SetUserConfig("MisaZoStock", "SysSetting", "SourceStockSetting", "false");
+                UserConfig.SetUserConfig("NetShopStock", "SysSetting", "SourceStockSetting", "false");
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
@@ -398,15 +398,15 @@ namespace MisaZo.Stock.Client
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle38 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle39 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle40 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.cmbWarehouse = new MisaZo.Controls.MyComboBox();
-            this.myLabel1 = new MisaZo.Controls.MyLabel();
-            this.txtSearchText = new MisaZo.Controls.MyTextBox();
-            this.btnSave = new MisaZo.Controls.MyButton();
-            this.btnCancel = new MisaZo.Controls.MyButton();
-            this.btnSearch = new MisaZo.Controls.MyButton();
-            this.myPanel1 = new MisaZo.Controls.MyPanel();
-            this.btnImport = new MisaZo.Controls.MyButton();
-            this.dgvStock = new MisaZo.Controls.MyDataGridView();
+            this.cmbWarehouse = new NetShop.Controls.MyComboBox();
+            this.myLabel1 = new NetShop.Controls.MyLabel();
+            this.txtSearchText = new NetShop.Controls.MyTextBox();
+            this.btnSave = new NetShop.Controls.MyButton();
+            this.btnCancel = new NetShop.Controls.MyButton();
+            this.btnSearch = new NetShop.Controls.MyButton();
+            this.myPanel1 = new NetShop.Controls.MyPanel();
+            this.btnImport = new NetShop.Controls.MyButton();
+            this.dgvStock = new NetShop.Controls.MyDataGridView();
             this.id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skuCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -422,9 +422,9 @@ namespace MisaZo.Stock.Client
             this.lowestNums = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.oldnums = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.availabeNums = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.btnSetCount = new MisaZo.Controls.MyButton();
-            this.cmbSelect = new MisaZo.Controls.MyComboBox();
-            this.txtSelect = new MisaZo.Controls.MyTextBox();
+            this.btnSetCount = new NetShop.Controls.MyButton();
+            this.cmbSelect = new NetShop.Controls.MyComboBox();
+            this.txtSelect = new NetShop.Controls.MyTextBox();
             this.myPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvStock)).BeginInit();
             this.SuspendLayout();

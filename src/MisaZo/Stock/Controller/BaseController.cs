@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using DataUtil;
-using MisaZo.Stock.Service;
-using MisaZo.OperateUtil;
+using NetShop.Stock.Service;
+using NetShop.OperateUtil;
 
-namespace MisaZo.Stock.Controller
+namespace NetShop.Stock.Controller
 {
     /// <summary>
     /// 异步基类
@@ -39,7 +39,7 @@ namespace MisaZo.Stock.Controller
         /// <param name="ex"></param>
         public void WriteLog(Exception ex)
         {
-            MisaZoEngine.ExceptionLog.WriteLog(ex);
+            NetShopEngine.ExceptionLog.WriteLog(ex);
         }
         /// <summary>
         /// 写错误信息
@@ -47,7 +47,7 @@ namespace MisaZo.Stock.Controller
         /// <param name="errInfo"></param>
         public void WriteLog(string errInfo)
         {
-            MisaZoEngine.ExceptionLog.WriteLog(errInfo);
+            NetShopEngine.ExceptionLog.WriteLog(errInfo);
         }
         /// <summary>
         /// 写错误信息
@@ -56,7 +56,7 @@ namespace MisaZo.Stock.Controller
         /// <param name="errorHead"></param>
         public void WriteLog(Exception ex, string errorHead)
         {
-            MisaZoEngine.ExceptionLog.WriteLog(ex, errorHead);
+            NetShopEngine.ExceptionLog.WriteLog(ex, errorHead);
         }
         /// <summary>
         /// 需要外部传入更新的进度

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using MisaZo.Stock.Service;
-using MisaZo.Stock.DTO;
+using NetShop.Stock.Service;
+using NetShop.Stock.DTO;
 using DataUtil;
-using MisaZo.Stock.Common;
+using NetShop.Stock.Common;
 using CommonUtil;
 
-namespace MisaZo.Stock.Controller {
+namespace NetShop.Stock.Controller {
     /// <summary>
     /// Role assignments for staff. Deletion runs through the base class progress-bar hook.
     /// </summary>

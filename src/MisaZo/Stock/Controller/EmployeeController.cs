@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using MisaZo.Stock.Service;
+using NetShop.Stock.Service;
 using DataUtil;
-using MisaZo.Stock.DTO;
+using NetShop.Stock.DTO;
 using System.Data;
 using CommonUtil;
-using MisaZo.Stock.Common;
+using NetShop.Stock.Common;
 
-namespace MisaZo.Stock.Controller
+namespace NetShop.Stock.Controller
 {
     public class EmployeeController : BaseController
     {

@@ -1,10 +1,10 @@
 using System.Data;
 using System.Text;
-using MisaZo.Stock.DTO;
-using MisaZo.Stock.Service;
+using NetShop.Stock.DTO;
+using NetShop.Stock.Service;
 using DataUtil;
 
-namespace MisaZo.Stock.Controller {
+namespace NetShop.Stock.Controller {
     /// <summary>
     /// Loads, saves and deletes product categories through ItemSortService.
     /// </summary>

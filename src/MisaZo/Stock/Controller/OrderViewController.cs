@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MisaZoEngine;
+using NetShopEngine;
 using DataUtil;
 using System.Data;
-using MisaZo.OperateUtil;
+using NetShop.OperateUtil;
 using System.IO;
 using CommonUtil;
-using MisaZo.Client.DTO;
-using MisaZo.Stock.Service;
+using NetShop.Client.DTO;
+using NetShop.Stock.Service;
 
-namespace MisaZo.Stock.Controller
+namespace NetShop.Stock.Controller
 {
     public class OrderViewController : BaseController
     {

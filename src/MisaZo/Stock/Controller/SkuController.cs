@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using MisaZo.Stock.DTO;
-using MisaZo.Stock.Service;
-using MisaZo.Common;
+using NetShop.Stock.DTO;
+using NetShop.Stock.Service;
+using NetShop.Common;
 using CommonUtil;
 using DataUtil;
 
-namespace MisaZo.Stock.Controller {
+namespace NetShop.Stock.Controller {
     /// <summary>
     /// Builds and saves variant definitions. Each definition holds a set of attributes, and each
     /// attribute holds a set of values, stored in kc_sku, kc_skuProperty and kc_skuPropertyValue.

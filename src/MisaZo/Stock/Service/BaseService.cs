@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using DataUtil;
-using MisaZo.OperateUtil;
+using NetShop.OperateUtil;
 using System.Data;
 
-using MisaZo.Common;
-namespace MisaZo.Stock.Service
+using NetShop.Common;
+namespace NetShop.Stock.Service
 {
     /// <summary>
     /// 封装操作类
@@ -99,7 +99,7 @@ namespace MisaZo.Stock.Service
         public DataTable GetNotQQShopInfo()
         {
             return new Entity("sys_shop").FindDtByWhere("sysId <> {0} and sysId <> {1} and sszgUserName={2} and isDelete=0 order by isDefault desc",
-                (int)MisaZoEngine.SysInfoID.QQ, (int)MisaZoEngine.SysInfoID.沙发, LoginOnLine.CurLoginUser.UserName.Trim());
+                (int)NetShopEngine.SysInfoID.QQ, (int)NetShopEngine.SysInfoID.沙发, LoginOnLine.CurLoginUser.UserName.Trim());
         }
 
         /// <summary>
@@ -289,41 +289,41 @@ namespace MisaZo.Stock.Service
 
         public string GetUserConfig(string sectionGroup, string section, string configKey)
         {
-            return MisaZo.OperateUtil.UserConfig.GetUserConfig(sectionGroup, section, configKey, "");
+            return NetShop.OperateUtil.UserConfig.GetUserConfig(sectionGroup, section, configKey, "");
         }
 
         public string GetUserConfig(string sectionGroup, string section, string configKey, string defaultConfigValue)
         {
-            return MisaZo.OperateUtil.UserConfig.GetUserConfig(sectionGroup, section, configKey, defaultConfigValue);
+            return NetShop.OperateUtil.UserConfig.GetUserConfig(sectionGroup, section, configKey, defaultConfigValue);
         }
 
         public string GetUserConfig(string sectionGroup, string section, string configKey, string defaultConfigValue, string sszgUserName)
         {
-            return MisaZo.OperateUtil.UserConfig.GetUserConfig(sectionGroup, section, configKey, defaultConfigValue, sszgUserName);
+            return NetShop.OperateUtil.UserConfig.GetUserConfig(sectionGroup, section, configKey, defaultConfigValue, sszgUserName);
         }
 
         public string GetUserConfig(IDbHelper dbHelper, string sectionGroup, string section, string configKey)
         {
-            return MisaZo.OperateUtil.UserConfig.GetUserConfig(dbHelper, sectionGroup, section, configKey, "");
+            return NetShop.OperateUtil.UserConfig.GetUserConfig(dbHelper, sectionGroup, section, configKey, "");
         }
         public string GetUserConfig(IDbHelper dbHelper, string sectionGroup, string section, string configKey, string defaultConfigValue)
         {
-            return MisaZo.OperateUtil.UserConfig.GetUserConfig(dbHelper, sectionGroup, section, configKey, defaultConfigValue);
+            return NetShop.OperateUtil.UserConfig.GetUserConfig(dbHelper, sectionGroup, section, configKey, defaultConfigValue);
         }
 
         public void SetUserConfig(string sectionGroup, string section, string configKey, string configValue)
         {
-            MisaZo.OperateUtil.UserConfig.SetUserConfig(sectionGroup, section, configKey, configValue);
+            NetShop.OperateUtil.UserConfig.SetUserConfig(sectionGroup, section, configKey, configValue);
         }
 
         public void SetUserConfig(string sectionGroup, string section, string configKey, string configValue, string sszgUserName)
         {
-            MisaZo.OperateUtil.UserConfig.SetUserConfig(sectionGroup, section, configKey, configValue, sszgUserName);
+            NetShop.OperateUtil.UserConfig.SetUserConfig(sectionGroup, section, configKey, configValue, sszgUserName);
         }
 
         public void SetUserConfig(IDbHelper dbHelper, string sectionGroup, string section, string configKey, string configValue)
         {
-            MisaZo.OperateUtil.UserConfig.SetUserConfig(dbHelper, sectionGroup, section, configKey, configValue);
+            NetShop.OperateUtil.UserConfig.SetUserConfig(dbHelper, sectionGroup, section, configKey, configValue);
         }
     }
 }

@@ -1,15 +1,15 @@
 using System;
 using System.Linq;
-using MisaZoEngine.QueryList;
-using MisaZoEngine;
+using NetShopEngine.QueryList;
+using NetShopEngine;
 using System.Data;
 using DataUtil;
-using MisaZo.OperateUtil;
-using MisaZo.Stock.Dao;
-using MisaZo.Stock.DTO;
-using MisaZo.Stock.Common;
+using NetShop.OperateUtil;
+using NetShop.Stock.Dao;
+using NetShop.Stock.DTO;
+using NetShop.Stock.Common;
 
-namespace MisaZo.Stock.Service
+namespace NetShop.Stock.Service
 {
     public class CodeRuleService : BaseService
     {

@@ -7,9 +7,9 @@ using System.Text;
 
 using CommonUtil;
 using DataUtil;
-using MisaZo.Stock.Common;
+using NetShop.Stock.Common;
 
-namespace MisaZo.Stock.Service
+namespace NetShop.Stock.Service
 {
     public class PurchaseService:BaseService
     {
@@ -633,7 +633,7 @@ FROM         kc_purchaseItemSku AS a RIGHT OUTER JOIN
                         CommonUtil.Log.WriteLog(logMsg);
                     }
                 }
-                else if (stateEnum == PurchaseStateEnum.Examine)//未审核
+                else if (stateEnum == PurchaseStateEnum.Unaudited)//未审核
                 {
                     // Reverting an audit records the undo person and time. The earlier check
                     // fields are left as they were.

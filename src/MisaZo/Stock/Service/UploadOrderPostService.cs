@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using DataUtil;
-using MisaZo.OperateUtil;
-using MisaZo.Client.DTO;
+using NetShop.OperateUtil;
+using NetShop.Client.DTO;
 
-namespace MisaZo.Stock.Service
+namespace NetShop.Stock.Service
 {
     /// <summary>
     /// Service that writes shipping details back to orders and creates, restarts and groups upload
@@ -28,9 +28,9 @@ namespace MisaZo.Stock.Service
             }
             // If no operation with code "order_consign" exists, shipping details are still saved,
             // but no upload item is queued for any order.
-            MisaZoEngine.DataOpeType DataOpeType = null;
-            IList<MisaZoEngine.DataOpeType> dataOpeTypeList = MisaZoEngine.DataOpeTypeGetter.GetList(MisaZoEngine.ContentTypeEnum.订单, MisaZoEngine.OpeTypeEnum.修改);
-            foreach (MisaZoEngine.DataOpeType dopt in dataOpeTypeList)
+            NetShopEngine.DataOpeType DataOpeType = null;
+            IList<NetShopEngine.DataOpeType> dataOpeTypeList = NetShopEngine.DataOpeTypeGetter.GetList(NetShopEngine.ContentTypeEnum.订单, NetShopEngine.OpeTypeEnum.修改);
+            foreach (NetShopEngine.DataOpeType dopt in dataOpeTypeList)
             {
                 if (dopt.Code == "order_consign")
                 {
@@ -86,14 +86,14 @@ namespace MisaZo.Stock.Service
                     dteOrder = dteOrder.UpdateByKey();
 
                     // 发货信息上传
-                    if (dteOrder.GetInt("state") == (int)MisaZoEngine.OrderState.已发货 && DataOpeType != null)
+                    if (dteOrder.GetInt("state") == (int)NetShopEngine.OrderState.已发货 && DataOpeType != null)
                     {
                         WaitUploadDataDTO waitUploadDataDTO = new WaitUploadDataDTO();
                         waitUploadDataDTO.ShopId = dteOrder.GetInt("shopId");
                         waitUploadDataDTO.ShopName = shopName;
                         // ContentName is fixed text matching the order content type; OperateId 0
                         // and an empty DetailUrl mean the item has no linked operation or page.
-                        waitUploadDataDTO.ContentType = (int)MisaZoEngine.ContentTypeEnum.订单;
+                        waitUploadDataDTO.ContentType = (int)NetShopEngine.ContentTypeEnum.订单;
                         waitUploadDataDTO.ContentName = "订单";
                         waitUploadDataDTO.DataOperateCode = DataOpeType.Code;
                         waitUploadDataDTO.DataOperateValue = DataOpeType.Value;
@@ -120,7 +120,7 @@ namespace MisaZo.Stock.Service
             newWaitDtoList = new List<WaitUploadDataDTO>();
             //填充任务字典，先开个变量赋值，任务状态>成功>失败>待上传
             Dictionary<int, UploadStateEnum> retDic = new Dictionary<int, UploadStateEnum>();
-            if (sysid == (int)MisaZoEngine.SysInfoID.ODEX)
+            if (sysid == (int)NetShopEngine.SysInfoID.ODEX)
             {
                 foreach (WaitUploadDataDTO dto in waitDtoList)
                 {
@@ -242,7 +242,7 @@ namespace MisaZo.Stock.Service
                 catch (Exception ex)
                 {
                     dbHelper.Rollback();
-                    MisaZoEngine.ExceptionLog.WriteLog(ex);
+                    NetShopEngine.ExceptionLog.WriteLog(ex);
                     // "throw ex" resets the stack trace to this line; the original trace is only
                     // in the log written above.
                     throw ex;
@@ -272,11 +272,11 @@ namespace MisaZo.Stock.Service
             {
                 DbUtil.GetObjectBySql(dbHelper
                     , "delete from sp_listOperation where itemId={0} and operationType<>{1}"
-                    , uploadEntityId, (int)MisaZoEngine.OpeTypeEnum.卖家上架);
+                    , uploadEntityId, (int)NetShopEngine.OpeTypeEnum.卖家上架);
 
                 DbUtil.GetObjectBySql(dbHelper
                     , "delete from sys_uploadTaskDetail where contentType={0} and uploadEntityId={1}"
-                    , (int)MisaZoEngine.ContentTypeEnum.商品, uploadEntityId);
+                    , (int)NetShopEngine.ContentTypeEnum.商品, uploadEntityId);
             }
             Entity taskDetail = new Entity("sys_uploadTaskDetail", dbHelper);
 
@@ -377,7 +377,7 @@ namespace MisaZo.Stock.Service
 
                 // Earlier product rows are matched on targetId, the column that holds the entity
                 // id in this table.
-                sql = string.Format("delete from sys_uploadTaskDetailList where contentType={0} and targetId={1}", (int)MisaZoEngine.ContentTypeEnum.商品, uploadEntityId);
+                sql = string.Format("delete from sys_uploadTaskDetailList where contentType={0} and targetId={1}", (int)NetShopEngine.ContentTypeEnum.商品, uploadEntityId);
                 dbHelper.ExecuteNonQuery(sql);
             }
             Entity taskDetail = new Entity("sys_uploadTaskDetailList", dbHelper);
@@ -391,7 +391,7 @@ namespace MisaZo.Stock.Service
             taskDetail["operateId"] = waitUploadDataDTO.OperateId;
             taskDetail["dataName"] = waitUploadDataDTO.DataName;
             taskDetail["targetId"] = waitUploadDataDTO.UploadEntityId;
-            taskDetail["sysId"] = (int)MisaZoEngine.SysInfoID.ODEX;
+            taskDetail["sysId"] = (int)NetShopEngine.SysInfoID.ODEX;
 
             taskDetail["uploadState"] = UploadStateEnum.待上传;
             taskDetail["createTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");

@@ -691,7 +691,7 @@ namespace NetShop.Stock.Client
                 // Saving with approval records the handler as the checker, with the current time.
                 if (isAudit)
                 {
-                    entPurchase.State = (int)PurchaseStateEnum.Audit;
+                    entPurchase.State = (int)PurchaseStateEnum.Audited;
                     entPurchase.CheckPersonId = entPurchase.FunctionaryId;
                     entPurchase.CheckPerson = entPurchase.Functionary;
                     entPurchase.CheckDate = DateTime.Now;
@@ -699,7 +699,7 @@ namespace NetShop.Stock.Client
                 }
                 else
                 {
-                    entPurchase.State = (int)PurchaseStateEnum.NoAudit;
+                    entPurchase.State = (int)PurchaseStateEnum.Unaudited;
                 }
                 if (IsPrint)
                 {

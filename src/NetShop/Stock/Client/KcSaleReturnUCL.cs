@@ -10,6 +10,7 @@ using CommonUtil;
 using NetShop.Stock.Controller;
 using NetShop.Stock.Common;
 using DataUtil;
+using NetShop.Stock.DTO;
 
 
 namespace NetShop.Stock.Client

@@ -6,6 +6,7 @@ using System.Drawing;
 using CommonUtil;
 using NetShop.OperateUtil;
 using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
 
 namespace NetShop.Stock.Client
 {

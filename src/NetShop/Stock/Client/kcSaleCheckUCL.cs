@@ -11,6 +11,7 @@ using NetShop.Stock.Common;
 using NetShop.Client.DTO;
 using NetShop.Stock.Controller;
 using DataUtil;
+using NetShop.Stock.DTO;
 
 
 namespace NetShop.Stock.Client

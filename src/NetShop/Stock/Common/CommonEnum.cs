@@ -1,5 +1,6 @@
 namespace NetShop.Stock.Common
 {
+#if COMMON_ENUM_DUPLICATES // ItemSortOptEnum and CustomerOptEnum are built from StockCommonEnum.cs
     // 类别操作 表ItemSort
     public enum ItemSortOptEnum
     {
@@ -20,6 +21,7 @@ namespace NetShop.Stock.Common
         [OptRemark]
         ItemSortDel,
     }
+#endif
 
     // 调拨单操作 表TransferOrder
     public enum TransferOrderOptEnum
@@ -119,6 +121,7 @@ namespace NetShop.Stock.Common
     }
 
 
+#if COMMON_ENUM_DUPLICATES
     //顾客信息操作 表CustomerInfo
     public enum CustomerOptEnum
     {
@@ -141,4 +144,5 @@ namespace NetShop.Stock.Common
         [OptRemark]
         CustomerAddTip,
     }
+#endif
 }

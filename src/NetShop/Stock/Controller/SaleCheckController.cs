@@ -9,6 +9,7 @@ using NetShop.Common;
 using NetShop.Client.DTO;
 using NetShopEngine;
 using NetShop.OperateUtil;
+using NetShop.Stock.DTO;
 
 namespace NetShop.Stock.Controller
 {
@@ -396,7 +397,7 @@ namespace NetShop.Stock.Controller
         }
         #endregion
 
-        public List<WaitUploadDataDTO> SaveDelivery(List<Client.DTO.OrderSaveMessageDTO> orderList, string shopName, int sysid,out Dictionary<int, UploadStateEnum> dicBeginUpload)
+        public List<WaitUploadDataDTO> SaveDelivery(List<NetShop.Client.DTO.OrderSaveMessageDTO> orderList, string shopName, int sysid,out Dictionary<int, UploadStateEnum> dicBeginUpload)
         {
             // Assigned first to satisfy the out rule; the value is then overwritten by
             // GetOrderTask.
@@ -435,7 +436,7 @@ namespace NetShop.Stock.Controller
             return saleCheckService.SaleCheckPrint(idsList);
         }
 
-        internal void SaveAddress(Client.DTO.DeliveryAddressDTO dto)
+        internal void SaveAddress(NetShop.Client.DTO.DeliveryAddressDTO dto)
         {
             saleCheckService.SaveAddress(dto);
         }
@@ -468,7 +469,7 @@ namespace NetShop.Stock.Controller
         /// On failure dto stays null and the exception is handed back in ex instead of being
         /// thrown.
         /// </summary>
-        internal void OnGetSettings(ref Client.DTO.LogisiticsBillPrintSettingDTO dto,ref Exception ex)
+        internal void OnGetSettings(ref NetShop.Client.DTO.LogisiticsBillPrintSettingDTO dto,ref Exception ex)
         {
             ex = null;
             dto = null;
@@ -483,7 +484,7 @@ namespace NetShop.Stock.Controller
             }
         }
 
-        internal void OnWriteSettings(Client.DTO.LogisiticsBillPrintSettingDTO dto)
+        internal void OnWriteSettings(NetShop.Client.DTO.LogisiticsBillPrintSettingDTO dto)
         {
             saleCheckService.WritePrintCnt(dto);
             
