@@ -81,7 +81,7 @@ namespace NetShop.Stock
         /// </summary>
         private void lblHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CommonMethod.OpenUrlUseDefaultBrowser("http://www.help.example/help.aspx?id=2442");
+            CommonMethod.OpenUrlUseDefaultBrowser(AppConfig.GetConfig("AppConfig", "HelpUrl", "ImportStock"));
         }
 
         /// <summary>

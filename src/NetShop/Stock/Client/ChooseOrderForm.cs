@@ -9,6 +9,7 @@ using System.Collections;
 using NetShop.OperateUtil;
 using DataUtil;
 using NetShop.Stock.Controller;
+using NetShopEngine;
 
 namespace NetShop.Stock.Client
 {

@@ -9,6 +9,7 @@ using NetShop.Client.Service;
 using DataUtil;
 using NetShop.OperateUtil.DTO;
 using NetShop.Stock.DTO;
+using NetShopEngine;
 
 namespace NetShop.Stock.Service
 {
