@@ -63,7 +63,7 @@ namespace NetShop.Stock
             // 
             // btnRefreshStarPage
             // 
-            this.btnRefreshStarPage.Location = new System.Drawing.Point(24, 260);
+            this.btnRefreshStarPage.Location = new System.Drawing.Point(24, 300);
             this.btnRefreshStarPage.Name = "btnRefreshStarPage";
             this.btnRefreshStarPage.Size = new System.Drawing.Size(75, 23);
             this.btnRefreshStarPage.TabIndex = 1;

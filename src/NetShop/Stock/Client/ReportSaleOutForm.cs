@@ -16,6 +16,21 @@ namespace NetShop.Stock.Client
         {
             InitializeComponent();
         }
+
+        public ReportSaleOutForm(string reportName, DataTable dtReport, int billCount)
+        {
+            InitializeComponent();
+            this.Icon = NetShop.OperateUtil.LoginOnLine.GetIcon();
+            this.reportName = reportName;
+            this.dtReport = dtReport;
+            this.dvReport = dtReport.DefaultView;
+            this.report = new grproLib.GridppReportClass();
+            this.report.FetchRecord += new grproLib._IGridppReportEvents_FetchRecordEventHandler(this.report_FetchRecord);
+            // Receiver and sender can only be changed when a single bill is printed.
+            this.btnEditRecevier.Enabled = billCount == 1 && dtReport.Rows.Count > 0;
+            this.btnChoosePost.Enabled = billCount == 1 && dtReport.Rows.Count > 0;
+            this.InitRecevierAndPost();
+        }
         #endregion
 
         #region 成员变量
