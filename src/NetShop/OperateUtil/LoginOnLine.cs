@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 
 namespace NetShop.OperateUtil
 {
@@ -39,40 +38,9 @@ namespace NetShop.OperateUtil
         {
             if (icon == null)
             {
-                icon = LoadProgramIcon();
-                if (icon == null)
-                {
-                    icon = SystemIcons.Application;
-                }
+                icon = NetShop.Stock.Properties.Resources.甩手;
             }
             return icon;
-        }
-
-        /// <summary>
-        /// 程序资源里的图标（NetShop.Stock.Properties.Resources.甩手），取不到时为 null
-        /// </summary>
-        private static Icon LoadProgramIcon()
-        {
-            try
-            {
-                // 按名称取资源类，资源类不在程序里时也能用系统图标
-                Type resources = typeof(LoginOnLine).Assembly.GetType("NetShop.Stock.Properties.Resources");
-                if (resources == null)
-                {
-                    return null;
-                }
-                PropertyInfo property = resources.GetProperty("甩手", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
-                if (property == null)
-                {
-                    return null;
-                }
-                return property.GetValue(null, null) as Icon;
-            }
-            catch (TargetInvocationException)
-            {
-                // 资源文件缺少图标（MissingManifestResourceException）
-                return null;
-            }
         }
     }
 }

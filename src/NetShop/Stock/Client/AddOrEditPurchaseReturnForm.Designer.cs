@@ -437,11 +437,11 @@ namespace NetShop.Stock.Client
             // 
             // txtTotalAmount
             // 
-            this.txtTotalAmount.Location = new System.Drawing.Point(236, 410);
+            this.txtTotalAmount.Location = new System.Drawing.Point(262, 410);
             this.txtTotalAmount.Name = "txtTotalAmount";
             this.txtTotalAmount.ReadOnly = true;
             this.txtTotalAmount.ShowWaterMark = false;
-            this.txtTotalAmount.Size = new System.Drawing.Size(114, 21);
+            this.txtTotalAmount.Size = new System.Drawing.Size(88, 21);
             this.txtTotalAmount.TabIndex = 52;
             this.txtTotalAmount.WaterMarkColor = System.Drawing.Color.Gray;
             this.txtTotalAmount.WaterMarkText = "";
