@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace NetShop.Stock
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// 进销存程序入口：登录在线帐号，启动网店同步服务，打开主窗体

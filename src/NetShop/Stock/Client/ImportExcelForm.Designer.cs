@@ -55,19 +55,20 @@ namespace NetShop.Stock.Client
             this.pnlStep.Controls.Add(this.importExcelFirstStepUC1);
             this.pnlStep.Location = new System.Drawing.Point(12, 36);
             this.pnlStep.Name = "pnlStep";
-            this.pnlStep.Size = new System.Drawing.Size(547, 185);
+            this.pnlStep.Size = new System.Drawing.Size(640, 220);
             this.pnlStep.TabIndex = 1;
             // 
             // importExcelFirstStepUC1
             // 
+            this.importExcelFirstStepUC1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.importExcelFirstStepUC1.Location = new System.Drawing.Point(0, 0);
             this.importExcelFirstStepUC1.Name = "importExcelFirstStepUC1";
-            this.importExcelFirstStepUC1.Size = new System.Drawing.Size(547, 185);
+            this.importExcelFirstStepUC1.Size = new System.Drawing.Size(640, 220);
             this.importExcelFirstStepUC1.TabIndex = 0;
             // 
             // btnBack
             // 
-            this.btnBack.Location = new System.Drawing.Point(322, 232);
+            this.btnBack.Location = new System.Drawing.Point(415, 268);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(75, 23);
             this.btnBack.TabIndex = 2;
@@ -77,7 +78,7 @@ namespace NetShop.Stock.Client
             // 
             // btnNext
             // 
-            this.btnNext.Location = new System.Drawing.Point(403, 232);
+            this.btnNext.Location = new System.Drawing.Point(496, 268);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(75, 23);
             this.btnNext.TabIndex = 3;
@@ -87,7 +88,7 @@ namespace NetShop.Stock.Client
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(484, 232);
+            this.btnCancel.Location = new System.Drawing.Point(577, 268);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 4;
@@ -99,7 +100,7 @@ namespace NetShop.Stock.Client
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(571, 267);
+            this.ClientSize = new System.Drawing.Size(664, 303);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnNext);
             this.Controls.Add(this.btnBack);

@@ -91,7 +91,7 @@ namespace NetShop.Stock.Client
             }
             this.importExcelFirstStepUC1.Visible = false;
             this.secondStepUC = new ImportExcelSecondStepUC();
-            this.secondStepUC.Location = new System.Drawing.Point(0, 0);
+            this.secondStepUC.Dock = DockStyle.Fill;
             this.secondStepUC.Name = "importExcelSecondStepUC1";
             this.secondStepUC.ImportComplete += new ImportCompleteEventHandler(this.secondStepUC_ImportComplete);
             this.pnlStep.Controls.Add(this.secondStepUC);

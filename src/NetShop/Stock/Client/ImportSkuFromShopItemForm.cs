@@ -23,6 +23,11 @@ namespace NetShop.Stock.Client
         /// <summary>
         /// 当前选中网店商品生成的规格
         /// </summary>
+        private SkuDTO _shopSkuDto;
+
+        /// <summary>
+        /// 保存后的规格
+        /// </summary>
         private SkuDTO _skuDto;
         /// <summary>
         /// The saved spec, with the Id assigned on save. Read by the caller after OK.
@@ -121,14 +126,14 @@ namespace NetShop.Stock.Client
                 return;
             }
             int itemId = DataConvert.ToInt(dgvShopItem.SelectedRows[0].Cells["id"].Value);
-            _skuDto = _controller.GetSkuDtoFromShopItem(itemId);
-            if (_skuDto == null)
+            _shopSkuDto = _controller.GetSkuDtoFromShopItem(itemId);
+            if (_shopSkuDto == null)
             {
                 return;
             }
-            txtSkuName.Text = _skuDto.Name;
+            txtSkuName.Text = _shopSkuDto.Name;
             DataGridViewRow row;
-            foreach (SkuPropertyDTO property in _skuDto.SkuPropertys)
+            foreach (SkuPropertyDTO property in _shopSkuDto.SkuPropertys)
             {
                 row = dgvSkuProperty.Rows[dgvSkuProperty.Rows.Add()];
                 row.Cells["propertyName"].Value = property.Name;
@@ -144,14 +149,14 @@ namespace NetShop.Stock.Client
 
         private void ClearSkuDetail()
         {
-            _skuDto = null;
+            _shopSkuDto = null;
             txtSkuName.Text = string.Empty;
             dgvSkuProperty.Rows.Clear();
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (_skuDto == null)
+            if (_shopSkuDto == null)
             {
                 MessageBox.Show("请选择网店商品", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -161,21 +166,22 @@ namespace NetShop.Stock.Client
                 MessageBox.Show("请输入规格名称", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (_skuDto.SkuPropertys == null || _skuDto.SkuPropertys.Count == 0)
+            if (_shopSkuDto.SkuPropertys == null || _shopSkuDto.SkuPropertys.Count == 0)
             {
                 MessageBox.Show("该网店商品没有销售属性，不能导入规格", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            _skuDto.Name = txtSkuName.Text.Trim();
-            _skuDto.Pyszm = Hz2Py.GetShouZhiMu(_skuDto.Name);
+            _shopSkuDto.Name = txtSkuName.Text.Trim();
+            _shopSkuDto.Pyszm = Hz2Py.GetShouZhiMu(_shopSkuDto.Name);
             // A new spec: Id 0 lets SaveSku insert it and write the new id back into the DTO.
-            string result = _controller.SaveSku(_skuDto, null, null);
+            string result = _controller.SaveSku(_shopSkuDto, null, null);
             if (!string.IsNullOrEmpty(result))
             {
                 MessageBox.Show(result);
                 return;
             }
-            LogOperation.SaveLog(SkuOptEnum.SkuAdd, _skuDto.Name);
+            LogOperation.SaveLog(SkuOptEnum.SkuAdd, _shopSkuDto.Name);
+            _skuDto = _shopSkuDto;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
