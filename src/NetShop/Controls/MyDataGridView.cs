@@ -7,5 +7,20 @@ namespace NetShop.Controls
     /// </summary>
     public class MyDataGridView : DataGridView
     {
+        /// <summary>
+        /// 行高至少容纳一行中文：文字高过单元格时不显示
+        /// </summary>
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            base.OnRowsAdded(e);
+            int minHeight = TextRenderer.MeasureText("中", this.RowsDefaultCellStyle.Font ?? this.DefaultCellStyle.Font ?? this.Font).Height + 7;
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount && i < this.Rows.Count; i++)
+            {
+                if (this.Rows[i].Height < minHeight)
+                {
+                    this.Rows[i].Height = minHeight;
+                }
+            }
+        }
     }
 }
