@@ -21,6 +21,15 @@ namespace NetShop.Stock.Stubs
             }
         }
 
+        public static void Stop()
+        {
+            if (timer != null)
+            {
+                timer.Dispose();
+                timer = null;
+            }
+        }
+
         public static void CompleteQueuedTasks()
         {
             try
