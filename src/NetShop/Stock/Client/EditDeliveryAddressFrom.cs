@@ -148,13 +148,14 @@ namespace NetShop.Stock.Client
                     // delete columns.
                     DataGridViewLinkColumn columnDefault = new DataGridViewLinkColumn();
                     columnDefault.HeaderText = "是否为默认地址";
-                    columnDefault.Text = "设为默认";
                     columnDefault.ToolTipText = "设为默认";
                     columnDefault.Name = "isdefault";
                     columnDefault.Width = 100;
                     columnDefault.Visible = true;
                     columnDefault.DisplayIndex = 3;
                     this.dataGridView1.Columns.Add(columnDefault);
+                    // Set once the column is in the grid: mono's DataGridViewLinkColumn.Text throws while DataGridView is null.
+                    columnDefault.Text = "设为默认";
 
                 }
 
