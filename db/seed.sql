@@ -244,3 +244,22 @@ where not exists (select 1 from kc_baseInfo b where b.dataType = 1 and b.sszgUse
 insert into sys_shop (id, name, sysId, username, isDefault, isDelete, sszgUserName) values
   (1, '默认网店', 1, 'demo', 1, 0, 'demo')
 on conflict do nothing;
+
+-- Carriers (sys_shipCompany, the outbound and delivery-note pickers) and the platform's own carriers
+-- they map to (sys_sysShipCompany through sys_shipCompanyRel, UploadOrderPostService.SaveDelivery).
+insert into sys_shipCompany (id, name, del) values
+  (1, '顺丰速运', 0), (2, '申通快递', 0), (3, '圆通速递', 0), (4, 'EMS', 0)
+on conflict do nothing;
+insert into sys_sysShipCompany (id, name, sysId, del) values
+  (1, '顺丰速运', 1, 0), (2, '申通E物流', 1, 0), (3, '圆通速递', 1, 0), (4, 'EMS', 1, 0)
+on conflict do nothing;
+insert into sys_shipCompanyRel (shipCompanyId, sysShipCompanyId, del)
+select v.id, v.id, 0 from (values (1), (2), (3), (4)) as v(id)
+where not exists (select 1 from sys_shipCompanyRel r where r.shipCompanyId = v.id);
+
+-- A province, city and district (platform 1) so that an address can be chosen in the customer editor.
+insert into sys_sysDistrict (id, parentId, district, parent, districtCode, sysId, del) values
+  (1, 0, '浙江省', '', '330000', 1, 0),
+  (2, 1, '杭州市', '浙江省', '330100', 1, 0),
+  (3, 2, '西湖区', '杭州市', '330106', 1, 0)
+on conflict do nothing;

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace NetShop.Controls
@@ -20,6 +21,19 @@ namespace NetShop.Controls
                 {
                     this.Rows[i].Height = minHeight;
                 }
+            }
+        }
+
+        /// <summary>
+        /// 图片列绑定到空值（DBNull）时显示为空白
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (!e.FormattingApplied && e.Value == DBNull.Value && e.ColumnIndex >= 0 && this.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
             }
         }
     }
