@@ -354,7 +354,7 @@ namespace NetShop.Stock.Client
             //如果是选择货品
             if (string.IsNullOrEmpty(DataConvert.ToString(row.Cells["skuCode"].Value)))
             {
-                ChoosePurchaseItemForm frm = new ChoosePurchaseItemForm(true, false);
+                ChoosePurchaseReturnItemForm frm = new ChoosePurchaseReturnItemForm(DataConvert.ToInt(cmbWarehouse.SelectedValue), true, false);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     Dictionary<ItemDTO, List<ItemSkuDTO>> dicItemAndItemSku = frm.Tag as Dictionary<ItemDTO, List<ItemSkuDTO>>;
@@ -465,7 +465,8 @@ namespace NetShop.Stock.Client
             int purchaseCheckId = DataConvert.ToInt(frm.Tag);
             DataUtil.Entity entPurchaseCheck = purchaseCheckController.GetEntByPurchaseCheck(purchaseCheckId);
             if (entPurchaseCheck == null) return;
-            sourceId = purchaseCheckId;
+            // sourceId is read as a purchase order id (kc_purchaseItem.purchaseId) by the audit.
+            sourceId = entPurchaseCheck.GetInt("sourceId");
             sourceCode = entPurchaseCheck.GetString("code");
             txtSourceCode.Text = sourceCode;
             if (string.IsNullOrEmpty(txtBillNo.Text)) txtBillNo.Text = entPurchaseCheck.GetString("billNo");
