@@ -212,9 +212,9 @@ namespace NetShop.Stock.Client
         private void InitStockAdjust(DataUtil.Entity entStockAdjust)
         {
             this.txtCode.Text = entStockAdjust.GetString("code");
-            this.cmbWarehouseIn.SelectedValue = entStockAdjust.GetString("destWarehouseId");
-            this.cmbWarehouseOut.SelectedValue = entStockAdjust.GetString("sourceWarehouseId");
-            this.cmbFunctionary.SelectedValue = entStockAdjust.GetString("functionaryId");
+            this.cmbWarehouseIn.SelectedValue = entStockAdjust.GetInt("destWarehouseId");
+            this.cmbWarehouseOut.SelectedValue = entStockAdjust.GetInt("sourceWarehouseId");
+            this.cmbFunctionary.SelectedValue = entStockAdjust.GetInt("functionaryId");
 
             this.txtItemNums.Text = entStockAdjust.GetString("itemNums");
             this.txtNums.Text = entStockAdjust.GetString("nums");
@@ -698,6 +698,52 @@ namespace NetShop.Stock.Client
                     Count();
                 }
             }
+        }
+
+        /// <summary>
+        /// 双击货品行：编辑该货品各规格的调库数量（EditAdjustItemForm）
+        /// </summary>
+        private void dgvStockAdjust_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || !IsSave || string.IsNullOrEmpty(DataConvert.ToString(dgvStockAdjust.Rows[e.RowIndex].Cells["skuCode"].Value)))
+            {
+                return;
+            }
+            int itemId = DataConvert.ToInt(dgvStockAdjust.Rows[e.RowIndex].Cells["itemId"].Value);
+            if (!dicItemIdAndItemSku.ContainsKey(itemId))
+            {
+                return;
+            }
+            EditAdjustItemForm form = new EditAdjustItemForm(cmbWarehouseOut.Text, cmbWarehouseIn.Text,
+                DataConvert.ToInt(cmbWarehouseOut.SelectedValue), itemId, dicItemIdAndItemSku[itemId]);
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            Dictionary<ItemDTO, List<ItemSkuDTO>> dicEdit = form.Tag as Dictionary<ItemDTO, List<ItemSkuDTO>>;
+            foreach (List<ItemSkuDTO> editSkuList in dicEdit.Values)
+            {
+                foreach (ItemSkuDTO editSku in editSkuList)
+                {
+                    foreach (ItemSkuDTO itemSku in dicItemIdAndItemSku[itemId])
+                    {
+                        if (itemSku.Id == editSku.Id)
+                        {
+                            itemSku.NewNums = editSku.NewNums;
+                            itemSku.Remark = editSku.Remark;
+                        }
+                    }
+                    foreach (DataGridViewRow row in dgvStockAdjust.Rows)
+                    {
+                        if (row.Cells["skuCode"].Value != null && DataConvert.ToInt(row.Cells["itemSkuId"].Value) == editSku.Id)
+                        {
+                            row.Cells["newNums"].Value = editSku.NewNums;
+                            row.Cells["remark"].Value = editSku.Remark;
+                        }
+                    }
+                }
+            }
+            Count();
         }
 
         private void dgvStockAdjust_RowLeave(object sender, DataGridViewCellEventArgs e)

@@ -57,7 +57,7 @@ namespace NetShop.Stock.Client
             // The check box has three states, and InitGridById sends its state as a filter, so
             // edit mode starts with Indeterminate. In add mode Load disables the box.
             this.chkIsStockTake.CheckState = System.Windows.Forms.CheckState.Indeterminate;
-            this.cmbWareHouse.SelectedValue = wareHoseId.ToString();
+            this.cmbWareHouse.SelectedValue = wareHoseId;
             this.cmbWareHouse.SelectedIndexChanged += new System.EventHandler(this.cmbWareHouse_SelectedIndexChanged);
         }
         /// <summary>
@@ -80,10 +80,15 @@ namespace NetShop.Stock.Client
                 this.chkIsStockTake.Enabled = false;
                 // If the constructor's warehouse id matched no entry, pick the first one. The
                 // handler is attached again by now, so this loads the grid. The warehouse list
-                // must not be empty here.
+                // must not be empty here. A warehouse already shown is loaded (and taken as the
+                // stocktake's warehouse) through the same handler.
                 if (this.cmbWareHouse.Text == "")
                 {
                     cmbWareHouse.SelectedIndex = 0;
+                }
+                else
+                {
+                    this.cmbWareHouse_SelectedIndexChanged(null, null);
                 }
             }
         }
@@ -253,13 +258,9 @@ namespace NetShop.Stock.Client
                 this.isEdit = true;
                 int originalNums = DataConvert.ToInt(this.dgvWarehouseItem.Rows[e.RowIndex].Cells["skuOriginalNums"].Value);
                 int realNums = DataConvert.ToInt(this.dgvWarehouseItem.Rows[e.RowIndex].Cells["SkuRealNums"].Value);
-                // The variance is never positive. With original 10 and real 7, 10 - 7 = 3 becomes
-                // -3. With original 7 and real 10 it is already -3.
-                int varinceNums = originalNums - realNums;
-                if (varinceNums > 0)
-                {
-                    varinceNums = -varinceNums;
-                }
+                // The variance is the counted quantity minus the book quantity, as the audit
+                // applies it: original 10 and real 7 give -3, original 7 and real 10 give 3.
+                int varinceNums = realNums - originalNums;
                 this.dgvWarehouseItem.Rows[e.RowIndex].Cells["SkuVarianceNums"].Value = varinceNums;
             }
         }
@@ -382,7 +383,7 @@ namespace NetShop.Stock.Client
                 }
                 else
                 {
-                    logMes = LogOperation.SaveLog(StocktakeOptEnum.StocktakeEdit, stockTakeInfo.Code);
+                    logMes = LogOperation.SaveLog(StocktakeOptEnum.StocktakeAdd, stockTakeInfo.Code);
                 }
                 if (!string.IsNullOrEmpty(logMes))
                 {

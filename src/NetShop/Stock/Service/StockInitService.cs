@@ -21,15 +21,11 @@ namespace NetShop.Stock.Service
         /// <returns></returns>
         public DataTable StockInitList(string searchText, int wareHouseId)
         {
-            string sql = "SELECT a.id, a.code, a.skuInfoName, a.itemId,a.otherPrice,a.lowestNums,a.highestNums,a.standardPurchasePrice,a.standardSalePrice,a.costPrice,a.virtureNums, b.name AS itemName, b.shortName, c.nums, c.availabeNums FROM kc_itemSku AS a INNER JOIN kc_item2 AS b ON a.itemId = b.id LEFT OUTER JOIN kc_warehouseItem AS c ON a.id = c.itemSkuId where b.del=0 and a.del =0 and b.sszgUserName ='" + LoginOnLine.CurLoginUser.UserName + "'";
+            string sql = "SELECT a.id, a.code, a.skuInfoName, a.itemId,a.otherPrice,a.lowestNums,a.highestNums,a.standardPurchasePrice,a.standardSalePrice,a.costPrice,a.virtureNums, b.name AS itemName, b.shortName, c.nums, c.availabeNums FROM kc_itemSku AS a INNER JOIN kc_item2 AS b ON a.itemId = b.id LEFT OUTER JOIN kc_warehouseItem AS c ON a.id = c.itemSkuId" + (wareHouseId > 0 ? " and c.warehouseId=" + wareHouseId : "") + " where b.del=0 and a.del =0 and b.sszgUserName ='" + LoginOnLine.CurLoginUser.UserName + "'";
             if (!string.IsNullOrEmpty(searchText))
             {
                 sql += " and (b.name like '%" + (DbUtil.OerateSpecialChar(searchText) + "%' or b.pyszm like '%" + (DbUtil.OerateSpecialChar(searchText) + "%' or b.code like '%" + DbUtil.OerateSpecialChar(searchText) + "%')"));
 
-            }
-            if (wareHouseId > 0)
-            {
-                sql += " and (c.warehouseId=" + wareHouseId + " or c.warehouseId IS NULL)";
             }
             return DbUtil.FindDtBySql(sql);
         }

@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonUtil;
+using DataUtil;
+using NetShop.OperateUtil;
+using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
+using Xunit;
+
+namespace NetShop.Stock.Tests
+{
+    /// <summary>
+    /// The stock jobs (opening stock, stock list, stocktake, warehouse transfer, movement history)
+    /// through the controllers the screens call. Each test makes its own two warehouses and one
+    /// item with two SKUs, 10 of each in warehouse A.
+    /// </summary>
+    public class StockTests
+    {
+        private const string UserName = "t-stock";
+
+        private readonly int whA;
+        private readonly int whB;
+        private readonly int itemId;
+        private readonly int skuRed;
+        private readonly int skuBlue;
+
+        public StockTests()
+        {
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "t-stock" };
+            whA = NewWarehouse("库存测试甲仓");
+            whB = NewWarehouse("库存测试乙仓");
+
+            Entity item = new Entity("kc_item2");
+            item["code"] = NewCode("IT");
+            item["name"] = "库存测试货品";
+            item["unitName"] = "件";
+            item["nums"] = 20;
+            item["availabeNums"] = 20;
+            item["del"] = 0;
+            item["valid"] = 1;
+            item["sszgUserName"] = UserName;
+            item["modifyTime"] = DateTime.Now;
+            itemId = item.Insert().GetInt("id");
+            skuRed = NewSku("红");
+            skuBlue = NewSku("蓝");
+        }
+
+        private static string NewCode(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        private static int NewWarehouse(string name)
+        {
+            Entity warehouse = new Entity("kc_warehouse");
+            warehouse["code"] = NewCode("WH");
+            warehouse["name"] = name;
+            warehouse["sszgUserName"] = UserName;
+            warehouse["modifyTime"] = DateTime.Now;
+            return warehouse.Insert().GetInt("id");
+        }
+
+        private int NewSku(string name)
+        {
+            Entity sku = new Entity("kc_itemSku");
+            sku["itemId"] = itemId;
+            sku["code"] = NewCode("SK");
+            sku["skuInfoName"] = name;
+            sku["nums"] = 10;
+            sku["availabeNums"] = 10;
+            sku["del"] = 0;
+            sku["modifyTime"] = DateTime.Now;
+            int id = sku.Insert().GetInt("id");
+            Entity stock = new Entity("kc_warehouseItem");
+            stock["warehouseId"] = whA;
+            stock["itemId"] = itemId;
+            stock["itemSkuId"] = id;
+            stock["nums"] = 10;
+            stock["availabeNums"] = 10;
+            stock["modifyTime"] = DateTime.Now;
+            stock.Insert();
+            return id;
+        }
+
+        private int Stock(int warehouseId, int skuId)
+        {
+            Entity row = new Entity("kc_warehouseItem").GetFirstByWhere("warehouseId = {0} and itemSkuId = {1}", warehouseId, skuId);
+            return row == null ? 0 : row.GetInt("nums");
+        }
+
+        private static object Internal(object target, string name, params object[] args)
+        {
+            foreach (MethodInfo method in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                if (method.Name == name && method.GetParameters().Length == args.Length)
+                {
+                    return method.Invoke(target, args);
+                }
+            }
+            throw new MissingMethodException(name);
+        }
+
+        private static DataTable Run(BaseController controller, string excCode, params object[] args)
+        {
+            controller.ExcCode = excCode;
+            controller.BeginExc(args);
+            Assert.True(controller.ExcResult.ExcSuc);
+            return (DataTable)controller.ExcResult.ResultList[0];
+        }
+
+        /// <summary>
+        /// Saves a stocktake of warehouse A with the counted quantity of the red SKU, as
+        /// AddOrEditStockTakeForm does, and returns its id.
+        /// </summary>
+        private int SaveStockTake(int realNums)
+        {
+            StockTakeController controller = new StockTakeController();
+            StocktakeDTO take = new StocktakeDTO { Code = NewCode("PD"), WarehouseId = whA, WarehouseName = "库存测试甲仓" };
+            TakeItemSkuDTO line = new TakeItemSkuDTO { itemId = itemId, ItemSkuId = skuRed, OriginalNums = 10, RealNums = realNums.ToString(), VarianceNums = (realNums - 10).ToString() };
+            Assert.True((bool)Internal(controller, "SaveStockTake", take, new List<TakeItemSkuDTO> { line }));
+            return new Entity("kc_stocktake").GetFirstByWhere("code = {0}", take.Code).GetInt("id");
+        }
+
+        /// <summary>
+        /// Saves a transfer of 4 red from A to B, as AddOrEditStockAdjustForm does, and returns its id.
+        /// </summary>
+        private int SaveTransfer(StockAdjustController controller)
+        {
+            StockAdjustDTO adjust = new StockAdjustDTO { Code = NewCode("DB"), CreateTime = DateTime.Now, SourceWarehouseId = whA, SourceWarehouse = "库存测试甲仓", DestWarehouseId = whB, DestWarehouse = "库存测试乙仓" };
+            AdjustItemDTO line = new AdjustItemDTO { ItemId = itemId, Nums = 4, DetailInfo = "红(4)" };
+            Dictionary<int, List<ItemSkuDTO>> skus = new Dictionary<int, List<ItemSkuDTO>>();
+            skus.Add(itemId, new List<ItemSkuDTO> { new ItemSkuDTO { Id = skuRed, ItemId = itemId, NewNums = 4 } });
+            Assert.True(controller.StockAdjustSave(adjust, new List<AdjustItemDTO> { line }, skus));
+            return new Entity("kc_stockAdjust").GetFirstByWhere("code = {0}", adjust.Code).GetInt("id");
+        }
+
+        [Fact]
+        public void OpeningStockSavesTheWarehouseRowAndMovesTheTotalsByTheDifference()
+        {
+            WarehouseItemDTO row = new WarehouseItemDTO { WarehouseId = whB, ItemId = itemId, ItemSkuId = skuBlue, Nums = 6, AvailabeNums = 6 };
+            Assert.True(new StockInitController().Save(new List<WarehouseItemDTO> { row }));
+
+            Assert.Equal(6, Stock(whB, skuBlue));
+            Assert.Equal(16, new Entity("kc_itemSku").FindByKey(skuBlue).GetInt("nums"));
+            Assert.Equal(26, new Entity("kc_item2").FindByKey(itemId).GetInt("nums"));
+        }
+
+        [Fact]
+        public void StockListShowsOnlyTheChosenWarehouse()
+        {
+            StockListController controller = new StockListController();
+            Assert.Equal(2, Run(controller, "GetStockList", "", whA, 0, "全部", "正常", 0).Rows.Count);
+            Assert.Equal(0, Run(controller, "GetStockList", "", whB, 0, "全部", "正常", 0).Rows.Count);
+        }
+
+        [Fact]
+        public void StocktakeAuditSetsTheStockToTheCountedQuantity()
+        {
+            int id = SaveStockTake(7);
+            StockTakeController controller = new StockTakeController();
+            DataGridView grid = new DataGridView();
+            grid.Columns.Add("id", "id");
+            grid.Columns.Add("code", "code");
+            grid.Rows.Add(id, "PD");
+
+            List<DataGridViewRow> failed = (List<DataGridViewRow>)Internal(controller, "AuditStockList", new List<DataGridViewRow> { grid.Rows[0] });
+
+            Assert.Empty(failed);
+            Assert.Equal(1, new Entity("kc_stocktake").FindByKey(id).GetInt("state"));
+            Assert.Equal(7, Stock(whA, skuRed));
+            Assert.Equal(10, Stock(whA, skuBlue));
+            Assert.Equal(7, new Entity("kc_itemSku").FindByKey(skuRed).GetInt("nums"));
+            Assert.Equal(1, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0} and alterNums = {1}", skuRed, -3));
+        }
+
+        [Fact]
+        public void TransferSendTakesStockOutOfTheSourceAndReceivePutsItIntoTheDestination()
+        {
+            StockAdjustController controller = new StockAdjustController();
+            int id = SaveTransfer(controller);
+            Assert.True(controller.Adudit(id));
+            Assert.Equal(10, Stock(whA, skuRed));
+
+            Assert.True(controller.SourceOut(id));
+            Assert.Equal(6, Stock(whA, skuRed));
+            Assert.Equal(0, Stock(whB, skuRed));
+
+            Assert.True((bool)Internal(controller, "DestIn", id));
+            Assert.Equal(6, Stock(whA, skuRed));
+            Assert.Equal(4, Stock(whB, skuRed));
+            Assert.Equal(10, Stock(whA, skuBlue));
+        }
+
+        [Fact]
+        public void TransferIsNotReceivedTwice()
+        {
+            StockAdjustController controller = new StockAdjustController();
+            int id = SaveTransfer(controller);
+            controller.Adudit(id);
+            controller.SourceOut(id);
+            Internal(controller, "DestIn", id);
+
+            Assert.True((bool)Internal(controller, "DestIn", id));
+
+            Assert.Equal(4, Stock(whB, skuRed));
+            Assert.Equal(1, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0} and warehouseId = {1}", skuRed, whB));
+        }
+
+        [Fact]
+        public void MovementHistoryListsTheTransferByWarehouseAndType()
+        {
+            StockAdjustController adjust = new StockAdjustController();
+            int id = SaveTransfer(adjust);
+            adjust.Adudit(id);
+            adjust.SourceOut(id);
+
+            DataTable rows = Run(new ReportStockController(), "GetStockChangesInfo", "", DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), whA.ToString(), "7");
+
+            Assert.Single(rows.Rows);
+            Assert.Equal(-4, DataConvert.ToInt(rows.Rows[0]["alterNums"]));
+        }
+    }
+}
