@@ -715,7 +715,7 @@ namespace NetShop.Stock.Client
             this.BindShop();
             if (this.shopId != 0)
             {
-                this.cbxshop.SelectedValue = this.shopId.ToString();
+                this.cbxshop.SelectedValue = this.shopId;
             }
         }
         //绑定区域名称

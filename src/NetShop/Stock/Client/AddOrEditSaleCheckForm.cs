@@ -314,7 +314,7 @@ namespace NetShop.Stock.Client
             } 
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("warehouseId")))
             {
-                this.cmbWarehouseName.SelectedValue = entSaleCheck.GetString("warehouseId");
+                this.cmbWarehouseName.SelectedValue = entSaleCheck.GetInt("warehouseId");
             }
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("createTime")))
             {
@@ -326,14 +326,14 @@ namespace NetShop.Stock.Client
             }
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("functionaryId")))
             {
-                cmbFunctionary.SelectedValue = entSaleCheck.GetString("functionaryId");
+                cmbFunctionary.SelectedValue = entSaleCheck.GetInt("functionaryId");
             } 
             txtCustomer.Text = entSaleCheck.GetString("customer");
             txtCustomer.Tag = entSaleCheck.GetString("customerId");
             customerId = entSaleCheck.GetInt("customerId");
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("shipCompanyId")))
             {
-                cmbShipCompany.SelectedValue = entSaleCheck.GetString("shipCompanyId");
+                cmbShipCompany.SelectedValue = entSaleCheck.GetInt("shipCompanyId");
             }
             txtLogisticsNo.Text = entSaleCheck.GetString("logisticsNo");
             txtPostFee.Text = entSaleCheck.GetString("postFee");
@@ -583,7 +583,7 @@ namespace NetShop.Stock.Client
                     Entity entShipCompanyRel = new Entity("sys_shipCompanyRel").GetFirstByWhere("sysShipCompanyId={0} and del=0", new object[] { entOrderList[0].GetInt("logisticscompanyid") });
                     if (entShipCompanyRel != null)
                     {
-                        cmbShipCompany.SelectedValue = entShipCompanyRel.GetString("shipCompanyId");
+                        cmbShipCompany.SelectedValue = entShipCompanyRel.GetInt("shipCompanyId");
                     }
                 }
                 // Post fee is the sum over all picked orders, e.g. 8 and 12 give 20.

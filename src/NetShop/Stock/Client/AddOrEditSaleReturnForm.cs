@@ -284,13 +284,15 @@ namespace NetShop.Stock.Client
                 this.txtCode.Text = entSaleCheck.GetString("code");
                 this.txtSourceCode.Text = entSaleCheck.GetString("sourceCodes");
             }
+            // The stored order ids go back on save (SaleReturnService writes sourceIds on edit too).
+            this.txtSourceCode.Tag = entSaleCheck.GetString("sourceIds");
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("shopId")))
             {
                 this.cmbShopName.SelectedValue = entSaleCheck.GetString("shopId");
             } 
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("warehouseId")))
             {
-                this.cmbWarehouseName.SelectedValue = entSaleCheck.GetString("warehouseId");
+                this.cmbWarehouseName.SelectedValue = entSaleCheck.GetInt("warehouseId");
             }
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("createTime")))
             {
@@ -302,14 +304,14 @@ namespace NetShop.Stock.Client
             }
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("functionaryId")))
             {
-                cmbFunctionary.SelectedValue = entSaleCheck.GetString("functionaryId");
+                cmbFunctionary.SelectedValue = entSaleCheck.GetInt("functionaryId");
             } 
             txtCustomer.Text = entSaleCheck.GetString("customer");
             txtCustomer.Tag = entSaleCheck.GetString("customerId");
             customerId = entSaleCheck.GetInt("customerId");
             if (!string.IsNullOrEmpty(entSaleCheck.GetString("shipCompanyId")))
             {
-                cmbShipCompany.SelectedValue = entSaleCheck.GetString("shipCompanyId");
+                cmbShipCompany.SelectedValue = entSaleCheck.GetInt("shipCompanyId");
             }
             txtLogisticsNo.Text = entSaleCheck.GetString("logisticsNo");
             txtPostFee.Text = entSaleCheck.GetString("postFee");
@@ -548,7 +550,7 @@ namespace NetShop.Stock.Client
                     Entity entShipCompanyRel = new Entity("sys_shipCompanyRel").GetFirstByWhere("sysShipCompanyId={0} and del=0", new object[] { entOrderList[0].GetInt("logisticscompanyid") });
                     if (entShipCompanyRel != null)
                     {
-                        cmbShipCompany.SelectedValue = entShipCompanyRel.GetString("shipCompanyId");
+                        cmbShipCompany.SelectedValue = entShipCompanyRel.GetInt("shipCompanyId");
                     }
                 }
                 // Post fee is the sum over all picked orders, e.g. 8 and 12 give 20.
@@ -731,8 +733,8 @@ namespace NetShop.Stock.Client
             saleCheckDTO.CheckType = (int)SaleCheckEnum.SaleIn;
             saleCheckDTO.BillNo = txtBillNo.Text.Trim();
             saleCheckDTO.SourceCode = txtSourceCode.Text.Trim();
-            // Tag holds the comma-joined order ids only after orders were picked in this session.
-            // For a loaded document it is null and SourceIds stays unset.
+            // Tag holds the comma-joined order ids: those picked in this session, or those stored
+            // with a loaded document.
             if (this.txtSourceCode.Tag != null)
             {
                 saleCheckDTO.SourceIds = DataConvert.ToString(this.txtSourceCode.Tag);

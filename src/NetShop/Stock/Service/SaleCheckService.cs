@@ -449,7 +449,7 @@ namespace NetShop.Stock.Service
 
         /// <summary>
         /// Takes every SKU quantity of the bill out of its warehouse, the SKU and the item, records
-        /// each change, marks the source orders as sent out (KcSaleCheckState 1) and sets the bill
+        /// each change, marks the source orders as sent out (KcSaleCheckState 1; one waiting to ship as shipped) and sets the bill
         /// audited. Throws, so the caller rolls back, when the bill is not unaudited, when a source
         /// order was already sent out, or when stock would go below zero and the user setting
         /// allowNegativeStock is off.
@@ -482,6 +482,11 @@ namespace NetShop.Stock.Service
                         throw new Exception("订单" + entBillOrder.GetString("orderCode") + "已出库");
                     }
                     entBillOrder["KcSaleCheckState"] = (int)SaleCheckEnum.SaleOut;
+                    // An order waiting to ship is shipped now (UploadOrderPostService.SaveDelivery queues only shipped orders).
+                    if (entBillOrder.GetInt("state") == (int)NetShopEngine.OrderState.WaitSellerSend)
+                    {
+                        entBillOrder["state"] = (int)NetShopEngine.OrderState.已发货;
+                    }
                     entBillOrder["modifyTime"] = DateTime.Now;
                     entBillOrder.UpdateByKey();
                 }

@@ -1581,9 +1581,12 @@ namespace NetShop.Stock.Service
                 Entity entCus = new Entity("kc_customer").FindByKey(customerId, "consignee", "phone", "mobile");
                 dr["itemcode"] = entItemSku.GetString("code");
                 dr["itemName"] = entItem.GetString("name") + "(" + entItemSku.GetString("skuInfoName") + ")";
-                dr["receiver"] = entCus.GetString("consignee");
-                dr["telphone"] = entCus.GetString("phone");
-                dr["mobile"] = entCus.GetString("mobile");
+                if (entCus != null)
+                {
+                    dr["receiver"] = entCus.GetString("consignee");
+                    dr["telphone"] = entCus.GetString("phone");
+                    dr["mobile"] = entCus.GetString("mobile");
+                }
                 // createTime is replaced with a short date for printing.
                 dr["createTime"] = DataConvert.ToDateTime(dr["createTime"]).ToShortDateString();
             }
