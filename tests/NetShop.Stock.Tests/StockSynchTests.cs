@@ -108,7 +108,8 @@ namespace NetShop.Stock.Tests
 
         private static int NextId(string table)
         {
-            return DbUtil.GetIntBySql("select coalesce(max(id),0)+1 from " + table);
+            // Above every queued upload's entity id too: a waiting task of any kind with a listing's id keeps it from being queued.
+            return DbUtil.GetIntBySql("select greatest(coalesce(max(id),0), (select coalesce(max(uploadEntityId),0) from sys_uploadTaskDetail))+1 from " + table);
         }
 
         private static object Field(object target, string name)
@@ -174,8 +175,8 @@ namespace NetShop.Stock.Tests
 
         private int WaitingTasks(int listingId, string operateCode)
         {
-            return new Entity("sys_uploadTaskDetail").GetCountByWhere("uploadEntityId = {0} and dataOperateCode = {1} and uploadState = {2}",
-                listingId, operateCode, (int)UploadStateEnum.waitingUpload);
+            return new Entity("sys_uploadTaskDetail").GetCountByWhere("uploadEntityId = {0} and dataOperateCode = {1} and uploadState = {2} and sszgUserName = {3}",
+                listingId, operateCode, (int)UploadStateEnum.waitingUpload, UserName);
         }
 
         [Fact]
@@ -208,7 +209,7 @@ namespace NetShop.Stock.Tests
                 Assert.Equal(1, WaitingTasks(listingA, "product_update"));
 
                 ShopSyncStandIn.CompleteQueuedTasks();
-                Assert.Equal(0, new Entity("sys_uploadTaskDetail").GetCountByWhere("uploadEntityId in ({0},{1}) and uploadState <> {2}", listingA, listingB, (int)UploadStateEnum.上传成功));
+                Assert.Equal(0, new Entity("sys_uploadTaskDetail").GetCountByWhere("uploadEntityId in ({0},{1}) and uploadState <> {2} and sszgUserName = {3}", listingA, listingB, (int)UploadStateEnum.上传成功, UserName));
                 Internal(screen, "btnItemRefresh_Click", null, EventArgs.Empty);
                 Assert.DoesNotContain(items.Rows.Cast<DataGridViewRow>(), r => DataConvert.ToInt(r.Cells["itemId"].Value) == itemId);
             }
