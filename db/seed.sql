@@ -245,6 +245,11 @@ insert into sys_shop (id, name, sysId, username, isDefault, isDelete, sszgUserNa
   (1, '默认网店', 1, 'demo', 1, 0, 'demo')
 on conflict do nothing;
 
+-- The signed-in account's role (the sign-in service keeps the account's roles in sys_role); the
+-- default employee (BaseService.GetAllEmployee) takes its name.
+insert into sys_role (roleName, del)
+select 'demo', 0 where not exists (select 1 from sys_role where roleName = 'demo');
+
 -- Carriers (sys_shipCompany, the outbound and delivery-note pickers) and the platform's own carriers
 -- they map to (sys_sysShipCompany through sys_shipCompanyRel, UploadOrderPostService.SaveDelivery).
 insert into sys_shipCompany (id, name, del) values

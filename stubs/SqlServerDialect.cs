@@ -14,7 +14,8 @@ namespace DataUtil
     /// <summary>
     /// Rewrites SQL Server constructs into PostgreSQL: TOP n, [name], DELETE without FROM,
     /// datediff(second, ...), CONVERT(nvarchar(n), x, 121), string + with a parameter, a number
-    /// glued to a keyword, and number = ''. Quoted text is never changed.
+    /// glued to a keyword, number = '', and like (case-insensitive, as SQL Server's default
+    /// collation compares). Quoted text is never changed.
     /// </summary>
     public static class SqlServerDialect
     {
@@ -38,6 +39,7 @@ namespace DataUtil
         private static readonly Regex glued = new Regex(@"(?<![\w.@$" + LitStart + @"])(\d+(?:\.\d+)?)(?=[a-z_])", opt);
         private static readonly Regex compareEmpty = new Regex(@"((?:\w+\.)?\w+)\s*(=|<>|!=)\s*" + EmptyLit, opt);
         private static readonly Regex updateWhere = new Regex(@"\bwhere\b", opt);
+        private static readonly Regex like = new Regex(@"\blike\b", opt);
 
         /// <summary>
         /// The statement in PostgreSQL's dialect.
@@ -111,6 +113,9 @@ namespace DataUtil
 
             // 5union / 3and → 5 union / 3 and
             text = glued.Replace(text, "$1 ");
+
+            // like → ilike: SQL Server's default collation compares without case
+            text = like.Replace(text, "ilike");
 
             // number = '' → sqlsrv_isempty(number), only in conditions (not in SET or VALUES)
             text = RewriteCompareEmpty(text);

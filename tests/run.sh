@@ -2,7 +2,7 @@
 # Builds the program and runs the tests under mono (through xvfb-run when there is no display);
 # prints "N passed, N failed" and keeps dotnet test's exit code.
 cd "$(dirname "$0")/.."
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=zh_CN.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 rm -rf tests/NetShop.Stock.Tests/TestResults
 run=(dotnet test tests/NetShop.Stock.Tests --logger "trx;LogFileName=results.trx")
 if [ -z "$DISPLAY" ]; then run=(xvfb-run -a "${run[@]}"); fi

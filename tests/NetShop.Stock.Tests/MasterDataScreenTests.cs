@@ -245,42 +245,6 @@ namespace NetShop.Stock.Tests
         }
 
         [Fact]
-        public void ListingLinkedInTheItemPanelTakesTheSkuCodeAndShowsInTheRelatedListings()
-        {
-            int shopId = InsertShop();
-            int listingId = Insert("sp_item", "id", NextId("sp_item"), "shopId", shopId, "sysId", 1, "parentId", 0, "name", "网店商品" + tag, "code", "", "nums", 1, "state", 1, "del", 0, "sszgUserName", User, "modifyDate", DateTime.Now);
-            Insert("sp_sysSort", "itemId", listingId, "sysId", 1, "sysSortId", 1, "sysSortName", "T恤", "sysSortPath", "服装");
-            int sellPropertyId = Insert("sp_sellProperty", "id", NextId("sp_sellProperty"), "itemId", listingId, "shopId", shopId, "sysId", 1, "code", "", "skuName", "尺码:S", "nums", 1, "price", 9m, "modifyTime", DateTime.Now);
-            int[] item = InsertItemAndSku();
-
-            UserControl ucl = Open("货品资料");
-            Field<TextBox>(ucl, "txtItemCompositionText").Text = "货" + tag;
-            Call(ucl, "btnItemRefresh_Click");
-            DataGridView dgvItem = Field<DataGridView>(ucl, "dgvItem");
-            Select(dgvItem, "itemId", item[0]);
-            Call(ucl, "dgvItem_CellClick", dgvItem, new DataGridViewCellEventArgs(2, dgvItem.SelectedRows[0].Index));
-            ItemDetailUCL panel = Field<ItemDetailUCL>(ucl, "itemDetailUCL1");
-            Field<TabControl>(panel, "tpItemBasic").SelectedTab = Field<TabPage>(panel, "tbRelateShopItem");
-            On<SelectShopItemForm>(f =>
-            {
-                Field<ComboBox>(f, "cmbShop").SelectedValue = shopId.ToString();
-                Click(f, "btnSearch");
-                DataGridView listings = Field<DataGridView>(f, "dgvShopItem");
-                Select(listings, "id", listingId);
-                Call(f, "dgvItem_CellClick", listings, new DataGridViewCellEventArgs(1, listings.SelectedRows[0].Index));
-                Select(Field<DataGridView>(f, "dgvSellProperty"), "sellPropertyId", sellPropertyId);
-                Click(f, "btnOk");
-            });
-            On<AddRelateShopItemForm>(f => { Click(f, "btnSelectItem"); Click(f, "btnOk"); });
-            Click(panel, "btnAddShopItem");
-
-            Assert.Equal("S" + tag, new Entity("sp_sellProperty").FindByKey(sellPropertyId).GetString("code"));
-            DataGridViewRow related = Field<DataGridView>(panel, "dgvRelateShopItem").Rows.Cast<DataGridViewRow>().Single();
-            Assert.Equal("尺码:S", related.Cells["shopItemSkuName"].Value);
-            Assert.Equal("S" + tag, related.Cells["sysItemSkuCode"].Value);
-        }
-
-        [Fact]
         public void EmployeeGetsRolesThroughTheRolePickerAndARoleInUseIsNotDeleted()
         {
             int firstRole = Insert("kc_role", "code", "R1" + tag, "name", "角色一", "sszgUserName", User, "modifyTime", DateTime.Now);

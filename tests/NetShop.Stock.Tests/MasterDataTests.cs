@@ -13,7 +13,7 @@ using Xunit;
 namespace NetShop.Stock.Tests
 {
     /// <summary>
-    /// Master-data jobs (items, categories, brands, specs, shop listings, units, code rules,
+    /// Master-data jobs (items, categories, brands, units, code rules,
     /// system parameters, suppliers, bin locations) through the controllers as their screens call them.
     /// </summary>
     public class MasterDataTests
@@ -36,9 +36,9 @@ namespace NetShop.Stock.Tests
             return ent.Insert().GetInt("id");
         }
 
-        private static int NextId(string table)
+        private static T Field<T>(object target, string name)
         {
-            return DbUtil.GetIntBySql("select coalesce(max(id),0)+1 from " + table);
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         /// <summary>
@@ -121,46 +121,6 @@ namespace NetShop.Stock.Tests
         }
 
         [Fact]
-        public void SpecIsSavedWithValuesAndNotDeletedWhileAnItemUsesIt()
-        {
-            SkuController controller = new SkuController();
-            SkuDTO spec = new SkuDTO { Name = "规格" + tag, Pyszm = "GG", SkuPropertys = new List<SkuPropertyDTO>() };
-            spec.SkuPropertys.Add(new SkuPropertyDTO
-            {
-                Name = "颜色",
-                SkuPropertyValues = new List<SkuPropertyValueDTO> { new SkuPropertyValueDTO { Name = "红" }, new SkuPropertyValueDTO { Name = "蓝" } }
-            });
-            Assert.True(string.IsNullOrEmpty(controller.SaveSku(spec, null, null)));
-            Assert.Equal(2, controller.GetSkuDto(0, spec.Id).SkuPropertys[0].SkuPropertyValues.Count);
-            SaveItem("规格货品", spec.Id);
-
-            Assert.False(string.IsNullOrEmpty(controller.DeleteSku(spec.Id)));
-            Assert.Equal(1, new Entity("kc_sku").GetCountByWhere("id={0}", spec.Id));
-        }
-
-        [Fact]
-        public void ShopListingRelinkedToAnItemTakesItsSkuCode()
-        {
-            int shopId = Insert("sys_shop", "id", NextId("sys_shop"), "name", "店" + tag, "sysId", 1, "isDefault", 0, "isDelete", 0, "sszgUserName", UserName);
-            int listingId = Insert("sp_item", "id", NextId("sp_item"), "shopId", shopId, "sysId", 1, "parentId", 0, "name", "网店商品" + tag, "code", "", "onlineKey", "k" + tag, "nums", 1, "state", 1, "del", 0, "sszgUserName", UserName, "modifyDate", DateTime.Now);
-            int sellPropertyId = Insert("sp_sellProperty", "id", NextId("sp_sellProperty"), "itemId", listingId, "shopId", shopId, "sysId", 1, "code", "", "skuName", "尺码:S", "skuOnlineKey", "s" + tag, "nums", 1, "modifyTime", DateTime.Now);
-            int itemId = SaveItem("关联货品", 0);
-            Entity sku = new ItemController().GetItemSkus(itemId)[0];
-
-            // as AddRelateShopItemForm.btnOk_Click
-            RelateShopItemController controller = new RelateShopItemController();
-            RelateShopItemDTO dto = controller.GetShopItemDto(shopId, "网店商品" + tag, string.Empty, listingId, sellPropertyId);
-            dto.NewSysItemId = itemId;
-            dto.NewSysItemCode = "IT" + tag + "关联货品";
-            dto.NewSysItemSkuId = sku.GetInt("id");
-            dto.NewSysItemSkuCode = sku.GetString("code");
-            dto.RelateType = 1;
-            controller.UpdateShopItemCode(dto);
-
-            Assert.Equal(sku.GetString("code"), new Entity("sp_sellProperty").FindByKey(sellPropertyId).GetString("code"));
-        }
-
-        [Fact]
         public void UnitCodeAlreadyUsedIsFound()
         {
             BaseInfoController controller = new BaseInfoController();
@@ -169,13 +129,20 @@ namespace NetShop.Stock.Tests
 
             Assert.True(controller.IsHasBaseInfoCode("U" + tag, 0));
             Assert.False(controller.IsHasBaseInfoCode("U" + tag, id));
+            // the search compares without case, as on SQL Server
+            controller.ExcCode = "GetBaseInfo";
+            controller.BeginExc(new object[] { "x" + tag, 1 });
+            Assert.Single(((System.Data.DataTable)controller.ExcResult.ResultList[0]).Rows);
         }
 
         [Fact]
         public void SavedCodeRuleGivesTheNextCode()
         {
+            // a new account's first code gives it every rule of the "system" account
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = "rule-" + tag, Sequence = "j10" };
             CodeGenerator.GetNextCode(CodeRuleEnum.Provider);
-            Entity rule = new Entity("kc_codeRule").GetFirstByWhere("codeType={0} and sszgUserName={1}", (int)CodeRuleEnum.Provider, UserName);
+            Assert.Equal(new Entity("kc_codeRule").GetCountByWhere("sszgUserName={0}", "system"), new Entity("kc_codeRule").GetCountByWhere("sszgUserName={0}", "rule-" + tag));
+            Entity rule = new Entity("kc_codeRule").GetFirstByWhere("codeType={0} and sszgUserName={1}", (int)CodeRuleEnum.Provider, "rule-" + tag);
             CodeRuleController controller = new CodeRuleController();
             int initialValue = rule.GetInt("currentSuffixValue") + 100;
             controller.EditCode(new CodeRuleDTO { Id = rule.GetInt("id"), Prefix = "J" + tag.Substring(0, 3), SuffixSize = 7, InitialValue = initialValue });
@@ -186,20 +153,27 @@ namespace NetShop.Stock.Tests
         [Fact]
         public void SystemParametersSavedAreReadOnTheNextStart()
         {
+            int warehouseId = Insert("kc_warehouse", "code", "W" + tag, "name", "仓" + tag, "sszgUserName", UserName, "modifyTime", DateTime.Now);
             using (Form host = new Form())
             {
                 SystemParameterUCL ucl = new SystemParameterUCL();
                 host.Controls.Add(ucl);
                 ucl.InitBaseSet();
-                CheckBox negative = (CheckBox)typeof(SystemParameterUCL).GetField("chkAllowNegativeStock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ucl);
+                CheckBox negative = Field<CheckBox>(ucl, "chkAllowNegativeStock");
                 bool wanted = !negative.Checked;
                 negative.Checked = wanted;
+                Field<ComboBox>(ucl, "cmbWareHouse").SelectedValue = warehouseId;
+                ComboBox express = Field<ComboBox>(ucl, "cmbExpressCompany");
+                express.SelectedIndex = express.Items.Count - 1;
+                object expressId = express.SelectedValue;
                 ucl.Save();
 
                 SystemParameterUCL next = new SystemParameterUCL();
                 host.Controls.Add(next);
                 next.InitBaseSet();
-                Assert.Equal(wanted, ((CheckBox)typeof(SystemParameterUCL).GetField("chkAllowNegativeStock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(next)).Checked);
+                Assert.Equal(wanted, Field<CheckBox>(next, "chkAllowNegativeStock").Checked);
+                Assert.Equal(warehouseId, Field<ComboBox>(next, "cmbWareHouse").SelectedValue);
+                Assert.Equal(expressId, Field<ComboBox>(next, "cmbExpressCompany").SelectedValue);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using CommonUtil;
 using DataUtil;
 using NetShop.Client.DTO;
 using NetShop.OperateUtil;
@@ -189,6 +190,15 @@ namespace NetShop.Stock.Tests
             Entity shipped = new Entity("bill_order").FindByKey(order.GetInt("id"));
             Assert.Equal(1, shipped.GetInt("KcSaleCheckState"));
             Assert.Equal((int)OrderState.已发货, shipped.GetInt("state"));
+            // 查看订单: the 已出库 filter lists the order
+            using (OrderViewUCL view = new OrderViewUCL())
+            {
+                Bean shippedFilter = ((List<Bean>)Field<ComboBox>(view, "cmbCheckType").DataSource).Find(b => b.Name == "已出库");
+                OrderViewController orderView = new OrderViewController();
+                orderView.ExcCode = "GetOrderViewInfo";
+                orderView.BeginExc(new object[] { order.GetString("orderCode"), shippedFilter.Value, -1, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1) });
+                Assert.Single(((System.Data.DataTable)orderView.ExcResult.ResultList[0]).Rows);
+            }
             Assert.Equal(tasks, new Entity("sys_uploadTaskDetail").GetCountByWhere("sszgUserName = {0} and dataName = {1} and dataOperateCode = {2}",
                 UserName, order.GetString("orderCode"), "order_consign"));
         }

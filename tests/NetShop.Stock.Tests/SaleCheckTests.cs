@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonUtil;
 using DataUtil;
+using NetShop.Client.DTO;
 using NetShop.OperateUtil;
 using NetShop.Stock.Client;
 using NetShop.Stock.Controller;
@@ -287,7 +288,16 @@ namespace NetShop.Stock.Tests
         [Fact]
         public void PrintGivesOneRecordPerSkuLineAndMarksTheBillPrinted()
         {
-            int id = SaveBill(2, true, null);
+            Entity order = new Entity("bill_order");
+            order["id"] = new Random().Next(600000000, 700000000);
+            order["orderCode"] = NewCode("O");
+            order["receiverName"] = "收货人";
+            order["receiverDistrict"] = "北京";
+            order["receiverStreetAddress"] = "旧街道1号";
+            order["sszgUserName"] = UserName;
+            order["isDelete"] = 0;
+            int orderId = order.Insert().GetInt("id");
+            int id = SaveBill(2, true, orderId.ToString());
             List<int> ids = new List<int> { id };
             DataTable dtSource = (DataTable)controller.GetType().GetMethod("SaleCheckPrint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controller, new object[] { ids });
             Assert.Single(dtSource.Rows);
@@ -296,7 +306,13 @@ namespace NetShop.Stock.Tests
             using (ReportSaleOutForm form = new ReportSaleOutForm("发货单", dtSource, ids.Count))
             {
                 form.Show();
+                // 修改收货人: the dialog hands back the edited receiver
+                DeliveryProductDTO receiver = (DeliveryProductDTO)GetField(form, "deliveryProductDTO");
+                receiver.receiverDistrict = "北京";
+                receiver.receiverAddress = "新街道2号";
+                form.GetType().GetField("isEditRecevier", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
                 Invoke(form, "btnPrint_Click", form, EventArgs.Empty);
+                Assert.Equal("新街道2号", new Entity("bill_order").FindByKey(orderId).GetString("receiverStreetAddress"));
                 grproLib.GridppReport report = (grproLib.GridppReport)GetField(form, "report");
                 Assert.Single(report.DetailGrid.Recordset.Records);
                 Assert.Equal(DialogResult.OK, form.DialogResult);

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CommonUtil;
 using DataUtil;
 using NetShop.OperateUtil;
+using NetShop.Stock.Client;
 using NetShop.Stock.Controller;
 using NetShop.Stock.DTO;
 using Xunit;
@@ -125,16 +126,37 @@ namespace NetShop.Stock.Tests
         }
 
         /// <summary>
-        /// Saves a transfer of 4 red from A to B, as AddOrEditStockAdjustForm does, and returns its id.
+        /// Saves a transfer of 4 red from A to B with the header (remark, item count) that
+        /// AddOrEditStockAdjustForm hands to its 保存 (or 保存并审核), and returns its code.
         /// </summary>
-        private int SaveTransfer(StockAdjustController controller)
+        private string SaveTransfer(StockAdjustController controller, bool andAudit)
         {
-            StockAdjustDTO adjust = new StockAdjustDTO { Code = NewCode("DB"), CreateTime = DateTime.Now, SourceWarehouseId = whA, SourceWarehouse = "库存测试甲仓", DestWarehouseId = whB, DestWarehouse = "库存测试乙仓" };
+            StockAdjustDTO adjust;
+            using (AddOrEditStockAdjustForm form = new AddOrEditStockAdjustForm(0, ""))
+            {
+                foreach (string box in new[] { "txtRemark", "txtItemNums" })
+                {
+                    ((TextBox)typeof(AddOrEditStockAdjustForm).GetField(box, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = box == "txtRemark" ? "备注" : "1";
+                }
+                adjust = (StockAdjustDTO)Internal(form, "GetStockAdjustData");
+            }
+            adjust.Code = NewCode("DB");
+            adjust.CreateTime = DateTime.Now;
+            adjust.SourceWarehouseId = whA;
+            adjust.SourceWarehouse = "库存测试甲仓";
+            adjust.DestWarehouseId = whB;
+            adjust.DestWarehouse = "库存测试乙仓";
             AdjustItemDTO line = new AdjustItemDTO { ItemId = itemId, Nums = 4, DetailInfo = "红(4)" };
             Dictionary<int, List<ItemSkuDTO>> skus = new Dictionary<int, List<ItemSkuDTO>>();
             skus.Add(itemId, new List<ItemSkuDTO> { new ItemSkuDTO { Id = skuRed, ItemId = itemId, NewNums = 4 } });
-            Assert.True(controller.StockAdjustSave(adjust, new List<AdjustItemDTO> { line }, skus));
-            return new Entity("kc_stockAdjust").GetFirstByWhere("code = {0}", adjust.Code).GetInt("id");
+            List<AdjustItemDTO> lines = new List<AdjustItemDTO> { line };
+            Assert.True(andAudit ? controller.StockAdjustSaveAndChecked(adjust, lines, skus) : controller.StockAdjustSave(adjust, lines, skus));
+            return adjust.Code;
+        }
+
+        private static int TransferId(string code)
+        {
+            return new Entity("kc_stockAdjust").GetFirstByWhere("code = {0}", code).GetInt("id");
         }
 
         [Fact]
@@ -173,49 +195,37 @@ namespace NetShop.Stock.Tests
             Assert.Equal(7, Stock(whA, skuRed));
             Assert.Equal(10, Stock(whA, skuBlue));
             Assert.Equal(7, new Entity("kc_itemSku").FindByKey(skuRed).GetInt("nums"));
-            Assert.Equal(1, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0} and alterNums = {1}", skuRed, -3));
+            Assert.Equal(1, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0} and alterNums = {1} and alterAvailableNums = {1} and beforeAvailableNums = {2}", skuRed, -3, 10));
         }
 
         [Fact]
-        public void TransferSendTakesStockOutOfTheSourceAndReceivePutsItIntoTheDestination()
+        public void TransferAuditMovesTheStockOnceAndListsItAsAudited()
         {
             StockAdjustController controller = new StockAdjustController();
-            int id = SaveTransfer(controller);
-            Assert.True(controller.Adudit(id));
+            string code = SaveTransfer(controller, false);
             Assert.Equal(10, Stock(whA, skuRed));
+            Entity saved = new Entity("kc_stockAdjust").FindByKey(TransferId(code));
+            Assert.Equal("备注", saved.GetString("remark"));
+            Assert.Equal(1, saved.GetInt("itemNums"));
 
-            Assert.True(controller.SourceOut(id));
-            Assert.Equal(6, Stock(whA, skuRed));
-            Assert.Equal(0, Stock(whB, skuRed));
-
-            Assert.True((bool)Internal(controller, "DestIn", id));
+            Assert.True(controller.Adudit(TransferId(code)));
             Assert.Equal(6, Stock(whA, skuRed));
             Assert.Equal(4, Stock(whB, skuRed));
             Assert.Equal(10, Stock(whA, skuBlue));
-        }
+            Assert.Equal(2, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0}", skuRed));
+            Assert.Single(Run(controller, "GetStockAdjustInfo", code, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), "已审核", false).Rows);
 
-        [Fact]
-        public void TransferIsNotReceivedTwice()
-        {
-            StockAdjustController controller = new StockAdjustController();
-            int id = SaveTransfer(controller);
-            controller.Adudit(id);
-            controller.SourceOut(id);
-            Internal(controller, "DestIn", id);
-
-            Assert.True((bool)Internal(controller, "DestIn", id));
-
-            Assert.Equal(4, Stock(whB, skuRed));
-            Assert.Equal(1, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0} and warehouseId = {1}", skuRed, whB));
+            // 保存并审核
+            SaveTransfer(controller, true);
+            Assert.Equal(2, Stock(whA, skuRed));
+            Assert.Equal(8, Stock(whB, skuRed));
         }
 
         [Fact]
         public void MovementHistoryListsTheTransferByWarehouseAndType()
         {
             StockAdjustController adjust = new StockAdjustController();
-            int id = SaveTransfer(adjust);
-            adjust.Adudit(id);
-            adjust.SourceOut(id);
+            adjust.Adudit(TransferId(SaveTransfer(adjust, false)));
 
             DataTable rows = Run(new ReportStockController(), "GetStockChangesInfo", "", DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), whA.ToString(), "7");
 

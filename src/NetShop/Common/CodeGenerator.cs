@@ -1,6 +1,7 @@
 using System;
 using DataUtil;
 using NetShop.OperateUtil;
+using NetShop.Stock.Service;
 
 namespace NetShop.Common
 {
@@ -19,7 +20,9 @@ namespace NetShop.Common
             Entity ruleEnt = new Entity("kc_codeRule").GetFirstByWhere("codeType={0} and sszgUserName={1}", codeType, userName);
             if (ruleEnt == null)
             {
-                ruleEnt = CopyRuleFromOtherAccount(codeType, userName);
+                //当前账户还没有该类型的规则时，先按 system 的规则分配账户的编号规则
+                new CodeRuleService().CreateUserCodeRules();
+                ruleEnt = new Entity("kc_codeRule").GetFirstByWhere("codeType={0} and sszgUserName={1}", codeType, userName);
             }
 
             string code;
@@ -70,35 +73,6 @@ namespace NetShop.Common
             record["modifyTime"] = DateTime.Now;
             record.Insert();
             return code;
-        }
-
-        /// <summary>
-        /// 当前账户没有该类型的规则时，复制其他账户同类型的规则（计数从头开始）
-        /// </summary>
-        private static Entity CopyRuleFromOtherAccount(int codeType, string userName)
-        {
-            Entity other = new Entity("kc_codeRule").GetFirstByWhere("codeType={0}", codeType);
-            if (other == null)
-            {
-                return null;
-            }
-            Entity ent = new Entity("kc_codeRule");
-            ent["codeType"] = codeType;
-            ent["name"] = other["name"];
-            ent["prefix"] = other["prefix"];
-            ent["suffixSize"] = other["suffixSize"];
-            ent["initialValue"] = other["initialValue"];
-            ent["byDate"] = other["byDate"];
-            ent["byDateSize"] = other["byDateSize"];
-            ent["byParent"] = other["byParent"];
-            ent["byParentSize"] = other["byParentSize"];
-            ent["currentSuffixValue"] = 0;
-            ent["currentDateValue"] = 0;
-            ent["remark"] = other["remark"];
-            ent["sszgUserName"] = userName;
-            ent["modifyTime"] = DateTime.Now;
-            ent.Insert();
-            return new Entity("kc_codeRule").GetFirstByWhere("codeType={0} and sszgUserName={1}", codeType, userName);
         }
 
         private static int ToDateValue(DateTime date)

@@ -78,6 +78,18 @@ namespace NetShop.Stock.Client
         {
             InitializeComponent();
 
+            // The shop item and spec pages are taken out of the tab control. Their lazy-load and
+            // refresh branches run only if the pages are added back.
+            if (this.tcItemManage.TabPages.Contains(this.tpShopItem))
+            {
+                this.tcItemManage.TabPages.Remove(this.tpShopItem);
+            }
+
+            if (this.tcItemManage.TabPages.Contains(this.tpSku))
+            {
+                this.tcItemManage.TabPages.Remove(this.tpSku);
+            }
+
             _itemController = new ItemController();
             _itemSortController = new ItemSortController();
             _brandController = new BrandController();
@@ -125,7 +137,6 @@ namespace NetShop.Stock.Client
 
             if (this.tcItemManage.SelectedTab == this.tpShopItem && !_hasLoadShopItem)
             {
-                this.InitialShopItemShop();
                 this.btnShopItemRefresh_Click(null, null);
                 _hasLoadShopItem = true;
             }

@@ -314,7 +314,6 @@ namespace NetShop.Stock.Client
             this.dgvStockAdjust.TabIndex = 114;
             this.dgvStockAdjust.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvStockAdjust_CellMouseDown);
             this.dgvStockAdjust.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStockAdjust_CellEndEdit);
-            this.dgvStockAdjust.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStockAdjust_CellDoubleClick);
             // 
             // id
             // 

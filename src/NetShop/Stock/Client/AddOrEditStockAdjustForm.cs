@@ -393,6 +393,8 @@ namespace NetShop.Stock.Client
             stockAdjustDTO.DestWarehouse = DataConvert.ToString(cmbWarehouseIn.Text);
             stockAdjustDTO.FunctionaryId = DataConvert.ToInt(cmbFunctionary.SelectedValue);
             stockAdjustDTO.Functionary = DataConvert.ToString(cmbFunctionary.Text);
+            stockAdjustDTO.ItemNums = DataConvert.ToDouble(this.txtItemNums.Text);
+            stockAdjustDTO.Remark = this.txtRemark.Text.Trim();
             return stockAdjustDTO;
         }
 
@@ -698,52 +700,6 @@ namespace NetShop.Stock.Client
                     Count();
                 }
             }
-        }
-
-        /// <summary>
-        /// 双击货品行：编辑该货品各规格的调库数量（EditAdjustItemForm）
-        /// </summary>
-        private void dgvStockAdjust_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex < 0 || !IsSave || string.IsNullOrEmpty(DataConvert.ToString(dgvStockAdjust.Rows[e.RowIndex].Cells["skuCode"].Value)))
-            {
-                return;
-            }
-            int itemId = DataConvert.ToInt(dgvStockAdjust.Rows[e.RowIndex].Cells["itemId"].Value);
-            if (!dicItemIdAndItemSku.ContainsKey(itemId))
-            {
-                return;
-            }
-            EditAdjustItemForm form = new EditAdjustItemForm(cmbWarehouseOut.Text, cmbWarehouseIn.Text,
-                DataConvert.ToInt(cmbWarehouseOut.SelectedValue), itemId, dicItemIdAndItemSku[itemId]);
-            if (form.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
-            Dictionary<ItemDTO, List<ItemSkuDTO>> dicEdit = form.Tag as Dictionary<ItemDTO, List<ItemSkuDTO>>;
-            foreach (List<ItemSkuDTO> editSkuList in dicEdit.Values)
-            {
-                foreach (ItemSkuDTO editSku in editSkuList)
-                {
-                    foreach (ItemSkuDTO itemSku in dicItemIdAndItemSku[itemId])
-                    {
-                        if (itemSku.Id == editSku.Id)
-                        {
-                            itemSku.NewNums = editSku.NewNums;
-                            itemSku.Remark = editSku.Remark;
-                        }
-                    }
-                    foreach (DataGridViewRow row in dgvStockAdjust.Rows)
-                    {
-                        if (row.Cells["skuCode"].Value != null && DataConvert.ToInt(row.Cells["itemSkuId"].Value) == editSku.Id)
-                        {
-                            row.Cells["newNums"].Value = editSku.NewNums;
-                            row.Cells["remark"].Value = editSku.Remark;
-                        }
-                    }
-                }
-            }
-            Count();
         }
 
         private void dgvStockAdjust_RowLeave(object sender, DataGridViewCellEventArgs e)

@@ -727,6 +727,7 @@ namespace NetShop.Stock.Client
             this.btnAddShopItem.TabIndex = 16;
             this.btnAddShopItem.Text = "添加关联网店商品";
             this.btnAddShopItem.UseVisualStyleBackColor = true;
+            this.btnAddShopItem.Visible = false;
             this.btnAddShopItem.Click += new System.EventHandler(this.btnAddShopItem_Click);
             // 
             // dgvRelateShopItem

@@ -48,8 +48,8 @@ namespace NetShop.Stock.Client
             this.cmbCheckType.DataSource = null;
             Bean b1 = new Bean("全部", "-1");
             Bean b2 = new Bean("未出库", "0");
-            Bean b3 = new Bean("已出库", "2");
-            Bean b4 = new Bean("已退货入库", "1");
+            Bean b3 = new Bean("已出库", "1");
+            Bean b4 = new Bean("已退货入库", "2");
             List<Bean> be = new List<Bean>();
             be.Add(b1);
             be.Add(b2);

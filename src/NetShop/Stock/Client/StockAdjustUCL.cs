@@ -557,6 +557,7 @@ namespace NetShop.Stock.Client
             this.tsbSourceOut.Name = "tsbSourceOut";
             this.tsbSourceOut.Size = new System.Drawing.Size(49, 22);
             this.tsbSourceOut.Text = "发出";
+            this.tsbSourceOut.Visible = false;
             this.tsbSourceOut.Click += new System.EventHandler(this.tsbSourceOut_Click);
             // 
             // tsbDestIn
@@ -566,6 +567,7 @@ namespace NetShop.Stock.Client
             this.tsbDestIn.Name = "tsbDestIn";
             this.tsbDestIn.Size = new System.Drawing.Size(49, 22);
             this.tsbDestIn.Text = "入库";
+            this.tsbDestIn.Visible = false;
             this.tsbDestIn.Click += new System.EventHandler(this.tsbDestIn_Click);
             // 
             // tsbPrint

@@ -1304,6 +1304,14 @@ namespace NetShop.Stock.Service
                     entOrder["receiverZip"] = DataConvert.ToString(dr["receiverZip"]);
                     entOrder["receiverDistrictID"] = DataConvert.ToInt(dr["receiverDistrictID"]);
                     entOrder["receiverDistrict"] = DataConvert.ToString(dr["receiverDistrict"]);
+                    //修改过的收货人，buyerAddress 是地区加详细地址
+                    string street = DataConvert.ToString(dr["buyerAddress"]);
+                    string district = DataConvert.ToString(dr["receiverDistrict"]);
+                    if (street != entOrder.GetString("receiverStreetAddress") && district.Length > 0 && street.StartsWith(district))
+                    {
+                        street = street.Substring(district.Length);
+                    }
+                    entOrder["receiverStreetAddress"] = street;
                     entOrder["modifyTime"] = DateTime.Now;
                     entOrder.UpdateByKey();
                 }

@@ -108,8 +108,10 @@ namespace NetShop.Stock.Service
                 dbhelper.BeginTransaction();
                 int StockAdjustId = StockAdjustSaveOrUpdate(dbhelper, stockAdjustDTO, 1, adjustItemDTOList);
                 SaveOrUpdateSAdjustItemAndItemSku(dbhelper, adjustItemDTOList, dicItemIdAndItemSku, StockAdjustId);
-                // Saved as approved; the stock moves when the order is sent (SourceOut) and
-                // received (DestIn).
+                // SourceOut only flags the header as dispatched. The quantity changes for both
+                // warehouses happen in DestIn.
+                SourceOut(StockAdjustId, dbhelper);
+                DestIn(StockAdjustId, dbhelper);
                 dbhelper.Commit();
             }
             catch (Exception ex)
@@ -472,9 +474,9 @@ namespace NetShop.Stock.Service
         /// <returns></returns>
         public bool Adudit(int stockAdjustId)
         {
-            // Approval only marks the header as approved; the stock moves when the order is sent
-            // (SourceOut) and received (DestIn). An unknown id changes nothing and still returns
-            // true.
+            // Approval updates the header and applies the stock moves in one transaction. If the
+            // id does not exist, SourceOut and DestIn find no header and change nothing, and the
+            // call still returns true.
             IDbHelper dbhelper = DbHelperFactory.GetDbHelper();
             try
             {
@@ -489,6 +491,8 @@ namespace NetShop.Stock.Service
                     ent["checkDate"] = DateTime.Now;
                     ent.UpdateByKey();
                 }
+                SourceOut(stockAdjustId, dbhelper);
+                DestIn(stockAdjustId, dbhelper);
                 dbhelper.Commit();
             }
             catch (Exception ex)
@@ -507,7 +511,7 @@ namespace NetShop.Stock.Service
         /// <returns></returns>
         public bool SourceOut(int stockAdjustId)
         {
-            // Sends the order out of the source warehouse in its own transaction.
+            // Marks only the dispatch flag in its own transaction; no quantities change here.
             IDbHelper dbhelper = DbHelperFactory.GetDbHelper();
             try
             {
@@ -531,70 +535,16 @@ namespace NetShop.Stock.Service
         /// <param name="dbhelper"></param>
         private void SourceOut(int stockAdjustId, IDbHelper dbhelper)
         {
-            // Sets the dispatched flag plus the person and time stamps, and takes every SKU line
-            // out of the source warehouse. An order already sent is left as it is.
+            // Sets the dispatched flag plus the person and time stamps; it moves no stock.
             Entity ent = new Entity("kc_stockAdjust", dbhelper).FindByKey(stockAdjustId);
-            if (ent != null && ent.GetInt("sourceOut") != 1)
+            if (ent != null)
             {
                 ent["sourceOut"] = 1;
                 ent["sourceOutPerson"] = LoginOnLine.CurLoginUser.UserName.Trim();
                 ent["manipulater"] = LoginOnLine.CurLoginUser.UserName.Trim();
                 ent["sourceOUtDate"] = DateTime.Now;
                 ent.UpdateByKey();
-                foreach (Entity entitemsku in GetAdjustItemSkuList(stockAdjustId, dbhelper))
-                {
-                    // The source row is matched on warehouse, SKU and item together. If no row
-                    // matches, the source stock is left unchanged.
-                    Entity warehouseitemSource = new Entity("kc_warehouseItem", dbhelper).
-                        GetFirstByWhere("warehouseId = {0} and itemSkuId = {1} and itemId = {2}", ent.GetString("sourceWarehouseId"), entitemsku.GetString("itemSkuId"), entitemsku.GetString("itemId"));//调出库存
-                    if (warehouseitemSource != null)
-                    {
-                        // Both the on-hand and the available quantity drop by the line
-                        // quantity, and neither is clamped at zero. For example, 5 on
-                        // hand minus a line of 8 is stored as -3.
-                        warehouseitemSource["nums"] = warehouseitemSource.GetInt("nums") - entitemsku.GetInt("nums");
-                        warehouseitemSource["availabeNums"] = warehouseitemSource.GetInt("availabeNums") - entitemsku.GetInt("nums");
-                        warehouseitemSource["modifyTime"] = DateTime.Now;
-                        warehouseitemSource.UpdateByKey();
-                    }
-
-                    //保存库存变化信息
-                    StockChangesDTO stockChangeSource = new StockChangesDTO();
-                    stockChangeSource.WarehouseId = ent.GetInt("sourceWarehouseId");
-                    stockChangeSource.WarehouseName = ent.GetString("sourceWarehouse");
-                    stockChangeSource.ItemId = entitemsku.GetInt("itemId");
-                    stockChangeSource.ItemSkuId = entitemsku.GetInt("itemSkuId");
-                    // The source log entry records the change as negative. The Before
-                    // values are rebuilt by adding the line back onto the updated row:
-                    // after 2 with a line of 8 gives before 10.
-                    stockChangeSource.AlterNums = -entitemsku.GetInt("nums");
-                    stockChangeSource.AlterAvailableNums = -entitemsku.GetInt("nums");
-                    // When no source row was found, only the Alter fields are set on
-                    // the log entry; the Before and After values are left at the DTO's
-                    // defaults.
-                    if (warehouseitemSource != null)
-                    {
-                        stockChangeSource.AfterNums = warehouseitemSource.GetInt("nums");
-                        stockChangeSource.BeforeNums = warehouseitemSource.GetInt("nums") + entitemsku.GetInt("nums");
-                        stockChangeSource.AfterAvailableNums = warehouseitemSource.GetInt("availabeNums");
-                        stockChangeSource.BeforeAvailableNums = warehouseitemSource.GetInt("availabeNums") + entitemsku.GetInt("nums");
-                    }
-                    StockChangeOperation.SaveStockChange(StockAdjustItemOptEnum.ToWarehouseOut, stockChangeSource, dbhelper);
-                }
             }
-        }
-
-        /// <summary>
-        /// 调整单全部货品规格行
-        /// </summary>
-        private IList<Entity> GetAdjustItemSkuList(int stockAdjustId, IDbHelper dbhelper)
-        {
-            List<Entity> list = new List<Entity>();
-            foreach (Entity entItem in new Entity("kc_adjustItem", dbhelper).FindByWhere("stockAdjustId = {0}", stockAdjustId))
-            {
-                list.AddRange(new Entity("kc_adjustItemSku", dbhelper).FindByWhere("adjustItemId = {0}", entItem.GetInt("id")));
-            }
-            return list;
         }
 
         /// <summary>
@@ -602,8 +552,8 @@ namespace NetShop.Stock.Service
         /// </summary>
         internal bool DestIn(int stockAdjustId)
         {
-            // Wraps the receive step in its own transaction; that step adds the stock to the
-            // destination warehouse.
+            // Wraps the receive step in its own transaction, and that step is what performs the
+            // stock moves.
             IDbHelper dbhelper = DbHelperFactory.GetDbHelper();
             try
             {
@@ -627,57 +577,119 @@ namespace NetShop.Stock.Service
         /// <param name="dbhelper"></param>
         private void DestIn(int stockAdjustId, IDbHelper dbhelper)
         {
-            // Marks the order as received and adds every SKU line to the destination warehouse.
-            // An order already received is left as it is, so its stock is never added twice.
+            // Applies the whole transfer: marks the order as received, then for every SKU line
+            // subtracts its quantity from the source warehouse row and adds it to the destination
+            // row. Nothing here checks whether the order was already received, so calling it twice
+            // on one order moves the stock twice.
             Entity ent = new Entity("kc_stockAdjust", dbhelper).FindByKey(stockAdjustId);
-            if (ent != null && ent.GetInt("destIn") != 1)
+            if (ent != null)
             {
                 ent["destIn"] = 1;
                 ent["destInPerson"] = LoginOnLine.CurLoginUser.UserName.Trim();
                 ent["manipulater"] = LoginOnLine.CurLoginUser.UserName.Trim();
                 ent["destInDate"] = DateTime.Now;
                 ent.UpdateByKey();
-                foreach (Entity entitemsku in GetAdjustItemSkuList(stockAdjustId, dbhelper))
+                IList<Entity> listAjustItem = new Entity("kc_adjustItem", dbhelper).FindByWhere("stockAdjustId = {0}", stockAdjustId);
+                if (listAjustItem != null && listAjustItem.Count > 0)
                 {
-                    Entity warehouseitemDest = new Entity("kc_warehouseItem", dbhelper).
-                        GetFirstByWhere("warehouseId = {0} and itemSkuId = {1} and itemId = {2}", ent.GetString("destWarehouseId"), entitemsku.GetString("itemSkuId"), entitemsku.GetString("itemId"));
-                    // When the destination warehouse has never held this SKU, a new
-                    // row is created that starts at exactly the transferred quantity.
-                    // For example, a line of 8 creates a row with nums 8 and
-                    // availabeNums 8.
-                    if (warehouseitemDest == null)
+                    foreach (Entity entItem in listAjustItem)
                     {
-                        warehouseitemDest = new Entity("kc_warehouseItem", dbhelper);
-                        warehouseitemDest["warehouseId"] = ent.GetString("destWarehouseId");
-                        warehouseitemDest["itemId"] = entitemsku.GetString("itemId");
-                        warehouseitemDest["itemSkuId"] = entitemsku.GetString("itemSkuId");
-                        warehouseitemDest["nums"] = entitemsku.GetInt("nums");
-                        warehouseitemDest["availabeNums"] = entitemsku.GetInt("nums");
-                        warehouseitemDest["modifyTime"] = DateTime.Now;
-                        warehouseitemDest.Insert();
-                    }
-                    else
-                    {
-                        warehouseitemDest["nums"] = warehouseitemDest.GetInt("nums") + entitemsku.GetInt("nums");
-                        warehouseitemDest["availabeNums"] = warehouseitemDest.GetInt("availabeNums") + entitemsku.GetInt("nums");
-                        warehouseitemDest["modifyTime"] = DateTime.Now;
-                        warehouseitemDest.UpdateByKey();
-                    }
+                        IList<Entity> listAdjustItemSku = new Entity("kc_adjustItemSku", dbhelper).FindByWhere("adjustItemId = {0}", entItem.GetInt("id"));
+                        if (listAdjustItemSku != null && listAdjustItemSku.Count > 0)
+                        {
+                            foreach (Entity entitemsku in listAdjustItemSku)
+                            {
+                                // The source row is matched on warehouse, SKU and item together.
+                                // If no row matches, the source stock is left unchanged and the
+                                // move still goes ahead into the destination.
+                                Entity warehouseitemSource = new Entity("kc_warehouseItem", dbhelper).
+                                    GetFirstByWhere("warehouseId = {0} and itemSkuId = {1} and itemId = {2}", ent.GetString("sourceWarehouseId"), entitemsku.GetString("itemSkuId"), entitemsku.GetString("itemId"));//调出库存
+                                if (warehouseitemSource != null)
+                                {
+                                    // Both the on-hand and the available quantity drop by the line
+                                    // quantity, and neither is clamped at zero. For example, 5 on
+                                    // hand minus a line of 8 is stored as -3.
+                                    warehouseitemSource["nums"] = warehouseitemSource.GetInt("nums") - entitemsku.GetInt("nums");
+                                    warehouseitemSource["availabeNums"] = warehouseitemSource.GetInt("availabeNums") - entitemsku.GetInt("nums");
+                                    warehouseitemSource["modifyTime"] = DateTime.Now;
+                                    warehouseitemSource.UpdateByKey();
+                                }
 
-                    StockChangesDTO stockChangeDest = new StockChangesDTO();
-                    stockChangeDest.WarehouseId = ent.GetInt("destWarehouseId");
-                    stockChangeDest.WarehouseName = ent.GetString("destWarehouse");
-                    stockChangeDest.ItemId = entitemsku.GetInt("itemId");
-                    stockChangeDest.ItemSkuId = entitemsku.GetInt("itemSkuId");
-                    stockChangeDest.AlterNums = entitemsku.GetInt("nums");
-                    stockChangeDest.AlterAvailableNums = entitemsku.GetInt("nums");
-                    // Before is After minus the line: after 12 with a line of 8 gives before 4,
-                    // and a newly inserted row gives before 0.
-                    stockChangeDest.AfterNums = warehouseitemDest.GetInt("nums");
-                    stockChangeDest.BeforeNums = warehouseitemDest.GetInt("nums") - entitemsku.GetInt("nums");
-                    stockChangeDest.AfterAvailableNums = warehouseitemDest.GetInt("availabeNums");
-                    stockChangeDest.BeforeAvailableNums = warehouseitemDest.GetInt("availabeNums") - entitemsku.GetInt("nums");
-                    StockChangeOperation.SaveStockChange(StockAdjustItemOptEnum.ToWarehouseIn, stockChangeDest, dbhelper);
+                                Entity warehouseitemDest = new Entity("kc_warehouseItem", dbhelper).
+                                    GetFirstByWhere("warehouseId = {0} and itemSkuId = {1} and itemId = {2}", ent.GetString("destWarehouseId"), entitemsku.GetString("itemSkuId"), entitemsku.GetString("itemId"));
+                                // When the destination warehouse has never held this SKU, a new
+                                // row is created that starts at exactly the transferred quantity.
+                                // For example, a line of 8 creates a row with nums 8 and
+                                // availabeNums 8.
+                                if (warehouseitemDest == null)
+                                {
+                                    warehouseitemDest = new Entity("kc_warehouseItem", dbhelper);
+                                    warehouseitemDest["warehouseId"] = ent.GetString("destWarehouseId");
+                                    warehouseitemDest["itemId"] = entitemsku.GetString("itemId");
+                                    warehouseitemDest["itemSkuId"] = entitemsku.GetString("itemSkuId");
+                                    warehouseitemDest["nums"] = entitemsku.GetInt("nums");
+                                    warehouseitemDest["availabeNums"] = entitemsku.GetInt("nums");
+                                    warehouseitemDest["modifyTime"] = DateTime.Now;
+                                    warehouseitemDest.Insert();
+                                }
+                                else
+                                {
+                                    warehouseitemDest["nums"] = warehouseitemDest.GetInt("nums") + entitemsku.GetInt("nums");
+                                    warehouseitemDest["availabeNums"] = warehouseitemDest.GetInt("availabeNums") + entitemsku.GetInt("nums");
+                                    warehouseitemDest["modifyTime"] = DateTime.Now;
+                                    warehouseitemDest.UpdateByKey();
+                                }
+
+                                //保存库存变化信息
+                                StockChangesDTO stockChangeSource = new StockChangesDTO();
+                                stockChangeSource.WarehouseId = ent.GetInt("sourceWarehouseId");
+                                stockChangeSource.WarehouseName = ent.GetString("sourceWarehouse");
+                                stockChangeSource.ItemId = entitemsku.GetInt("itemId");
+                                stockChangeSource.ItemSkuId = entitemsku.GetInt("itemSkuId");
+                                // The source log entry records the change as negative. The Before
+                                // values are rebuilt by adding the line back onto the updated row:
+                                // after 2 with a line of 8 gives before 10.
+                                stockChangeSource.AlterNums = -entitemsku.GetInt("nums");
+                                stockChangeSource.AlterAvailableNums = -entitemsku.GetInt("nums");
+                                // When no source row was found, only the Alter fields are set on
+                                // the log entry; the Before and After values are left at the DTO's
+                                // defaults.
+                                if (warehouseitemSource != null)
+                                {
+                                    stockChangeSource.AfterNums = warehouseitemSource.GetInt("nums");
+                                    stockChangeSource.BeforeNums = warehouseitemSource.GetInt("nums") + entitemsku.GetInt("nums");
+                                    stockChangeSource.AfterAvailableNums = warehouseitemSource.GetInt("availabeNums");
+                                    stockChangeSource.BeforeAvailableNums = warehouseitemSource.GetInt("availabeNums") + entitemsku.GetInt("nums");
+                                }
+                                // The log entries are written through the same dbhelper, so a
+                                // failure in either one rolls back the stock changes made for the
+                                // whole order.
+                                StockChangeOperation.SaveStockChange(StockAdjustItemOptEnum.ToWarehouseOut, stockChangeSource, dbhelper);
+
+                                StockChangesDTO stockChangeDest = new StockChangesDTO();
+                                stockChangeDest.WarehouseId = ent.GetInt("destWarehouseId");
+                                stockChangeDest.WarehouseName = ent.GetString("destWarehouse");
+                                stockChangeDest.ItemId = entitemsku.GetInt("itemId");
+                                stockChangeDest.ItemSkuId = entitemsku.GetInt("itemSkuId");
+                                stockChangeDest.AlterNums = entitemsku.GetInt("nums");
+                                stockChangeDest.AlterAvailableNums = entitemsku.GetInt("nums");
+                                // warehouseitemDest is never null at this point, because it was
+                                // either found or inserted above. So Before is always After minus
+                                // the line: after 12 with a line of 8 gives before 4, and a newly
+                                // inserted row gives before 0.
+                                if (warehouseitemDest != null)
+                                {
+                                    stockChangeDest.AfterNums = warehouseitemDest.GetInt("nums");
+                                    stockChangeDest.BeforeNums = warehouseitemDest.GetInt("nums") - entitemsku.GetInt("nums");
+                                    stockChangeDest.AfterAvailableNums = warehouseitemDest.GetInt("availabeNums");
+                                    stockChangeDest.BeforeAvailableNums = warehouseitemDest.GetInt("availabeNums") - entitemsku.GetInt("nums");
+
+                                }
+                                StockChangeOperation.SaveStockChange(StockAdjustItemOptEnum.ToWarehouseIn, stockChangeDest, dbhelper);
+
+                            }
+                        }
+                    }
                 }
             }
         }

@@ -396,9 +396,8 @@ namespace NetShop.Stock.Service
                             }
 
                             // The change record is built from the warehouse row after it has been
-                            // updated. Before is after minus the adjustment; the available
-                            // quantity is logged as unchanged (adjustment 0) even though it was
-                            // adjusted.
+                            // updated. Before is after minus the adjustment, for the on-hand and
+                            // the available quantity alike.
                             StockChangesDTO dto = new StockChangesDTO();
                             dto.WarehouseId = entStock.GetInt("warehouseId");
                             dto.WarehouseName = entStock.GetString("warehouseName");
@@ -407,9 +406,9 @@ namespace NetShop.Stock.Service
                             dto.AlterNums = alterNums;
                             dto.AfterNums = entWareHouseItem.GetInt("nums");
                             dto.BeforeNums = entWareHouseItem.GetInt("nums") - alterNums;
-                            dto.AlterAvailableNums = 0;
+                            dto.AlterAvailableNums = alterNums;
                             dto.AfterAvailableNums = entWareHouseItem.GetInt("availabeNums");
-                            dto.BeforeAvailableNums = entWareHouseItem.GetInt("availabeNums");
+                            dto.BeforeAvailableNums = entWareHouseItem.GetInt("availabeNums") - alterNums;
                             StockChangeOperation.SaveStockChange(StockStocktakeOptEnum.SaveOrder, dto, dbHelper);
                         }
                         // The header was loaded outside the transaction, so it is attached to the

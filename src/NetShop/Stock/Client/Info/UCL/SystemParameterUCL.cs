@@ -44,9 +44,9 @@ namespace NetShop.Stock.Client.Info.UCL
             // The lists must be bound before these assignments, or SelectedValue has nothing to
             // match. If a list came back empty and stayed unbound, the stored value is not
             // applied.
-            cmbWareHouse.SelectedValue = strWareHouse;
+            cmbWareHouse.SelectedValue = DataConvert.ToInt(strWareHouse);
             cmbOrderType.SelectedValue = defaultOrderState;
-            cmbExpressCompany.SelectedValue = strExpressCompany;
+            cmbExpressCompany.SelectedValue = DataConvert.ToInt(strExpressCompany);
             this.txtAutoMin.Text = strMinute;
             this.chkAllowNegativeStock.Checked = blnNegative;
             this.chkAutoUploadStock.Checked = blnAutoUpdateStock;
