@@ -92,6 +92,11 @@ namespace NetShop.Stock.Tests
             return row == null ? 0 : row.GetInt("nums");
         }
 
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
         private static object Internal(object target, string name, params object[] args)
         {
             foreach (MethodInfo method in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
@@ -134,10 +139,8 @@ namespace NetShop.Stock.Tests
             StockAdjustDTO adjust;
             using (AddOrEditStockAdjustForm form = new AddOrEditStockAdjustForm(0, ""))
             {
-                foreach (string box in new[] { "txtRemark", "txtItemNums" })
-                {
-                    ((TextBox)typeof(AddOrEditStockAdjustForm).GetField(box, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = box == "txtRemark" ? "备注" : "1";
-                }
+                Field<TextBox>(form, "txtRemark").Text = "备注";
+                Field<TextBox>(form, "txtItemNums").Text = "1";
                 adjust = (StockAdjustDTO)Internal(form, "GetStockAdjustData");
             }
             adjust.Code = NewCode("DB");
