@@ -531,7 +531,7 @@ namespace NetShop.Stock.Client
         {
             // Checks run in a fixed order, and the first failure shows a message and keeps the
             // dialog open.
-            if (string.IsNullOrEmpty(this.txtCode.Text))
+            if (string.IsNullOrEmpty(this.txtCode.Text.Trim()))
             {
                 MessageBox.Show("仓库编码不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -542,7 +542,7 @@ namespace NetShop.Stock.Client
             // duplicate.
             if (this.warehouseId == 0 || this.txtCode.Text.Trim() != this.code)
             {
-                int count = this.warehouseController.GetWarehouseCodeCount(this.txtCode.Text);
+                int count = this.warehouseController.GetWarehouseCodeCount(this.txtCode.Text.Trim());
                 if (count > 0)
                 {
                     MessageBox.Show("仓库编码已存在", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -550,7 +550,7 @@ namespace NetShop.Stock.Client
                 }
             }
 
-            if (string.IsNullOrEmpty(this.txtName.Text))
+            if (string.IsNullOrEmpty(this.txtName.Text.Trim()))
             {
                 MessageBox.Show("仓库名称不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -560,7 +560,7 @@ namespace NetShop.Stock.Client
             // name passed in, so an unchanged name on edit is not flagged.
             if (this.warehouseId == 0 || this.txtName.Text.Trim() != this.whName)
             {
-                int count = this.warehouseController.GetWarehouseNameCount(this.txtName.Text);
+                int count = this.warehouseController.GetWarehouseNameCount(this.txtName.Text.Trim());
                 if (count > 0)
                 {
                     MessageBox.Show("仓库名称已存在", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
