@@ -1027,8 +1027,9 @@ namespace NetShop.Stock.Client
             // node comes after it, so removing it leaves that index unchanged, and inserting there
             // puts the selected node just above its former predecessor.
             int index = prevNode.Index;
-            selectedNode.Parent.Nodes.Remove(selectedNode);
-            prevNode.Parent.Nodes.Insert(index, selectedNode);
+            TreeNodeCollection siblings = parentNode != null ? parentNode.Nodes : this.tvSort.Nodes;
+            siblings.Remove(selectedNode);
+            siblings.Insert(index, selectedNode);
             this.tvSort.SelectedNode = selectedNode;
 
             //保存
@@ -1077,8 +1078,9 @@ namespace NetShop.Stock.Client
             // For example, with selected at 2 and next at 3: after the removal next sits at 2, and
             // the insert at 3 lands below it.
             int index = nextNode.Index;
-            nextNode.Parent.Nodes.Remove(selectedNode);
-            nextNode.Parent.Nodes.Insert(index, selectedNode);
+            TreeNodeCollection siblings = parentNode != null ? parentNode.Nodes : this.tvSort.Nodes;
+            siblings.Remove(selectedNode);
+            siblings.Insert(index, selectedNode);
             this.tvSort.SelectedNode = selectedNode;
 
             //保存
@@ -1412,6 +1414,10 @@ namespace NetShop.Stock.Client
                 return;
             }
             ChangeBrandToolBoxState(false);
+            if (!e.Row.Selected)
+            {
+                return;
+            }
             this.tsbBrandDel.Enabled = true;
             this.tsbBrandEdit.Enabled = true;
             int curRowIndex = this.dgvBrand.Rows.IndexOf(e.Row);
