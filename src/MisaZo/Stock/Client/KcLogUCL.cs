@@ -138,7 +138,11 @@ namespace NetShop.Stock.Client
                 return;
             }
             DataTable dtblData = logController.GetOperateTypeData(DataConvert.ToInt(cmbFuction.SelectedValue));
-            if (dtblData.Rows.Count == 0) return;
+            if (dtblData.Rows.Count == 0)
+            {
+                cmbOperation.DataSource = null;
+                return;
+            }
             DataRow dr = dtblData.NewRow();
             dr["name"] = "";
             dr["id"] = -1;
@@ -324,7 +328,8 @@ namespace NetShop.Stock.Client
 
             // A larger page size can leave the shown page beyond the new last page. Jumping to the
             // first page reloads the grid.
-            if (Convert.ToInt32(this.txtPageIndex.Text) > pageCount)
+            int shownPage;
+            if (Int32.TryParse(this.txtPageIndex.Text.Trim(), out shownPage) && shownPage > pageCount)
             {
                 lbFirst_LinkClicked(null, null);
             }
