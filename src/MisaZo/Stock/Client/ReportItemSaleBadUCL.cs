@@ -88,13 +88,13 @@ namespace NetShop.Stock.Client
                 {
                     dgvRow.Cells["averagePrice"].Value = (DataConvert.ToDecimal(dr["salePrice"]) / DataConvert.ToInt(dr["saleNums"])).ToString("f2");
                 }
-                // Days drops the partial day. The default range, six days back to today, spans 6
-                // days 23:59:59, so the divisor is 6. A single-day range gives 0 and leaves the
-                // cell empty.
+                // Days drops the partial day, so one is added to count the end day. The default
+                // range, six days back to today, spans 6 days 23:59:59, so the divisor is 7. A
+                // single-day range gives 1.
                 TimeSpan span = endTime - beginTime;
-                if (DataConvert.ToInt(span.Days) > 0)
+                if (span.Ticks > 0)
                 {
-                    dgvRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / DataConvert.ToInt((endTime - beginTime).Days), 2);
+                    dgvRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / (DataConvert.ToInt(span.Days) + 1), 2);
                 }
             }
             this.dgvSaleBadList.ResumeLayout();
@@ -144,7 +144,7 @@ namespace NetShop.Stock.Client
                 dr2["销售数量"] = CommonUtil.DataConvert.ToInt(item.Cells["saleNums"].Value);
                 dr2["销售金额"] = CommonUtil.DataConvert.ToDecimal(item.Cells["salePrice"].Value);
                 dr2["平均销售单价"] = CommonUtil.DataConvert.ToDecimal(item.Cells["averagePrice"].Value);
-                dr2["平均每天销售数量"] = CommonUtil.DataConvert.ToInt(item.Cells["averageNums"].Value);
+                dr2["平均每天销售数量"] = CommonUtil.DataConvert.ToDecimal(item.Cells["averageNums"].Value);
             }
             ExportExcelForm frmExportExcel = new ExportExcelForm(dt, "滞销售货品");
             if (frmExportExcel.ShowDialog() == DialogResult.OK)
