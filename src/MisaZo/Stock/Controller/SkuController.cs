@@ -386,7 +386,15 @@ namespace NetShop.Stock.Controller {
         /// <param name="oldProperty"></param>
         /// <param name="newProperty"></param>
         public void UpdateItemSkuProperty(int itemId, int index, string oldProperty, string newProperty) {
-            UpdateItemSkuProperty(itemId, index, oldProperty, newProperty);
+            IDbHelper dbHelper = DbHelperFactory.GetDbHelper();
+            try {
+                dbHelper.BeginTransaction();
+                _service.UpdateItemSkuProperty(dbHelper, itemId, index, oldProperty, newProperty);
+                dbHelper.Commit();
+            } catch {
+                dbHelper.Rollback();
+                throw;
+            }
         }
 
 
@@ -398,7 +406,15 @@ namespace NetShop.Stock.Controller {
         /// <param name="oldPropertyValue"></param>
         /// <param name="newPropertyValue"></param>
         public void UpdateItemSkuPropertyValue(int itemId, int index, string oldPropertyValue, string newPropertyValue) {
-            UpdateItemSkuPropertyValue(itemId, index, oldPropertyValue, newPropertyValue);
+            IDbHelper dbHelper = DbHelperFactory.GetDbHelper();
+            try {
+                dbHelper.BeginTransaction();
+                _service.UpdateItemSkuPropertyValue(dbHelper, itemId, index, oldPropertyValue, newPropertyValue);
+                dbHelper.Commit();
+            } catch {
+                dbHelper.Rollback();
+                throw;
+            }
         }
         #endregion
     }
