@@ -137,16 +137,20 @@ namespace NetShop.Stock.Service
                     }
                     else//用到此功能的，就是手工上传以及手工上传导入的情况下，通过已经存在的来获取。
                     {
-                        // Several list rows can share one parent task. The state read last
-                        // overwrites the earlier ones, so the dictionary holds one state per task,
-                        // taken from whichever row came last.
+                        // Several list rows can share one parent task. A later state replaces an
+                        // earlier one only when it ranks higher (uploading > success > failure >
+                        // pending), so the dictionary holds one state per task.
                         if (!retDic.ContainsKey(result.GetInt("uploadtaskid")))
                         {
                             retDic.Add(result.GetInt("uploadtaskid"), UploadStateGetter.GetUploadState(result.GetInt("uploadState")));
                         }
                         else
                         {
-                            retDic[result.GetInt("uploadtaskid")] = UploadStateGetter.GetUploadState(result.GetInt("uploadState"));
+                            UploadStateEnum rowState = UploadStateGetter.GetUploadState(result.GetInt("uploadState"));
+                            if (GetStateRank(rowState) > GetStateRank(retDic[result.GetInt("uploadtaskid")]))
+                            {
+                                retDic[result.GetInt("uploadtaskid")] = rowState;
+                            }
                         }
                     }
                 }
@@ -178,6 +182,13 @@ namespace NetShop.Stock.Service
                 }
             }
             return retDic;
+        }
+        private static int GetStateRank(UploadStateEnum state)
+        {
+            if (state == UploadStateEnum.上传中) return 3;
+            if (state == UploadStateEnum.上传成功) return 2;
+            if (state == UploadStateEnum.待上传) return 0;
+            return 1;
         }
         /// <summary>
         /// Requeues a task. For platform id 5, the task and its unfinished list rows are reset
