@@ -841,6 +841,7 @@ namespace NetShop.Stock.Client
                 }
             }
 
+            saleCheckItemDTOList.Clear();
             if (dicSaleCheckItem.Count > 0)
             {
                 foreach (int itemId in dicSaleCheckItem.Keys)
