@@ -185,7 +185,7 @@ namespace NetShop.Stock.Client
                 }
                 BindingAdjustItem(dtAdjustItem);
             }
-           
+            WarehouseId = DataConvert.ToInt(this.cmbWarehouseOut.SelectedValue);
             Count();
         }
 
@@ -234,7 +234,8 @@ namespace NetShop.Stock.Client
             // rows and 15 lines, 15 - 12 + 1 = 4 rows are added, giving 16.
             if (this.dgvStockAdjust.Rows.Count < dtAdjustItem.Rows.Count)
             {
-                for (int i = 0; i < (dtAdjustItem.Rows.Count - this.dgvStockAdjust.Rows.Count) + 1; i++)
+                int rowsToAdd = (dtAdjustItem.Rows.Count - this.dgvStockAdjust.Rows.Count) + 1;
+                for (int i = 0; i < rowsToAdd; i++)
                 {
                     DataRow dr = dt.NewRow();
                     dt.Rows.Add(dr);
@@ -830,16 +831,14 @@ namespace NetShop.Stock.Client
         {
             if ((WarehouseId != 0) && WarehouseId != DataConvert.ToInt(this.cmbWarehouseOut.SelectedValue))
             {
-                this.dgvStockAdjust.Rows.Clear();
-                this.dgvStockAdjust.Rows.Add(10);
+                dt = GetDt();
+                this.dgvStockAdjust.DataSource = dt.DefaultView;
                 SortRowHeaderIndex();
-                dgvStockAdjust.SuspendLayout();
-                Count();
-
-
                 dicItemAndItemSku.Clear();
                 dicItemIdAndItemSku.Clear();
+                Count();
             }
+            WarehouseId = DataConvert.ToInt(this.cmbWarehouseOut.SelectedValue);
         }
 
         /// <summary>
