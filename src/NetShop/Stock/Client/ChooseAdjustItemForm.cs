@@ -412,7 +412,7 @@ namespace NetShop.Stock.Client
         {
             if (e.KeyCode == Keys.Enter)
             {
-                this.BindGrid();
+                this.btnSearch_Click(sender, EventArgs.Empty);
             }
         }
     }
