@@ -344,8 +344,8 @@ namespace NetShop.Stock.Client
                     {
                         if ((num > DataConvert.ToInt(this.dgvSkuItem.Rows[e.RowIndex].Cells["skuAvailabeNums"].Value)))
                         {
-                            // isFalse stays set until a later edit passes this check, and
-                            // btnOk_Click refuses to close while it is set. The rejected value is
+                            // isFalse stays set while any row still exceeds its available quantity,
+                            // and btnOk_Click refuses to close while it is set. The rejected value is
                             // left in the cell, and the totals are not recomputed.
                             isFalse = true;
                             MessageBox.Show("输入数量不能大于可用的数量", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -354,6 +354,18 @@ namespace NetShop.Stock.Client
                         else
                         {
                             isFalse = false;
+                            foreach (DataGridViewRow checkRow in dgvSkuItem.Rows)
+                            {
+                                int checkNum = DataConvert.ToInt(checkRow.Cells["num"].Value);
+                                if (checkNum < 0)
+                                {
+                                    checkNum = -checkNum;
+                                }
+                                if (checkNum > DataConvert.ToInt(checkRow.Cells["skuAvailabeNums"].Value))
+                                {
+                                    isFalse = true;
+                                }
+                            }
                         }
                     }
 
@@ -546,9 +558,9 @@ namespace NetShop.Stock.Client
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Enter reloads the list directly, without the unsaved-edits prompt and without
-                // resetting currentItemId.
-                BindGrid();
+                // Enter runs the same search as the search button, including the unsaved-edits
+                // prompt and the reset of currentItemId.
+                btnSearch_Click(sender, EventArgs.Empty);
             }
         }
     }
