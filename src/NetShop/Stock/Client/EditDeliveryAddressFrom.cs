@@ -375,7 +375,7 @@ namespace NetShop.Stock.Client
 
         /// <summary>
         /// Sets isDefault to 1 on the given key, then to 0 on every other row found by the id
-        /// filter. The filter is only on id, so rows of any shop in bill_deliveryAddress are reset.
+        /// filter. The filter is limited to this shop, so other shops' rows are not reset.
         /// </summary>
         void Save(int deliveryId)
         {
@@ -387,7 +387,7 @@ namespace NetShop.Stock.Client
                 addressEntity.UpdateByKey();
 
             }
-            IList<Entity> list = addressEntity.FindByWhere("id <>" + deliveryId);
+            IList<Entity> list = addressEntity.FindByWhere("id <>" + deliveryId + " and shopId={0}", this.shopID);
 
             foreach (Entity en in list)
             {
