@@ -715,7 +715,7 @@ namespace NetShop.Stock.Client
                         districtID = System.Convert.ToInt32(cb_city.SelectedValue.ToString());
                     }
                 }
-                if (cb_d.SelectedValue.ToString().Trim() == string.Empty)
+                else if (cb_d.SelectedValue.ToString().Trim() == string.Empty)
                 {
                     if (cb_city.SelectedValue == null)
                     {
