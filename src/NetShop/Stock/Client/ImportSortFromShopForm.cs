@@ -207,6 +207,14 @@ namespace NetShop.Stock.Client
 
         private void InverseCheckedState(MyStateTreeNode node)
         {
+            if (node.Nodes.Count > 0)
+            {
+                foreach (MyStateTreeNode childNode in node.Nodes)
+                {
+                    InverseCheckedState(childNode);
+                }
+                return;
+            }
             node.Checked = node.Checked ? false : true;
         }
 
