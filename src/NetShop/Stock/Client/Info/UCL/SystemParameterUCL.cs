@@ -161,7 +161,7 @@ namespace NetShop.Stock.Client.Info.UCL
                 // autoUpdateStockCount is not read from chkAutoUpdateStockCount. It is derived
                 // from the stock-deduction choice: "-1" stores "false" and any real order state
                 // stores "true".
-                if (cmbOrderType.SelectedValue.ToString()!="-1")
+                if (DataConvert.ToString(cmbOrderType.SelectedValue)!="-1")
                 {
                     this.baseController.SetUserConfig(dbHelper, "NetShopStock", "Basic", "autoUpdateStockCount", "true");
                 }
