@@ -65,9 +65,11 @@ namespace NetShop.Stock.Client {
             txtLastPurchasePrice.Text = item.GetDouble("lastPurchasePrice").ToString();
             txtCostPrice.Text = item.GetDouble("costPrice").ToString();
             string pic = item.GetString("pic");
+            // Cleared first, so an item without a usable picture never shows the previous item's.
+            picItemPic.ImageLocation = null;
             if(!string.IsNullOrEmpty(pic)) {
                 // A value like "a|b" uses the second part, and a single part is used as is. Any
-                // other count leaves the picture unchanged. The path is relative to the startup
+                // other count leaves no picture. The path is relative to the startup
                 // folder.
                 string[] picList = pic.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if(picList.Length == 2) {
