@@ -424,8 +424,16 @@ namespace NetShop.Stock.Client
             if (errorCount2 <= 0)
             {
                 // This branch runs only when the server reports zero failures. The rows still
-                // selected in the grid are removed locally instead of reloading the list.
-                this.dgvRole.DeleteSelectedRows();
+                // selected in the grid are removed locally instead of reloading the list, unless
+                // some roles were skipped, in which case the list is reloaded.
+                if (errorCount > 0)
+                {
+                    this.BindRoleGrid();
+                }
+                else
+                {
+                    this.dgvRole.DeleteSelectedRows();
+                }
             }
             else
             {
