@@ -335,8 +335,8 @@ namespace NetShop.Stock.Client
             if (MessageBox.Show("你确定要审核采购单吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 List<int> idsList = new List<int>();
-                // All selected ids are sent, although the button state depends only on the first
-                // selected row.
+                // All selected ids are sent. The button is only enabled when every selected row
+                // has stateValue 0.
                 this.GetSelectedRowsIds(out idsList);
                 this.purchaseController.UpdatePurchaseState(idsList, PurchaseStateEnum.Audited);
                 this.BindGrid();
@@ -581,7 +581,7 @@ namespace NetShop.Stock.Client
                     this.tsbRAudit.Enabled = true;
                 }
                 // Combining needs at least two rows, and every selected row must be at stateValue
-                // 0. A single row in another state turns the button back off.
+                // 0. A single row in another state turns combine, audit and delete back off.
                 if (this.dgvPurchase.SelectedRows.Count >= 2)
                 {
                     this.tsbCombine.Enabled = true;
@@ -590,6 +590,8 @@ namespace NetShop.Stock.Client
                         if (CommonUtil.DataConvert.ToInt(row.Cells["stateValue"].Value) != 0)
                         {
                             this.tsbCombine.Enabled = false;
+                            this.tsbAudit.Enabled = false;
+                            this.tsbDelete.Enabled = false;
                             break;
                         }
                     }
