@@ -119,6 +119,7 @@ namespace NetShop.Stock.Client {
                             return;
                         }
                         sysId = DataConvert.ToInt(row["sysid"]);
+                        taskdto.DownloadShopSysID = sysId;
                         // Detaches the old table before rebinding so its selection does not carry
                         // over.
                         cmbOrderState.DataSource = null;
