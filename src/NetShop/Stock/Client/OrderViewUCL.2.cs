@@ -97,8 +97,8 @@ namespace NetShop.Stock.Client
             txtBuyerNick.Text = row["buyerNick"] == System.DBNull.Value ? string.Empty : row["buyerNick"].ToString();
             txtUpdateTime.Text = row["updateTime"].ToString();
             txtRefundState.Text = row["refundStateName"].ToString();
-            // Only "0" and "1" are mapped to text; any other value leaves the box's earlier text
-            // unchanged.
+            // Only "0" and "1" are mapped to text; any other value leaves the box empty.
+            txtGoodsStatus.Text = string.Empty;
             if (row["goodsStatus"] != null)
             {
                 if (row["goodsStatus"].ToString() == "0")
@@ -118,10 +118,14 @@ namespace NetShop.Stock.Client
             txtPaySellerValue.Text = string.Format("{0:f2}", row["paySellerValue"]);
             rtxtReason.Text = row["reason"].ToString();
             rtxtRefundDesc.Text = row["refundDesc"].ToString();
-            // When there is no send time, the box keeps its earlier text.
+            // When there is no send time, the box is left empty.
             if (!string.IsNullOrEmpty(row["sendRefundGoodsTime"].ToString()))
             {
                 txtSendRefundGoodsTime.Text = DataConvert.ToDateTime(row["sendRefundGoodsTime"]).ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            else
+            {
+                txtSendRefundGoodsTime.Text = string.Empty;
             }
             txtLogisticsCompany.Text = row["logisticsCompany"].ToString();
             txtLogisticsNo.Text = row["logisticsNo"].ToString();
