@@ -210,7 +210,7 @@ namespace NetShop.Stock.Client
                     string buyId = order.GetString("buyerNick") + "&" +
                                                    order.GetString("receiverName") + "&" +
                                                    order.GetString("receiverDistrict") + "&" +
-                                                   order.GetString("receiverStreetAddres");
+                                                   order.GetString("receiverStreetAddress");
                     if (maps.ContainsKey(buyId))
                     {
                         maps[buyId].Add(order);
@@ -357,13 +357,13 @@ namespace NetShop.Stock.Client
                     var tb = this.dgvRefundment.DataSource as DataTable;
                     foreach (DataRow dr in tb.Rows)
                     {
-                        if (DataConvert.ToInt(dr["refundState"]) != 5 || DataConvert.ToInt(dr["refundState"]) != 4)
+                        if (DataConvert.ToInt(dr["refundState"]) != 5 && DataConvert.ToInt(dr["refundState"]) != 4)
                         {
                             isRefundmented = 1;
                         }
                     }
                 }
-                // Return-to-stock needs a refund row to have been seen and the first selected
+                // Return-to-stock needs a refund row not in state 4 or 5 and the first selected
                 // order to have stock status 0.
                 if (isRefundmented > 0 && DataConvert.ToInt(this.dgBillList.SelectedRows[0].Cells["checkTypeValue"].Value) == 0)
                 {
