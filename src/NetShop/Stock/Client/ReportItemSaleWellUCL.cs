@@ -83,11 +83,11 @@ namespace NetShop.Stock.Client
                     {
                         itemInfoRow.Cells["averagePrice"].Value = (DataConvert.ToDecimal(dr["salePrice"]) / DataConvert.ToInt(dr["saleNums"])).ToString("f2");
                     }
-                    // Days counts only whole days in the span. When both pickers show the same
-                    // date the span is 23:59:59, Days is 0 and the daily average cell stays empty.
-                    if (DataConvert.ToInt((endTime - startTime).Days) > 0)
+                    // Days counts only whole days in the span, one fewer than the chosen dates, so
+                    // one is added. When both pickers show the same date the divisor is 1.
+                    if (endTime > startTime)
                     {
-                        itemInfoRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / DataConvert.ToInt((endTime - startTime).Days),2);
+                        itemInfoRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / (DataConvert.ToInt((endTime - startTime).Days) + 1),2);
                     }
                 }
                 this.dgvSaleWellList.ResumeLayout();
