@@ -62,9 +62,14 @@ namespace NetShop.Stock.Client
             }
             // When showCopyTitle is true, memoBox keeps whatever the source rows already hold and
             // no copy titles are written.
+            if (logisiticsBillPrintSettingDTO == null)
+            {
+                NetShop.Common.GridReportUtil.FillRecordToReport(report, dtReport.DefaultView);
+                return;
+            }
             bool isDefault = logisiticsBillPrintSettingDTO.showCopyTitle;
-            // Needs GetSettings to have succeeded first, because logisiticsBillPrintSettingDTO is
-            // read here without a null check.
+            // Needs GetSettings to have succeeded first. Without settings, the rows are filled
+            // as they are, with no copies or titles.
             int copies = DataConvert.ToInt(logisiticsBillPrintSettingDTO.printCopies);
 
             // The first copy is a separate copy of dtReport, so numbering and titles never touch
@@ -289,6 +294,8 @@ namespace NetShop.Stock.Client
         {
             // The flag is set before the dialog opens, so even after Cancel, NewPrintDT writes the
             // receiver currently held back into the rows.
+            if (deliveryProductDTO == null)
+                return;
             isEditRecevier = true;
             EditReciverInfoFrom editReciverInfoFrom = null;
             // A district ID of 0 means no district is known, so the dialog is opened without one.
