@@ -81,7 +81,7 @@ namespace NetShop.Stock.Client
             // This is the DTO object stored in the node's Tag, so changes made below also change
             // that node's data.
             _providerDto = ((ProviderDTO)tvPrivoder.SelectedNode.Tag);
-            if (_providerDto.Name == "供货商树")
+            if (_providerDto.Name == "供应商树" || _providerDto.ID == 0)
             {
                 _providerDto.Name = "";
                 _providerDto.ID = 0;
