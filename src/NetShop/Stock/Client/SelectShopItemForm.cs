@@ -15,6 +15,7 @@ namespace NetShop.Stock.Client {
     public partial class SelectShopItemForm : Form {
         private SelectShopItemController _controller;
         private SelectShopItemDTO _selectShopItemDto;
+        private int _sellPropertyItemId;
 
         public SelectShopItemForm() {
             _controller = new SelectShopItemController();
@@ -96,6 +97,7 @@ namespace NetShop.Stock.Client {
             }
 
             dgvSellProperty.Rows.Clear();
+            _sellPropertyItemId = itemId;
 
             DataTable dt = _controller.GetItemSellProperties(itemId);
             // Stored before the null check, so a null result also replaces the previous listing's
@@ -137,19 +139,30 @@ namespace NetShop.Stock.Client {
             _selectShopItemDto.ItemName = itemName;
             _selectShopItemDto.ItemCode = itemCode;
 
-            // The shop comes from the combo at OK time, not from the row's shopId cell. With no
-            // shop selected, ShopId and ShopName are left as they were.
-            Bean shopBean = cmbShop.SelectedItem as Bean;
-            if (shopBean != null) {
-                _selectShopItemDto.ShopId = DataConvert.ToInt(shopBean.Value);
-                _selectShopItemDto.ShopName = shopBean.Name;
+            // The shop comes from the row's shopId cell; its name is looked up in the combo's list.
+            int rowShopId = DataConvert.ToInt(row.Cells["shopId"].Value);
+            _selectShopItemDto.ShopId = rowShopId;
+            IList<Bean> shops = cmbShop.DataSource as IList<Bean>;
+            if (shops != null) {
+                foreach (Bean shopBean in shops) {
+                    if (DataConvert.ToInt(shopBean.Value) == rowShopId) {
+                        _selectShopItemDto.ShopName = shopBean.Name;
+                        break;
+                    }
+                }
             }
             _selectShopItemDto.SysId = sysId;
             _selectShopItemDto.SysInfoName = _controller.GetSysNameBySysId(sysId);
 
-            // The variant is optional. With no variant row selected, the selected variant fields
-            // are left as they were.
-            if (dgvSellProperty.SelectedRows.Count > 0) {
+            // The variant is optional. When the variant grid still shows another listing (the row
+            // was reached without a click), this listing's variants are loaded and none is chosen.
+            // With no variant row selected, the selected variant fields are left as they were.
+            if (_sellPropertyItemId != itemId) {
+                _selectShopItemDto.SellPropertyDt = _controller.GetItemSellProperties(itemId);
+                _selectShopItemDto.SelectedSellPropertyId = 0;
+                _selectShopItemDto.SelectedSellPropertyCode = null;
+            }
+            else if (dgvSellProperty.SelectedRows.Count > 0) {
                 DataGridViewRow sellPropRow = dgvSellProperty.SelectedRows[0];
                 int sellPropertyId = DataConvert.ToInt(sellPropRow.Cells["sellPropertyId"].Value);
                 string sellPropertyCode = DataConvert.ToString(sellPropRow.Cells["sellPropertyCode"].Value);
