@@ -92,7 +92,7 @@ namespace NetShop.Stock.Client
                 rowTmp.Cells["skuPropertyName"].Value = temp.Name;
                 // Removing the last character drops the trailing comma, so values S, M and L show
                 // as "S,M,L".
-                rowTmp.Cells["skuPropertyValues"].Value = sb.Remove(sb.Length - 1, 1).ToString();
+                rowTmp.Cells["skuPropertyValues"].Value = sb.Length > 0 ? sb.Remove(sb.Length - 1, 1).ToString() : string.Empty;
             }
             dgvSkuDeail.SortRowHeaderIndex();
         }
