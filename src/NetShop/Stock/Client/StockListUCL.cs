@@ -138,9 +138,9 @@ namespace NetShop.Stock.Client
             string remark = cmbAudit.SelectedItem.ToString();
             string valid =  cmbValid.SelectedItem.ToString();
             int providerId = 0;
-            // This needs a selected provider. With an empty provider table, SelectedValue is null
-            // and ToString throws.
-            providerId = DataConvert.ToInt(cmbProvider.SelectedValue.ToString());
+            // With an empty provider table, SelectedValue is null and providerId stays 0.
+            if (cmbProvider.SelectedValue != null)
+                providerId = DataConvert.ToInt(cmbProvider.SelectedValue.ToString());
             // These filter values are passed by position. Their order must stay in step with what
             // the GetStockList call expects.
             frm.BeginExc(stockListController, new object[] { textSearch, warehouseId, sortId, remark, valid, providerId });
