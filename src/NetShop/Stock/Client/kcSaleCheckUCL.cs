@@ -439,10 +439,8 @@ namespace NetShop.Stock.Client
 
                             List<WaitUploadDataDTO> dataList = saleCheckController.SaveDelivery(orderDtoList, shopName, nodeId,
                                                                                                 out hashUploadState);
-                            if (dataList == null)
+                            if (dataList != null)
                             {
-                                return;
-                            }
                             // Upload states are started first. The data list from SaveDelivery is
                             // then saved as upload tasks.
                             if (hashUploadState != null)
@@ -469,6 +467,7 @@ namespace NetShop.Stock.Client
                             WaitExcFinishForm dlg1 = new WaitExcFinishForm();
                             object[] values1 = new object[] { dataList };
                             dlg1.BeginExc(saleCheckController, values1);
+                            }
                         }
                     
                     #endregion
