@@ -533,15 +533,16 @@ namespace NetShop.Stock.Controller
                 {
                     sortKey2IdDic.Add(ent.GetString("keyInShop"), DataConvert.ToInt(ent["id"]));
                 }
-                // parentId is passed by ref, so after a child is processed its siblings are
-                // matched against that child's id rather than the shared parent.
+                // parentId is passed by ref and set to this category's id; each child gets its
+                // own copy, so siblings are matched against the shared parent.
                 parentId = ent.GetInt("id");
                
                 
                 DataRow[] childStockSort = stockSortDT.Select(string.Format("parentId={0}", stockSortId));// 继续往下更新
                 foreach (var itemChild in childStockSort)
                 {
-                    UpdateStockSort(shopId, sortKey2IdDic, stockSortDT, shopSortDT, itemChild,ref parentId);
+                    int childParentId = ent.GetInt("id");
+                    UpdateStockSort(shopId, sortKey2IdDic, stockSortDT, shopSortDT, itemChild,ref childParentId);
                 }
             }
         }
@@ -585,14 +586,16 @@ namespace NetShop.Stock.Controller
             DataRow[] drShopSorts = shopSortDT.Select(string.Format("parentId={0}", shopSortId));
             if (drShopSorts.Length > 0)
             {
-                // The ref parent stays changed after the children return, so later siblings at
-                // this level are placed under this node.
+                // The ref parent is set to this node; each child gets its own copy, so the
+                // recursion cannot move later siblings.
                 parentId = dtoIS.Id;
                 parentName = dtoIS.Name;
 
                 foreach (DataRow drShopSortChild in drShopSorts)
                 {
-                    AddShopSortToStockSort(shopId, sortKey2IdDic, shopSortDT, ref parentId, ref parentName, ref shopSortId, ref shopSortName, drShopSortChild);
+                    int childParentId = dtoIS.Id;
+                    string childParentName = dtoIS.Name;
+                    AddShopSortToStockSort(shopId, sortKey2IdDic, shopSortDT, ref childParentId, ref childParentName, ref shopSortId, ref shopSortName, drShopSortChild);
                 }
             }
         }
