@@ -49,7 +49,7 @@ namespace NetShop.Stock.Controller
         /// <summary>
         /// A sheet without the SKU-code column is rethrown under the fixed message. The caller
         /// matches on that exact text, so both strings have to stay identical. Any other conversion
-        /// error is logged and leaves the DTO partly filled, and the row is still added.
+        /// error is logged and rethrown, so the row is not added.
         /// </summary>
         private void HandleExcellItem(ImportStockInitDTO stockInitDTO, DataRow dr)
         {
@@ -75,6 +75,7 @@ namespace NetShop.Stock.Controller
                     throw new Exception(e.Message);
                 }
                 ExceptionLog.WriteLog(e);
+                throw;
             }
         }
         
