@@ -158,8 +158,8 @@ namespace NetShop.Stock.Controller
                 if (shopIdAndSysId[waitUploadDataDTO.ShopId] == 5)
                 {//亚马逊FBA
                     // The first row seen for a shop creates that shop's task list. Any later row
-                    // for the same shop is merged in only when ContentType is 2; rows of other
-                    // content types are dropped once the shop already has a list.
+                    // for the same shop is merged into the order task when ContentType is 2; rows
+                    // of other content types join a task of the same ContentType or start a new one.
                     if (shopIdAndAmazonUploadTaskList.ContainsKey(waitUploadDataDTO.ShopId))
                     {
                         if (waitUploadDataDTO.ContentType == 2)
@@ -200,6 +200,37 @@ namespace NetShop.Stock.Controller
                                 amazonUploadTaskDTO.ContentType = waitUploadDataDTO.ContentType;
                                 amazonUploadTaskDTO.DataName = "订单发货";
                                 amazonUploadTaskDTO.OperateName = "发货";
+                                if (shopIdAndName.ContainsKey(waitUploadDataDTO.ShopId))
+                                {
+                                    amazonUploadTaskDTO.ShopName = shopIdAndName[waitUploadDataDTO.ShopId];
+                                }
+                                List<WaitUploadDataDTO> lWaitUploadDataDTO = new List<WaitUploadDataDTO>();
+                                lWaitUploadDataDTO.Add(waitUploadDataDTO);
+                                amazonUploadTaskDTO.amazonUploadTaskList = lWaitUploadDataDTO;
+                                amazonUploadTaskList.Add(amazonUploadTaskDTO);
+                            }
+                        }
+                        else
+                        {
+                            IList<AmazonUploadTaskDTO> amazonUploadTaskList = shopIdAndAmazonUploadTaskList[waitUploadDataDTO.ShopId];
+                            AmazonUploadTaskDTO sameTypeTask = null;
+                            foreach (AmazonUploadTaskDTO amazonUploadTaskDTO in amazonUploadTaskList)
+                            {
+                                if (amazonUploadTaskDTO.ContentType == waitUploadDataDTO.ContentType && amazonUploadTaskDTO.amazonUploadTaskList != null)
+                                {
+                                    sameTypeTask = amazonUploadTaskDTO;
+                                    break;
+                                }
+                            }
+                            if (sameTypeTask != null)
+                            {
+                                sameTypeTask.amazonUploadTaskList.Add(waitUploadDataDTO);
+                            }
+                            else
+                            {
+                                AmazonUploadTaskDTO amazonUploadTaskDTO = new AmazonUploadTaskDTO();
+                                amazonUploadTaskDTO.ShopId = waitUploadDataDTO.ShopId;
+                                amazonUploadTaskDTO.ContentType = waitUploadDataDTO.ContentType;
                                 if (shopIdAndName.ContainsKey(waitUploadDataDTO.ShopId))
                                 {
                                     amazonUploadTaskDTO.ShopName = shopIdAndName[waitUploadDataDTO.ShopId];
