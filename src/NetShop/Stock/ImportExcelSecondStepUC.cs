@@ -182,7 +182,7 @@ namespace NetShop.Stock
                 return;
             }
 
-            if (isSuccess)
+            if (isSuccess && e.Error == null)
             {
                 this.lblImportCount.Text = "共导入" + successCount + "条货品规格到库存";
                 this.lblImportting.Visible = false;
