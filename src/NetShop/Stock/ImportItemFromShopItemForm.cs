@@ -903,6 +903,7 @@ namespace NetShop.Stock
                         if (string.IsNullOrEmpty(CommonUtil.DataConvert.ToString(tgv.Cells[8].Value)))
                         {
                             removeNodeList.Add(tgv);
+                            continue;
                         }
                         else
                         {
