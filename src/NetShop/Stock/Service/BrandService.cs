@@ -120,7 +120,7 @@ namespace NetShop.Stock.Service
                 return "当前品牌包含货品，不能删除";
             }
             Entity brand = new Entity("kc_brand").FindByKey(brandId);
-            if (brand == null)
+            if (brand == null || !string.Equals(Convert.ToString(brand["sszgUserName"]), LoginOnLine.CurLoginUser.UserName))
             {
                 return "当前id为" + brandId + "的品牌不存在";
             }
