@@ -27,6 +27,10 @@ namespace NetShop.Stock.Service
             // The pinyin initials are recalculated from the name each time, so searching by
             // initials follows renames.
             Entity ent = new Entity("kc_employee").FindByKey(employeeDTO.id);
+            if (ent != null && !string.Equals(Convert.ToString(ent["sszgUserName"]), LoginOnLine.CurLoginUser.UserName))
+            {
+                throw new UnauthorizedAccessException("The employee does not belong to the current user.");
+            }
             if (ent == null)
             {
                 ent = new Entity("kc_employee");
