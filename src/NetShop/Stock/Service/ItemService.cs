@@ -130,11 +130,11 @@ namespace NetShop.Stock.Service
             //保存成功，编码发生了修改，网店商品的编码也更新
             if (!string.IsNullOrEmpty(originalCode) && originalCode != itemEnt.GetString("code"))
             {
-                // Shop listings are matched by the old code or by any platform online key, so
-                // listings linked only through taobaoCode, paipaiCode or amazonCode also take the
-                // new code.
-                sql = "update sp_item set code={0},modifyDate=getdate() where code={1} or onlineKey={2} or onlineKey={3} or onlineKey={4}";
-                DbUtil.GetObjectBySql(dbHelper,sql, itemEnt["code"], originalCode, itemEnt["taobaoCode"], itemEnt["paipaiCode"], itemEnt["amazonCode"]);
+                // The current user's shop listings are matched by the old code or by any platform
+                // online key, so listings linked only through taobaoCode, paipaiCode or amazonCode
+                // also take the new code.
+                sql = "update sp_item set code={0},modifyDate=getdate() where (code={1} or onlineKey={2} or onlineKey={3} or onlineKey={4}) and sszgUserName={5}";
+                DbUtil.GetObjectBySql(dbHelper,sql, itemEnt["code"], originalCode, itemEnt["taobaoCode"], itemEnt["paipaiCode"], itemEnt["amazonCode"], NetShop.OperateUtil.LoginOnLine.CurLoginUser.UserName);
             }  
 
             return errorMessage;
@@ -185,7 +185,7 @@ namespace NetShop.Stock.Service
             {
                 // When a sku code changes, shop sku rows carrying the old code are renamed so the
                 // code-based links in GetRelateShopItems keep matching.
-                IList<Entity> sellPropertyItems = new Entity("sp_sellProperty", dbHelper).FindByWhere("code={0}", originalCode);
+                IList<Entity> sellPropertyItems = new Entity("sp_sellProperty", dbHelper).FindByWhere("code={0} and itemId in (select id from sp_item where sszgUserName={1})", originalCode, NetShop.OperateUtil.LoginOnLine.CurLoginUser.UserName);
                 if (sellPropertyItems != null)
                 {
                     foreach (Entity ent in sellPropertyItems)
@@ -204,8 +204,8 @@ namespace NetShop.Stock.Service
                 }
                 // Shop listings with no sku rows link on sp_item.code directly, so they are
                 // renamed as well; this is the whole-listing case.
-                sql = "select si.* from sp_item si where id not in (select distinct sp.itemId from  sp_sellProperty sp ) and code={0}";
-                IList<EntityCustom> itemCustomEnts = DbUtil.FindBySql(dbHelper, sql, originalCode);
+                sql = "select si.* from sp_item si where id not in (select distinct sp.itemId from  sp_sellProperty sp ) and code={0} and sszgUserName={1}";
+                IList<EntityCustom> itemCustomEnts = DbUtil.FindBySql(dbHelper, sql, originalCode, NetShop.OperateUtil.LoginOnLine.CurLoginUser.UserName);
                 if (itemCustomEnts != null)
                 {
                     for (int i = 0; i < itemCustomEnts.Count; i++)
@@ -414,8 +414,8 @@ namespace NetShop.Stock.Service
                 sql = "select kis.code as sysItemSkuCode,kis.SkuInfoName as sysItemSkuName,kis.nums as sysNums,kis.availabeNums as sysAvailableNums,shop.name as shopName,\r\n                        si.sysId as shopSysId, si.name as shopItemName,si.id as shopItemId,si.code as shopItemCode,si.shopSortNames as shopSortName,sp.price as shopPrice,sp.nums as shopNums,\r\n                        sp.id as shopItemSkuId, sp.code as shopItemSkuCode,sp.skuName as shopItemSkuName\r\n                        from kc_itemSku kis\r\n                        inner join sp_sellProperty sp on kis.code=sp.code\r\n                        inner join sp_item si on si.id=sp.itemId  and si.sysId!=5\r\n                        inner join sys_shop shop on si.shopId=shop.id\r\n                        where  kis.del=0  and  kis.id=" + itemSkuId + " and sp.shopId=" + shopId + " union\r\n                        select kis.code as sysItemSkuCode,kis.SkuInfoName as sysItemSkuName,kis.nums as sysNums,kis.availabeNums as sysAvailableNums,shop.name as shopName,\r\n                        si.sysId as shopSysId, si.name as shopItemName,si.id as shopItemId,si.code as shopItemCode,si.shopSortNames as shopSortName,si.price as shopPrice,si.nums as shopNums,\r\n                        sp.id as shopItemSkuId, sp.code as shopItemSkuCode,sp.skuName as shopItemSkuName\r\n                        from kc_itemSku kis\r\n                        inner join sp_item si on kis.code=si.code and si.sysId!=5\r\n                        inner join sys_shop shop on si.shopId=shop.id\r\n                        left join sp_sellProperty sp on si.id=sp.itemId \r\n                        where  kis.del=0  and sp.itemId is null and  kis.id=" + itemSkuId + " and (sp.shopId=" + shopId + " or si.shopId=" + shopId + ") union\r\n                        select kis.code as sysItemSkuCode,kis.SkuInfoName as sysItemSkuName,kis.nums as sysNums,kis.availabeNums as sysAvailableNums,shop.name as shopName,\r\n                        si.sysId as shopSysId, si.name as shopItemName,si.id as shopItemId,NULL as shopItemCode,si.shopSortNames as shopSortName,si.price as shopPrice,si.nums as shopNums,\r\n                        0 as shopItemSkuId, si.code as shopItemSkuCode,si.skuInfo as shopItemSkuName\r\n                        from kc_itemSku kis\r\n                        inner join sp_item si on kis.code=si.code and si.sysId=5\r\n                        inner join sys_shop shop on si.shopId=shop.id \r\n                        where  kis.del=0  and (si.parentId>0 or si.id not in (select parentId from sp_item where sysId=5) or parentId is null)  and kis.id=" + itemSkuId + " and si.shopId=" + shopId;
                 #endregion
             }
-            // Unlike GetRelateShopItems, this query is not limited to the current user.
-            return DbUtil.FindDtBySql(sql);
+            // Like GetRelateShopItems, only the current user's shop listings are returned.
+            return DbUtil.FindDtBySql("select * from (" + sql + ") t where t.shopItemId in (select id from sp_item where sszgUserName={0})", NetShop.OperateUtil.LoginOnLine.CurLoginUser.UserName);
         }
 
         /// <summary>
@@ -842,10 +842,11 @@ namespace NetShop.Stock.Service
                 List<Entity> allSkuEnts = new List<Entity>();
                 string itemCode = parentEntCus.GetString("code");
                 string itemOnlineCode = parentEntCus.GetString("onlineKey");
-                // A listing with no code is skipped without saving; the transaction is left
-                // neither committed nor rolled back.
+                // A listing with no code is skipped without saving; the transaction is rolled
+                // back.
                 if (string.IsNullOrEmpty(itemCode))
                 {
+                    dbhelper.Rollback();
                     return;
                 }
                 int sysId = parentEntCus.GetInt("sysId");
@@ -1223,17 +1224,16 @@ namespace NetShop.Stock.Service
 
                         if (itemDictionary.ContainsKey(kcItemSkuEnt.GetInt("itemid")))
                         {
-                            // Several skus of one item add into the same entry; the delta is new
-                            // warehouse count minus the sku's count before this update, e.g. sku
-                            // 10 and warehouse 4 adds -6 to the item.
-                            itemDictionary[warehouseItemDTO.ItemId].Nums += warehouseItemDTO.Nums - preItemSkuNums;
-                            itemDictionary[warehouseItemDTO.ItemId].AvailabeNums += warehouseItemDTO.AvailabeNums - preItemSkuAvailabeNums;
+                            // Several skus of one item add into the same entry; the delta is the
+                            // amount the sku's count moved in this update.
+                            itemDictionary[kcItemSkuEnt.GetInt("itemid")].Nums += kcItemSkuEnt.GetInt("nums") - preItemSkuNums;
+                            itemDictionary[kcItemSkuEnt.GetInt("itemid")].AvailabeNums += kcItemSkuEnt.GetInt("availabeNums") - preItemSkuAvailabeNums;
                         }
                         else
                         {
                             NetShop.Stock.DTO.ItemDTO itemDTO = new NetShop.Stock.DTO.ItemDTO();
-                            itemDTO.Nums = warehouseItemDTO.Nums - preItemSkuNums;
-                            itemDTO.AvailabeNums= warehouseItemDTO.AvailabeNums - preItemSkuAvailabeNums;
+                            itemDTO.Nums = kcItemSkuEnt.GetInt("nums") - preItemSkuNums;
+                            itemDTO.AvailabeNums= kcItemSkuEnt.GetInt("availabeNums") - preItemSkuAvailabeNums;
                             itemDictionary.Add(kcItemSkuEnt.GetInt("itemid"), itemDTO);
                         }
                     }
@@ -1264,9 +1264,9 @@ namespace NetShop.Stock.Service
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed here, so the caller's transaction still commits
-                // whatever rows were written before the failure.
+                // Errors are logged and passed on, so the caller's transaction can be rolled back.
                 CommonUtil.Log.WriteLog(ex.Message);
+                throw;
             }
 
         }
