@@ -133,9 +133,10 @@ namespace NetShop.Stock.Service
         /// <returns></returns>
         public string DeleteSort(int sortId)
         {
-            // Only a category not used by any product of the current user can be deleted; its
-            // child categories are not checked.
+            // Only a category not used by any product of the current user and having no child
+            // categories can be deleted.
             if (HasUsedByItems(sortId)) { return "当前类目包含货品，不能删除"; }
+            if (DbUtil.GetIntBySql("select count(*) from kc_sort where parentId={0}", sortId) > 0) { return "当前类目包含子类目，不能删除"; }
             // The entity is loaded before the delete so that its parentId is still known when the
             // remaining siblings are renumbered.
             Entity sortEnt = new Entity("kc_sort").FindByKey(sortId);
