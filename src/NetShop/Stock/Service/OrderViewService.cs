@@ -32,11 +32,15 @@ namespace NetShop.Stock.Service
             // The product join happens outside the subquery, so an order with several products
             // yields several rows; DISTINCT folds them back to one per order.
             string searchSql = "SELECT DISTINCT x.id, x.state, x.orderCode, x.buyerNick, x.TradeTime, x.shopName, x.shopId, x.newPayment,x.KcSaleCheckState FROM (SELECT a.id, a.state, a.shopId, a.orderCode, a.buyerNick, a.TradeTime,a.KcSaleCheckState,CASE WHEN a.curPayment IS NULL THEN a.payment ELSE a.curPayment END AS newPayment, b.name AS shopName FROM bill_order AS a INNER JOIN sys_shop AS b ON a.shopId = b.id WHERE (a.isDelete = 0) AND (a.sszgUserName = {0} )";
-            // Both bounds are applied together whenever either is set, so an unset bound stays
-            // DateTime.MinValue and becomes "0001-01-01 00:00:00" in the BETWEEN range.
-            if (beginTime != DateTime.MinValue || endTime != DateTime.MinValue)
+            // Each bound is applied only when set; an unset bound stays DateTime.MinValue and
+            // adds no condition.
+            if (beginTime != DateTime.MinValue)
             {
-                searchSql += " and a.TradeTime between '" + beginTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and '" + endTime.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                searchSql += " and a.TradeTime >= '" + beginTime.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+            }
+            if (endTime != DateTime.MinValue)
+            {
+                searchSql += " and a.TradeTime <= '" + endTime.ToString("yyyy-MM-dd HH:mm:ss") + "'";
             }
             searchSql += ")AS x LEFT OUTER JOIN bill_orderProduct AS c ON x.orderCode = c.orderCode where 1=1";
             if (!string.IsNullOrEmpty(searchText))
