@@ -88,7 +88,7 @@ namespace NetShop.Stock.Service
                     inner join sp_sellProperty sp on si.id=sp.itemId
                     inner join kc_itemSku kis on  sp.code=kis.code
                     inner join kc_item2 ki on kis.itemId=ki.id
-                    where ki.del=0 and kis.del=0 and si.del=0 and " + where +
+                    where ki.del=0 and kis.del=0 and si.del=0 and " + where + " " +
                     @"union 
                     --商品与货品规格对应
                     select 4 as relateType,'商品对货品规格' as relateName,shop.sysId as shopItemSysId,shop.id as shopItemShopId,shop.name as shopName,si.id as shopItemId,si.code as shopItemCode,si.onlineKey as shopItemOnlineKey,si.name as shopItemName,si.shopSortNames as itemShopSort,si.nums as shopItemNums,si.state as shopItemState,
@@ -185,7 +185,7 @@ namespace NetShop.Stock.Service
             // The shop item takes the inventory code as its own code. That shared code is what the
             // match queries join on.
             string spItemSql = @"update sp_item set code={0},modifyDate=getdate() where id={1}";
-            DbUtil.GetObjectBySql(spItemSql, newKcItemCode, shopItemId);
+            DbUtil.GetObjectBySql(dbhelper, spItemSql, newKcItemCode, shopItemId);
             string kcItemSql = @"update kc_item2 set taobaoCode={0},modifytime=getdate() where id={1} ";
             // Picks the inventory column that stores the platform key. sysId 2 and 5 have their
             // own columns, and any other value writes the taobaoCode column.
@@ -197,9 +197,9 @@ namespace NetShop.Stock.Service
             {
                 kcItemSql = @"update kc_item2 set amazonCode={0},modifytime=getdate() where id={1} ";
             }
-            // These updates go through DbUtil without the dbhelper argument, so they may not join
-            // the caller's transaction. The clear methods below do pass dbhelper.
-            DbUtil.GetObjectBySql(kcItemSql, onlineKey, newKcItemId);
+            // These updates pass the dbhelper argument, so they join the caller's transaction, as
+            // the clear methods below do.
+            DbUtil.GetObjectBySql(dbhelper, kcItemSql, onlineKey, newKcItemId);
             // Always returns an empty string.
             return result;
         }
@@ -217,7 +217,7 @@ namespace NetShop.Stock.Service
         {
             string result = string.Empty;
             string spItemSql = @"update sp_item set code={0},modifyDate=getdate() where id={1}";
-            DbUtil.GetObjectBySql(spItemSql, newKcItemSkuCode, shopItemId);
+            DbUtil.GetObjectBySql(dbhelper, spItemSql, newKcItemSkuCode, shopItemId);
             string kcSkuSql = @"update kc_itemSku set taobaoCode={0},modifytime=getdate() where id={1} ";
             if (sysId == 2)
             {
@@ -227,7 +227,7 @@ namespace NetShop.Stock.Service
             {
                 kcSkuSql = @"update kc_itemSku set amazonCode={0},modifytime=getdate() where id={1} ";
             }
-            DbUtil.GetObjectBySql(kcSkuSql, onlineKey, newKcItemSkuId);
+            DbUtil.GetObjectBySql(dbhelper, kcSkuSql, onlineKey, newKcItemSkuId);
             return result;
         }
 
@@ -244,7 +244,7 @@ namespace NetShop.Stock.Service
         {
             string result = string.Empty;
             string spSkuSql = @"update sp_sellProperty set code={0},modifytime=getdate() where id={1}";
-            DbUtil.GetObjectBySql(spSkuSql, newKcItemCode, shopItemSkuId);
+            DbUtil.GetObjectBySql(dbhelper, spSkuSql, newKcItemCode, shopItemSkuId);
             string kcItemSql = @"update kc_item2 set taobaoCode={0},modifytime=getdate() where id={1} ";
             if (sysId == 2)
             {
@@ -254,7 +254,7 @@ namespace NetShop.Stock.Service
             {
                 kcItemSql = @"update kc_item2 set amazonCode={0},modifytime=getdate() where id={1} ";
             }
-            DbUtil.GetObjectBySql(kcItemSql, skuOnlineKey, newKcItemId);
+            DbUtil.GetObjectBySql(dbhelper, kcItemSql, skuOnlineKey, newKcItemId);
             return result;
         }
 
@@ -271,7 +271,7 @@ namespace NetShop.Stock.Service
         {
             string result = string.Empty;
             string spSkuSql = @"update sp_sellProperty set code={0},modifytime=getdate() where id={1}";
-            DbUtil.GetObjectBySql(spSkuSql, newKcItemSkuCode, shopItemSkuId);
+            DbUtil.GetObjectBySql(dbhelper, spSkuSql, newKcItemSkuCode, shopItemSkuId);
             string kcSkuSql = @"update kc_itemSku set taobaoCode={0},modifytime=getdate() where id={1} ";
             if (sysId == 2)
             {
@@ -281,7 +281,7 @@ namespace NetShop.Stock.Service
             {
                 kcSkuSql = @"update kc_itemSku set amazonCode={0},modifytime=getdate() where id={1} ";
             }
-            DbUtil.GetObjectBySql(kcSkuSql, skuOnlineKey, newKcItemSkuId);
+            DbUtil.GetObjectBySql(dbhelper, kcSkuSql, skuOnlineKey, newKcItemSkuId);
             return result;
         }
 
