@@ -45,6 +45,7 @@ namespace NetShop.Stock.Service
                 // Both ends are inclusive because of BETWEEN.
                 sb1.Append(" and modifyTime between '" + beginTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and '" + endTime.ToString("yyyy-MM-dd HH:mm:ss") + "'");
             }
+            sb1.Append(" and customerId in (select id from kc_customer where sszgUserName='" + NetShop.OperateUtil.LoginOnLine.CurLoginUser.UserName.Replace("'", "''") + "')");
             if (!String.IsNullOrEmpty(SortCondition))
             {
                 if (SortCondition.Trim() == "数量")
@@ -55,19 +56,27 @@ namespace NetShop.Stock.Service
                 {
                     sb1.Append(" group by customerId order by sumAmount desc");
                 }
+                else
+                {
+                    sb1.Append(" group by customerId");
+                }
+            }
+            else
+            {
+                sb1.Append(" group by customerId");
             }
             // nums is converted to an int and passed on together with 1 to FindDtBySql.
             DataTable dt1 = new EntityCustom().FindDtBySql(sb1.ToString(), 1, DataConvert.ToInt(nums));
             foreach (DataRow dr in dt1.Rows)
             {
                 //客户名称、客户状态查询条件分开查询
-                row = returnDt.Rows.Add();
                 // This limits the lookup to customers of the signed-in owner. Quotes in the user
                 // name are doubled so it stays inside the SQL literal.
                 Entity customerInfo = new Entity("kc_customer").GetFirstByWhere("id=" + dr["customerId"].ToString() + " and sszgUserName='" + NetShop.OperateUtil.LoginOnLine.CurLoginUser.UserName.Replace("'", "''") + "'");
 
                 if (null != customerInfo)
                 {
+                    row = returnDt.Rows.Add();
                     row["code"] = customerInfo.GetString("code");
                     row["name"] = customerInfo.GetString("name");
                     row["email"] = customerInfo.GetString("email");
