@@ -148,12 +148,12 @@ namespace NetShop.Stock.Service
         public DataTable GetAllRoleDT(int empoyeeId)
         {
             // Returns the roles not yet assigned to this employee.
-            return DbUtil.FindDtBySql("select id,name,code from kc_role where id not in(select roleId from kc_employeeRole where employeeId={0})",empoyeeId);
+            return DbUtil.FindDtBySql("select id,name,code from kc_role where sszgUserName={1} and id not in(select roleId from kc_employeeRole where employeeId={0})",empoyeeId, LoginOnLine.CurLoginUser.UserName);
         }
 
         public DataTable GetAllRoleDT()
         {
-            return DbUtil.FindDtBySql("select id,name,code from kc_role ");
+            return DbUtil.FindDtBySql("select id,name,code from kc_role where sszgUserName={0}", LoginOnLine.CurLoginUser.UserName);
         }
     }
 }
