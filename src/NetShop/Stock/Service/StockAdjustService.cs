@@ -426,14 +426,17 @@ namespace NetShop.Stock.Service
                 // extra query per line, plus one per location.
                 Entity ent = new Entity("kc_item2").FindByKey(itemId, "name", "code", "shortName", "standardPurchasePrice", "unitName");
                 Entity entItemSku = new Entity("kc_itemSku").FindByKey(itemSkuId, "code", "skuInfoName", "standardPurchasePrice");
-                // ent and entItemSku are used here without a null check, so the item and SKU must
-                // still exist.
+                // ent is used here without a null check, so the item must still exist. entItemSku
+                // is null for lines that have no SKU rows.
                 dr["itemCode"] = ent.GetString("code");
                 dr["itemName"] = ent.GetString("name");
                 dr["shortName"] = ent.GetString("shortName");
                 dr["unitName"] = ent.GetString("unitName");
-                dr["skuCode"] = entItemSku.GetString("code");
-                dr["skuInfoName"] = entItemSku.GetString("skuInfoName");
+                if (entItemSku != null)
+                {
+                    dr["skuCode"] = entItemSku.GetString("code");
+                    dr["skuInfoName"] = entItemSku.GetString("skuInfoName");
+                }
                 if (itemSkuId > 0)
                 {
                     dr["nums"] = entCus.GetInt("nums");
@@ -483,6 +486,11 @@ namespace NetShop.Stock.Service
                 dbhelper.BeginTransaction();
 
                 Entity ent = new Entity("kc_stockAdjust", dbhelper).FindByKey(stockAdjustId);
+                if (ent != null && ent.GetInt("destIn") == 1)
+                {
+                    dbhelper.Commit();
+                    return true;
+                }
                 if (ent != null)
                 {
                     ent["state"] = 1;
