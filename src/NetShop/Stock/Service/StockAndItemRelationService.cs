@@ -144,6 +144,10 @@ namespace NetShop.Stock.Service
                     if (itemEntity != null)
                     {
                         Entity itemSkuEntity = new Entity("kc_itemSku").FindByKey(item.GetInt("itemSkuId"));
+                        if (itemSkuEntity == null)
+                        {
+                            continue;
+                        }
                         dr = dt.Rows.Add();
                         dr["itemId"] = itemEntity.GetString("id");
                         dr["itemCode"] = itemEntity.GetString("code");
