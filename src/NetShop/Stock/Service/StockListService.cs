@@ -50,11 +50,11 @@ namespace NetShop.Stock.Service
             }
             if (warnName == "预警")
             {
-                sql += " and (a.availabeNums<= COALESCE (c.lowestNums, 0) or a.availabeNums>= COALESCE (c.highestNums, 0))";
+                sql += " and (a.availabeNums<= COALESCE (c.lowestNums, 0) or (c.highestNums IS NOT NULL and a.availabeNums>= c.highestNums))";
             }
             else if (warnName == "正常")
             {
-                sql += " and a.availabeNums > COALESCE (c.lowestNums, 0) and a.availabeNums < COALESCE (c.highestNums, 0)";
+                sql += " and a.availabeNums > COALESCE (c.lowestNums, 0) and (c.highestNums IS NULL or a.availabeNums < c.highestNums)";
             }
             System.Data.DataTable dt = DbUtil.FindDtBySql(sql);
             DataColumn column = new DataColumn();
