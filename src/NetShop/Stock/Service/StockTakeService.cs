@@ -351,16 +351,16 @@ namespace NetShop.Stock.Service
                                 entStock.GetString("warehouseId"),
                                 ent.GetString("itemSkuId"),
                                 ent.GetString("itemId"));
-                            // With no warehouse row yet, one is created with nums set to the book
-                            // quantity and availabeNums set to the counted quantity, rather than
-                            // having the adjustment applied.
+                            // With no warehouse row yet, one is created with nums and availabeNums
+                            // both set to the counted quantity, rather than having the adjustment
+                            // applied.
                             if (entWareHouseItem == null)
                             {
                                 entWareHouseItem = new Entity("kc_warehouseItem", dbHelper);
                                 entWareHouseItem["warehouseId"] = entStock.GetString("warehouseId");
                                 entWareHouseItem["itemId"] = ent.GetString("itemId");
                                 entWareHouseItem["itemSkuId"] = ent.GetString("itemSkuId");
-                                entWareHouseItem["nums"] = ent.GetString("originalNums");
+                                entWareHouseItem["nums"] = ent.GetString("realNums");
                                 entWareHouseItem["availabeNums"] = ent.GetString("realNums");
                                 entWareHouseItem["takeDate"] = DateTime.Now;
                                 entWareHouseItem["modifyTime"] = DateTime.Now;
