@@ -164,18 +164,17 @@ namespace NetShop.Stock.Service
         {
             StringBuilder sb = null;
             // A warehouse filter of "0" or empty means all warehouses. With no filter and no
-            // search text a left join is used, so locations whose warehouse row does not join are
-            // still listed with empty Wname and Wcode.
+            // search text an inner join is used as well, so only locations in the user's own
+            // warehouses are listed.
             if ((!string.IsNullOrEmpty(cmbWarehouseType) && cmbWarehouseType != "0")|| !string.IsNullOrEmpty(searchText))
             {
                 // The owner check is part of the JOIN condition, not a WHERE clause; with the
-                // inner join this keeps only the user's locations, while with the left join it
-                // only blanks the warehouse columns.
+                // inner join this keeps only the user's locations.
                 sb = new StringBuilder("SELECT s.id, s.warehouseId, s.code, s.name, s.pyszm, s.remark, w.name AS Wname, w.code AS Wcode FROM kc_stockLocation AS s inner JOIN kc_warehouse AS w ON s.warehouseId = w.id and sszgUserName={1}");
             }
             else
             {
-                sb = new StringBuilder("SELECT s.id, s.warehouseId, s.code, s.name, s.pyszm, s.remark, w.name AS Wname, w.code AS Wcode FROM kc_stockLocation AS s left JOIN kc_warehouse AS w ON s.warehouseId = w.id and sszgUserName={1}");
+                sb = new StringBuilder("SELECT s.id, s.warehouseId, s.code, s.name, s.pyszm, s.remark, w.name AS Wname, w.code AS Wcode FROM kc_stockLocation AS s inner JOIN kc_warehouse AS w ON s.warehouseId = w.id and sszgUserName={1}");
 
             }
             
