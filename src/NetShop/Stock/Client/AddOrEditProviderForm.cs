@@ -41,7 +41,7 @@ namespace NetShop.Stock.Client
         /// </summary>
         private Boolean CheckData()
         {
-            if (string.IsNullOrEmpty(txtCode.Text))
+            if (string.IsNullOrEmpty(txtCode.Text.Trim()))
             {
                 MessageBox.Show("编码不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.txtCode.Focus();
@@ -53,7 +53,7 @@ namespace NetShop.Stock.Client
             // own unchanged code and be rejected as a duplicate.
             if (providerId == 0 || txtCode.Text.Trim() != this.providerCode)
             {
-                int providerCount = providerControler.GetProviderCodeCount(this.txtCode.Text);
+                int providerCount = providerControler.GetProviderCodeCount(this.txtCode.Text.Trim());
                 if (providerCount > 0)
                 {
                     MessageBox.Show("编码已存在", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -63,7 +63,7 @@ namespace NetShop.Stock.Client
             }
 
 
-            if (string.IsNullOrEmpty(this.txtName.Text))
+            if (string.IsNullOrEmpty(this.txtName.Text.Trim()))
             {
                 MessageBox.Show("名称不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.txtName.Focus();

@@ -850,12 +850,12 @@ namespace NetShop.Stock.Client
             // All failed checks are gathered into one message. An empty string means the entries
             // passed.
             string message = string.Empty;
-            if (string.IsNullOrEmpty(txtCode.Text))
+            if (string.IsNullOrEmpty(txtCode.Text.Trim()))
             {
                 message = message + "请填写采购单编码;" + Environment.NewLine;
             }
             // purchaseId is passed along with the code for the uniqueness check.
-            if (purchaseController.IsHasCode(txtCode.Text, purchaseId))
+            if (purchaseController.IsHasCode(txtCode.Text.Trim(), purchaseId))
             {
                 message = message + "请填写唯一编码;" + Environment.NewLine;
             }

@@ -861,7 +861,7 @@ namespace NetShop.Stock.Client
             // false.
             bool isAllowNegativeStock = DataConvert.ToBoolean(OperateUtil.UserConfig.GetUserConfig("NetShopStock", "Basic", "allowNegativeStock", "false"));
             string msg = string.Empty;
-            if (string.IsNullOrEmpty(txtCode.Text))
+            if (string.IsNullOrEmpty(txtCode.Text.Trim()))
             {
                 msg += "编号不能为空" + Environment.NewLine;
             }
@@ -874,7 +874,7 @@ namespace NetShop.Stock.Client
             // changed.
             if (saleCheckId == 0 || txtCode.Text.Trim() != saleCheckCode)
             {
-                int count = saleCheckController.GetSaleCheckCodeCount(txtCode.Text);
+                int count = saleCheckController.GetSaleCheckCodeCount(txtCode.Text.Trim());
                 if (count > 0)
                 {
                     msg += "编码已存在" + Environment.NewLine;

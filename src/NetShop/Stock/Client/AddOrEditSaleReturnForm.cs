@@ -824,7 +824,7 @@ namespace NetShop.Stock.Client
         private string Check()
         {
             string msg = string.Empty;
-            if (string.IsNullOrEmpty(txtCode.Text))
+            if (string.IsNullOrEmpty(txtCode.Text.Trim()))
             {
                 msg += "编号不能为空" + Environment.NewLine;
             }
@@ -834,7 +834,7 @@ namespace NetShop.Stock.Client
             }
             if (saleCheckId == 0 || txtCode.Text.Trim() != saleCheckCode)
             {
-                int count = saleCheckController.GetSaleCheckCodeCount(txtCode.Text);
+                int count = saleCheckController.GetSaleCheckCodeCount(txtCode.Text.Trim());
                 if (count > 0)
                 {
                     msg += "编码已存在" + Environment.NewLine;

@@ -318,7 +318,7 @@ namespace NetShop.Stock.Client
             string strMessage = string.Empty;
 
             //选择编码
-            if (string.IsNullOrEmpty(this.txtCode.Text))
+            if (string.IsNullOrEmpty(this.txtCode.Text.Trim()))
             {
                 strMessage += "编号不能为空" + Environment.NewLine;
             }
@@ -332,7 +332,7 @@ namespace NetShop.Stock.Client
             //检查编码是否重复
             if (stockAdjustId == 0 || this.txtCode.Text.Trim() != stockAdjustCode)
             {
-                if (stockAdjustController.GetstockAdjustCodeCount(this.txtCode.Text) > 0)
+                if (stockAdjustController.GetstockAdjustCodeCount(this.txtCode.Text.Trim()) > 0)
                 {
                     strMessage += "编码已存在" + Environment.NewLine;
                     this.txtCode.SelectAll();

@@ -96,7 +96,7 @@ namespace NetShop.Stock.Client
         /// </summary>
         bool CheckData()
         {
-            if (string.IsNullOrEmpty(txtCode.Text))
+            if (string.IsNullOrEmpty(txtCode.Text.Trim()))
             {
                 MessageBox.Show("编码不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -107,14 +107,14 @@ namespace NetShop.Stock.Client
             if (stockLocationId == 0 || txtCode.Text.Trim() != code)
             {
                 // 检查是否编码已存在
-                int codeCount = warehouseController.GetStockLocationCodeCount(txtCode.Text);
+                int codeCount = warehouseController.GetStockLocationCodeCount(txtCode.Text.Trim());
                 if (codeCount > 0)
                 {
                     MessageBox.Show("编码已存在", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
                 }
             }
-            if (string.IsNullOrEmpty(txtName.Text))
+            if (string.IsNullOrEmpty(txtName.Text.Trim()))
             {
                 MessageBox.Show("名称不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;

@@ -45,7 +45,7 @@ namespace NetShop.Stock.Client
         private bool CheckData()
         {
             // The checks stop at the first failure, so only one message is shown per click.
-            if (String.IsNullOrEmpty(txtCode.Text))
+            if (String.IsNullOrEmpty(txtCode.Text.Trim()))
             {
                 MessageBox.Show("编码不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -55,7 +55,7 @@ namespace NetShop.Stock.Client
             // keeping its own code does not count as a clash.
             if (warehouseTypeId == 0 || txtCode.Text.Trim() != code)
             {
-                int countByCode = warehouseController.GetProviderTypeCodeCount(txtCode.Text);
+                int countByCode = warehouseController.GetProviderTypeCodeCount(txtCode.Text.Trim());
                 if (countByCode > 0)
                 {
                     MessageBox.Show("编码已存在", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -63,7 +63,7 @@ namespace NetShop.Stock.Client
                 }
             }
 
-            if (String.IsNullOrEmpty(txtName.Text))
+            if (String.IsNullOrEmpty(txtName.Text.Trim()))
             {
                 MessageBox.Show("名称不能为空", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
