@@ -1015,7 +1015,7 @@ namespace NetShop.Stock.Client
                     }
                 }
             }
-            if (this.cb_d.SelectedValue.ToString().Trim() == string.Empty)
+            else if (this.cb_d.SelectedValue.ToString().Trim() == string.Empty)
             {
                 if (cb_city.SelectedValue == null)
                 {
@@ -1191,7 +1191,7 @@ namespace NetShop.Stock.Client
             dto.Contact = this.txtName.Text;
             dto.City = this.cb_city.SelectedValue.ToString();
             dto.Province = this.cb_p.SelectedValue.ToString();
-            dto.District = this.cb_d.SelectedValue.ToString();
+            dto.District = DataConvert.ToString(this.cb_d.SelectedValue);
             dto.Telephone = telephone;
             dto.Mobile = mobile;
             dto.Zip = zip;
