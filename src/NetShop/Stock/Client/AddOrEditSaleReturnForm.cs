@@ -809,6 +809,7 @@ namespace NetShop.Stock.Client
                 }
             }
 
+            saleCheckItemDTOList.Clear();
             if (dicSaleCheckItem.Count > 0)
             {
                 foreach (int itemId in dicSaleCheckItem.Keys)
