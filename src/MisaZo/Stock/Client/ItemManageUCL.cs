@@ -1683,7 +1683,7 @@ namespace NetShop.Stock.Client
                 int rowIndex = this.dgvSkuDeail.Rows.Add();
                 DataGridViewRow dgvr = this.dgvSkuDeail.Rows[rowIndex];
                 dgvr.Cells["skuPropertyName"].Value = sp.Name;
-                dgvr.Cells["skuPropertyValues"].Value = sb.Remove(sb.Length - 1, 1).ToString();
+                dgvr.Cells["skuPropertyValues"].Value = sb.Length > 0 ? sb.Remove(sb.Length - 1, 1).ToString() : string.Empty;
             }
 
             this.dgvSkuDeail.SortRowHeaderIndex();
