@@ -569,7 +569,7 @@ namespace NetShop.Stock.Client
                 this.tsbCancel.Enabled = true;
                 this.tsbPrint.Enabled = true;
                 // Edit, audit and delete need the first selected row at stateValue 0. Unaudit
-                // needs it at 1. Any other value enables neither group.
+                // needs every selected row at 1. Any other value enables neither group.
                 if (CommonUtil.DataConvert.ToInt(this.dgvPurchase.SelectedRows[0].Cells["stateValue"].Value) == 0)
                 {
                     this.tsbEdit.Enabled = true;
@@ -579,6 +579,14 @@ namespace NetShop.Stock.Client
                 if (CommonUtil.DataConvert.ToInt(this.dgvPurchase.SelectedRows[0].Cells["stateValue"].Value) == 1)
                 {
                     this.tsbRAudit.Enabled = true;
+                    foreach (DataGridViewRow row in this.dgvPurchase.SelectedRows)
+                    {
+                        if (CommonUtil.DataConvert.ToInt(row.Cells["stateValue"].Value) != 1)
+                        {
+                            this.tsbRAudit.Enabled = false;
+                            break;
+                        }
+                    }
                 }
                 // Combining needs at least two rows, and every selected row must be at stateValue
                 // 0. A single row in another state turns combine, audit and delete back off.
