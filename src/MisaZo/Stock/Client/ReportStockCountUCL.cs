@@ -164,7 +164,8 @@ namespace NetShop.Stock.Client
                 dr.Cells["costPrice"].Value = DataConvert.ToDecimal(row["costPrice"]);//成本均价
                 dr.Cells["location"].Value = DataConvert.ToString(row["stockLocation"]);//库位信息
                 int lowestNums = DataConvert.ToInt(row["lowestNums"]);
-                int highestNums = DataConvert.ToInt(row["highestNums"]);
+                // A missing upper limit is no limit, as in the 正常 and 预警 filters.
+                int highestNums = row["highestNums"] == DBNull.Value ? int.MaxValue : DataConvert.ToInt(row["highestNums"]);
                 // Both bounds are inclusive, so a count equal to a limit is flagged. With limits
                 // 10 and 100, an available count of 10 is below the lower limit, 100 is above the
                 // upper one, and 50 is normal. The upper check wins when both match: with both

@@ -193,7 +193,8 @@ namespace NetShop.Stock.Client
                     row.Cells["costPrice"].Value = DataConvert.ToDecimal(r["costPrice"]);
                     row.Cells["otherPrice"].Value = DataConvert.ToDecimal(r["otherPrice"]);
                     int lowestNum = DataConvert.ToInt(r["lowestNums"]);
-                    int highestNum = DataConvert.ToInt(r["highestNums"]);
+                    // A missing upper limit is no limit, as in the 正常 and 预警 filters.
+                    int highestNum = r["highestNums"] == DBNull.Value ? int.MaxValue : DataConvert.ToInt(r["highestNums"]);
                     // Both limits are inclusive. With lowest 10 and highest 100, an available
                     // count of 10 is marked below the lower limit and 100 is marked above the
                     // upper limit. With both limits 0, any count of 0 or more is marked above the

@@ -73,14 +73,14 @@ namespace NetShop.Stock.Service
             }
             if (warnName == "预警")
             {
-                // Missing limits count as 0. With lowest 5 and highest 100, available 5 and 100
-                // warn and 50 does not. With highest null, every count of 0 or more warns.
-                strsql += " and (a.availabeNums<=COALESCE(c.lowestNums,0) or a.availabeNums>=COALESCE(c.highestNums,0))";
+                // A missing lower limit counts as 0 and a missing upper limit as none. With lowest
+                // 5 and highest 100, available 5 and 100 warn and 50 does not.
+                strsql += " and (a.availabeNums<=COALESCE(c.lowestNums,0) or (c.highestNums IS NOT NULL and a.availabeNums>=c.highestNums))";
             }
             else if (warnName == "正常")
             {
                 // The exact opposite of the warning condition, so the two lists never share a row.
-                strsql += " and a.availabeNums >COALESCE(c.lowestNums,0) and a.availabeNums<COALESCE(c.highestNums,0)";
+                strsql += " and a.availabeNums >COALESCE(c.lowestNums,0) and (c.highestNums IS NULL or a.availabeNums<c.highestNums)";
             }
 
             DataTable dt = DbUtil.FindDtBySql(strsql);
