@@ -106,6 +106,7 @@ namespace NetShop.Stock.Controller
             
             try
             {
+                newHelper.BeginTransaction();
                 #region 清空以前的Code
                 // Old keys are cleared first, at SKU level when there is an old SKU and otherwise
                 // at item level, so that the previous inventory target no longer points to this
@@ -150,6 +151,7 @@ namespace NetShop.Stock.Controller
                     }
                 }
                 #endregion 更新Code
+                newHelper.Commit();
             }
             catch (System.Exception ex)
             {
