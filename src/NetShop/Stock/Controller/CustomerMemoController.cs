@@ -37,7 +37,7 @@ namespace NetShop.Stock.Controller
             if (excCode == "DelCustomerMemoInfo")
             {
                 List<int> list = argArr[0] as List<int>;
-                int succNum = 0;
+                int failNum = 0;
                 int index = 0;
 
                 int totalCount = list.Count;
@@ -59,7 +59,7 @@ namespace NetShop.Stock.Controller
                     result = customerMemoService.DelCustomerMemo(customerMemoId);
                     if (!result)
                     {
-                        succNum++;
+                        failNum++;
                     }
                     //更新进度类型
                     this.CurProgress += 1;
@@ -73,7 +73,7 @@ namespace NetShop.Stock.Controller
                     }
                 }
 
-                resultList.Add(succNum);
+                resultList.Add(failNum);
             }
         }
 
