@@ -94,7 +94,7 @@ namespace NetShop.Stock.Client
                 TimeSpan span = endTime - beginTime;
                 if (span.Ticks > 0)
                 {
-                    dgvRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / (DataConvert.ToInt(span.Days) + 1), 2);
+                    dgvRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / (span.Days + 1), 2);
                 }
             }
             this.dgvSaleBadList.ResumeLayout();

@@ -357,7 +357,7 @@ namespace NetShop.Stock.Client
                     var tb = this.dgvRefundment.DataSource as DataTable;
                     foreach (DataRow dr in tb.Rows)
                     {
-                        if (DataConvert.ToInt(dr["refundState"]) != 5 && DataConvert.ToInt(dr["refundState"]) != 4)
+                        if (DataConvert.ToInt(dr["refundState"]) != (int)NetShopEngine.RefundState.RefundClosed && DataConvert.ToInt(dr["refundState"]) != (int)NetShopEngine.RefundState.ReceivedSucceed)
                         {
                             isRefundmented = 1;
                         }

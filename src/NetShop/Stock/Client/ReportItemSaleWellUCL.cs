@@ -87,7 +87,7 @@ namespace NetShop.Stock.Client
                     // one is added. When both pickers show the same date the divisor is 1.
                     if (endTime > startTime)
                     {
-                        itemInfoRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / (DataConvert.ToInt((endTime - startTime).Days) + 1),2);
+                        itemInfoRow.Cells["averageNums"].Value = Math.Round(DataConvert.ToDecimal(dr["saleNums"]) / ((endTime - startTime).Days + 1),2);
                     }
                 }
                 this.dgvSaleWellList.ResumeLayout();
