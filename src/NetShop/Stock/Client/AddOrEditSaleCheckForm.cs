@@ -115,7 +115,7 @@ namespace NetShop.Stock.Client
             {
                 BandingData(isSuc, tempEntOrderList,false);
             }
-            // Set before the edit branch so that InitPurchaseCheck can override it with the stored
+            // Set before the edit branch so that InitSaleCheck can override it with the stored
             // date.
             dtpTimeStar.Value = DateTime.Now;
             this.dgvSaleCheck.RowHeadersWidth = 70;
@@ -130,7 +130,7 @@ namespace NetShop.Stock.Client
                 this.isEdit = true;
                 this.Text = "编辑销售出库单";
                 Entity entSaleCheck = saleCheckController.GetEntBySaleCheck(saleCheckId);
-                this.InitPurchaseCheck(entSaleCheck, false);
+                this.InitSaleCheck(entSaleCheck, false);
 
                 Dictionary<int, IList<Entity>> dicItemIdAndSaleCheckItem = new Dictionary<int, IList<Entity>>();
                 saleCheckController.GetSaleCheckItem(saleCheckId, out dicItemIdAndSaleCheckItem);
@@ -294,7 +294,7 @@ namespace NetShop.Stock.Client
         /// 初始化出库单信息
         /// </summary>
         /// <param name="entSaleCheck"></param>
-        private void InitPurchaseCheck(Entity entSaleCheck, bool isSourCode)
+        private void InitSaleCheck(Entity entSaleCheck, bool isSourCode)
         {
             txtBillNo.Text = entSaleCheck.GetString("billNo");
             // When isSourCode is true the code box keeps its current value; only source codes are
@@ -615,18 +615,18 @@ namespace NetShop.Stock.Client
                             {
                                 foreach (ItemSkuDTO sku in itemIdAndItemSkuDTO[itemId])
                                 {
-                                    bool isInsert = false;
+                                    bool isMerged = false;
                                     foreach (ItemSkuDTO itemSkuDic in dicItemIdAndItemSku[itemId])
                                     {
                                         if (itemSkuDic.Id == sku.Id)
                                         {
                                             itemSkuDic.NewNums = itemSkuDic.NewNums + sku.NewNums;
                                             itemSkuDic.NewPrice = sku.NewPrice;
-                                            isInsert = true;
+                                            isMerged = true;
                                             break;
                                         }
                                     }
-                                    if (!isInsert)
+                                    if (!isMerged)
                                     {
                                         dicItemIdAndItemSku[itemId].Add(sku);
                                     }
@@ -648,7 +648,7 @@ namespace NetShop.Stock.Client
                         List<ItemSkuDTO> itemSkuList = itemIdAndItemSkuDTO[key];
                         foreach (ItemSkuDTO item in itemSkuList)
                         {
-                            bool isInsert = false;
+                            bool isMerged = false;
                             for (int i = 0; i < this.dgvSaleCheck.Rows.Count; i++)
                             {
                                 if (this.dgvSaleCheck.Rows[i].Cells["skuCode"].Value != null
@@ -661,12 +661,12 @@ namespace NetShop.Stock.Client
                                     this.dgvSaleCheck.Rows[i].Cells["nums"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() + item.NewNums;
                                     this.dgvSaleCheck.Rows[i].Cells["price"].Value = item.NewPrice;
                                     this.dgvSaleCheck.Rows[i].Cells["amount"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() * item.NewPrice;
-                                    isInsert = true;
+                                    isMerged = true;
                                     break;
                                 }
                             }
 
-                            if (!isInsert)
+                            if (!isMerged)
                             {
                                 list.Add(item);
                             }
@@ -995,7 +995,7 @@ namespace NetShop.Stock.Client
                                         {
                                             foreach (ItemSkuDTO sku in dicItemAndItemSku[itemDTO])
                                             {
-                                                bool isInsert = false;
+                                                bool isMerged = false;
                                                 foreach (ItemSkuDTO itemSkuDic in dicItemIdAndItemSku[itemDTO.Id])
                                                 {
                                                     if (itemSkuDic.Id == sku.Id)
@@ -1005,11 +1005,11 @@ namespace NetShop.Stock.Client
                                                         // matching the grid row.
                                                         itemSkuDic.NewNums = itemSkuDic.NewNums + sku.NewNums;
                                                         itemSkuDic.NewPrice = sku.NewPrice;
-                                                        isInsert = true;
+                                                        isMerged = true;
                                                         break;
                                                     }
                                                 }
-                                                if (!isInsert)
+                                                if (!isMerged)
                                                 {
                                                     dicItemIdAndItemSku[itemDTO.Id].Add(sku);
                                                 }
@@ -1030,7 +1030,7 @@ namespace NetShop.Stock.Client
                                     List<ItemSkuDTO> itemSkuList = dicItemAndItemSku[itemDTO];
                                     foreach (ItemSkuDTO item in itemSkuList)
                                     {
-                                        bool isInsert = false;
+                                        bool isMerged = false;
                                         for (int i = 0; i < this.dgvSaleCheck.Rows.Count; i++)
                                         {
                                             if (this.dgvSaleCheck.Rows[i].Cells["skuCode"].Value != null
@@ -1042,12 +1042,12 @@ namespace NetShop.Stock.Client
                                                 this.dgvSaleCheck.Rows[i].Cells["nums"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() + item.NewNums;
                                                 this.dgvSaleCheck.Rows[i].Cells["price"].Value = item.NewPrice;
                                                 this.dgvSaleCheck.Rows[i].Cells["amount"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() * item.NewPrice;
-                                                isInsert = true;
+                                                isMerged = true;
                                                 break;
                                             }
                                         }
 
-                                        if (!isInsert)
+                                        if (!isMerged)
                                         {
                                             list.Add(item);
                                         }

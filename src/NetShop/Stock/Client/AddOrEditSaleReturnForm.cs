@@ -37,7 +37,7 @@ namespace NetShop.Stock.Client
         /// </summary>
         private Dictionary<int, List<ItemSkuDTO>> dicItemIdAndItemSku = new Dictionary<int, List<ItemSkuDTO>>();
 
-        private SaleReturnController saleCheckController;
+        private SaleReturnController saleReturnController;
         private SaleCheckDTO saleCheckDTO;
         private SaleCheckItemDTO saleCheckItemDTO;
         private IList<SaleCheckItemDTO> saleCheckItemDTOList;
@@ -76,7 +76,7 @@ namespace NetShop.Stock.Client
             this.Icon = NetShop.OperateUtil.LoginOnLine.GetIcon();
             this.saleCheckId = saleCheckId;
             this.saleCheckCode = saleCheckCode;
-            saleCheckController = new SaleReturnController();
+            saleReturnController = new SaleReturnController();
             purchaseController = new PurchaseController();
             saleCheckDTO = new SaleCheckDTO();
             saleCheckItemDTOList = new List<SaleCheckItemDTO>();
@@ -113,11 +113,11 @@ namespace NetShop.Stock.Client
             else
             {
                 this.Text = "编辑销售退货单";
-                Entity entSaleCheck = saleCheckController.GetEntBySaleCheck(saleCheckId);
-                this.InitPurchaseCheck(entSaleCheck, false);
+                Entity entSaleCheck = saleReturnController.GetEntBySaleCheck(saleCheckId);
+                this.InitSaleCheck(entSaleCheck, false);
 
                 Dictionary<int, IList<Entity>> dicItemIdAndSaleCheckItem = new Dictionary<int, IList<Entity>>();
-                saleCheckController.GetSaleReturnItem(saleCheckId, out dicItemIdAndSaleCheckItem);
+                saleReturnController.GetSaleReturnItem(saleCheckId, out dicItemIdAndSaleCheckItem);
 
                 foreach (int itemId in dicItemIdAndSaleCheckItem.Keys)
                 {
@@ -125,7 +125,7 @@ namespace NetShop.Stock.Client
                     foreach (Entity ent in dicItemIdAndSaleCheckItem[itemId])
                     {
                         ItemSkuDTO itemSkuDTO = new ItemSkuDTO();
-                        Entity item = saleCheckController.GetStockItemSkuEnt(ent.GetInt("itemSkuId"));
+                        Entity item = saleReturnController.GetStockItemSkuEnt(ent.GetInt("itemSkuId"));
                         if (item != null)
                         {
                             itemSkuDTO.Remark = item.GetString("remark");
@@ -198,7 +198,7 @@ namespace NetShop.Stock.Client
                 string itemName = string.Empty;
                 string itemShortName = string.Empty;
                 string unitName = string.Empty;
-                Entity itemEnt = saleCheckController.GetStockItemEnt(itemId);
+                Entity itemEnt = saleReturnController.GetStockItemEnt(itemId);
                 if (itemEnt != null)
                 {
                     itemName = itemEnt.GetString("name");
@@ -270,7 +270,7 @@ namespace NetShop.Stock.Client
         /// 初始化出库单信息
         /// </summary>
         /// <param name="entSaleCheck"></param>
-        private void InitPurchaseCheck(Entity entSaleCheck, bool isSourCode)
+        private void InitSaleCheck(Entity entSaleCheck, bool isSourCode)
         {
             txtBillNo.Text = entSaleCheck.GetString("billNo");
             // When isSourCode is true the code box keeps its current value; only source codes are
@@ -373,7 +373,7 @@ namespace NetShop.Stock.Client
             cmbShipCompany.ValueMember = "id";
 
             // A value of 0 or less, including the "0" default, leaves the first carrier selected.
-            int defaultExpressCompany = saleCheckController.GetUserConfig("NetShopStock", "Basic", "defaultExpressCompany", "0").ToInt();
+            int defaultExpressCompany = saleReturnController.GetUserConfig("NetShopStock", "Basic", "defaultExpressCompany", "0").ToInt();
             if (defaultExpressCompany > 0)
             {
                 cmbShipCompany.SelectedValue = defaultExpressCompany;
@@ -385,7 +385,7 @@ namespace NetShop.Stock.Client
         /// </summary>
         private void InitShopName()
         {
-            DataTable dt = saleCheckController.GetNotQQShopInfo();
+            DataTable dt = saleReturnController.GetNotQQShopInfo();
 
             IList<Bean> beanList = new List<Bean>();
             ImageList imageList = new ImageList();
@@ -477,7 +477,7 @@ namespace NetShop.Stock.Client
         /// </summary>
         public bool getSkuItemData(List<Entity> entOrderList)
         {
-            saleCheckController.GetSaleReturnItem(entOrderList, out itemDTOList, out itemIdAndItemSkuDTO, out failOrderCode, out sucOrderCode, out sucOrderId, out codeAndNameList);
+            saleReturnController.GetSaleReturnItem(entOrderList, out itemDTOList, out itemIdAndItemSkuDTO, out failOrderCode, out sucOrderCode, out sucOrderId, out codeAndNameList);
             this.isSuc = itemIdAndItemSkuDTO.Count > 0;
             return this.isSuc;
         }
@@ -582,18 +582,18 @@ namespace NetShop.Stock.Client
                             {
                                 foreach (ItemSkuDTO sku in itemIdAndItemSkuDTO[itemId])
                                 {
-                                    bool isInsert = false;
+                                    bool isMerged = false;
                                     foreach (ItemSkuDTO itemSkuDic in dicItemIdAndItemSku[itemId])
                                     {
                                         if (itemSkuDic.Id == sku.Id)
                                         {
                                             itemSkuDic.NewNums = itemSkuDic.NewNums + sku.NewNums;
                                             itemSkuDic.NewPrice = sku.NewPrice;
-                                            isInsert = true;
+                                            isMerged = true;
                                             break;
                                         }
                                     }
-                                    if (!isInsert)
+                                    if (!isMerged)
                                     {
                                         dicItemIdAndItemSku[itemId].Add(sku);
                                     }
@@ -615,7 +615,7 @@ namespace NetShop.Stock.Client
                         List<ItemSkuDTO> itemSkuList = itemIdAndItemSkuDTO[key];
                         foreach (ItemSkuDTO item in itemSkuList)
                         {
-                            bool isInsert = false;
+                            bool isMerged = false;
                             for (int i = 0; i < this.dgvSaleCheck.Rows.Count; i++)
                             {
                                 if (this.dgvSaleCheck.Rows[i].Cells["skuCode"].Value != null
@@ -628,12 +628,12 @@ namespace NetShop.Stock.Client
                                     this.dgvSaleCheck.Rows[i].Cells["nums"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() + item.NewNums;
                                     this.dgvSaleCheck.Rows[i].Cells["price"].Value = item.NewPrice;
                                     this.dgvSaleCheck.Rows[i].Cells["amount"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() * item.NewPrice;
-                                    isInsert = true;
+                                    isMerged = true;
                                     break;
                                 }
                             }
 
-                            if (!isInsert)
+                            if (!isMerged)
                             {
                                 list.Add(item);
                             }
@@ -666,7 +666,7 @@ namespace NetShop.Stock.Client
                             string itemName = string.Empty;
                             string itemShortName = string.Empty;
                             string unitName = string.Empty;
-                            Entity itemEnt = saleCheckController.GetStockItemEnt(item.ItemId);
+                            Entity itemEnt = saleReturnController.GetStockItemEnt(item.ItemId);
                             if (itemEnt != null)
                             {
                                 itemName = itemEnt.GetString("name");
@@ -758,7 +758,7 @@ namespace NetShop.Stock.Client
             saleCheckDTO.DiscountAount = txtDiscountAount.Text.Trim().ToDecimal();
             saleCheckDTO.OtherCharge = txtOtherCharge.Text.Trim().ToDecimal();
             saleCheckDTO.TotalAmount = txtTotalAmount.Text.Trim().ToDecimal();
-            Entity entShop = saleCheckController.GetShopEntityByShopId(saleCheckDTO.ShopId);
+            Entity entShop = saleReturnController.GetShopEntityByShopId(saleCheckDTO.ShopId);
             saleCheckDTO.SysInfo = entShop == null ? "0" : entShop.GetString("sysid");
             saleCheckDTO.PostFee = txtPostFee.Text.Trim().ToDecimal();
             saleCheckDTO.Customer = txtCustomer.Text.Trim();
@@ -835,7 +835,7 @@ namespace NetShop.Stock.Client
             }
             if (saleCheckId == 0 || txtCode.Text.Trim() != saleCheckCode)
             {
-                int count = saleCheckController.GetSaleCheckCodeCount(txtCode.Text.Trim());
+                int count = saleReturnController.GetSaleCheckCodeCount(txtCode.Text.Trim());
                 if (count > 0)
                 {
                     msg += "编码已存在" + Environment.NewLine;
@@ -921,7 +921,7 @@ namespace NetShop.Stock.Client
                                         {
                                             foreach (ItemSkuDTO sku in dicItemAndItemSku[itemDTO])
                                             {
-                                                bool isInsert = false;
+                                                bool isMerged = false;
                                                 foreach (ItemSkuDTO itemSkuDic in dicItemIdAndItemSku[itemDTO.Id])
                                                 {
                                                     if (itemSkuDic.Id == sku.Id)
@@ -931,11 +931,11 @@ namespace NetShop.Stock.Client
                                                         // matching the grid row.
                                                         itemSkuDic.NewNums = itemSkuDic.NewNums + sku.NewNums;
                                                         itemSkuDic.NewPrice = sku.NewPrice;
-                                                        isInsert = true;
+                                                        isMerged = true;
                                                         break;
                                                     }
                                                 }
-                                                if (!isInsert)
+                                                if (!isMerged)
                                                 {
                                                     dicItemIdAndItemSku[itemDTO.Id].Add(sku);
                                                 }
@@ -956,7 +956,7 @@ namespace NetShop.Stock.Client
                                     List<ItemSkuDTO> itemSkuList = dicItemAndItemSku[itemDTO];
                                     foreach (ItemSkuDTO item in itemSkuList)
                                     {
-                                        bool isInsert = false;
+                                        bool isMerged = false;
                                         for (int i = 0; i < this.dgvSaleCheck.Rows.Count; i++)
                                         {
                                             if (this.dgvSaleCheck.Rows[i].Cells["skuCode"].Value != null
@@ -968,12 +968,12 @@ namespace NetShop.Stock.Client
                                                 this.dgvSaleCheck.Rows[i].Cells["nums"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() + item.NewNums;
                                                 this.dgvSaleCheck.Rows[i].Cells["price"].Value = item.NewPrice;
                                                 this.dgvSaleCheck.Rows[i].Cells["amount"].Value = this.dgvSaleCheck.Rows[i].Cells["nums"].Value.ToInt() * item.NewPrice;
-                                                isInsert = true;
+                                                isMerged = true;
                                                 break;
                                             }
                                         }
 
-                                        if (!isInsert)
+                                        if (!isMerged)
                                         {
                                             list.Add(item);
                                         }
@@ -1006,7 +1006,7 @@ namespace NetShop.Stock.Client
                                         string itemName = string.Empty;
                                         string itemShortName = string.Empty;
                                         string unitName = string.Empty;
-                                        Entity itemEnt = saleCheckController.GetStockItemEnt(item.ItemId);
+                                        Entity itemEnt = saleReturnController.GetStockItemEnt(item.ItemId);
                                         if (itemEnt != null)
                                         {
                                             itemName = itemEnt.GetString("name");
@@ -1101,10 +1101,10 @@ namespace NetShop.Stock.Client
                 {
                     if (!this.dgvSaleCheck.Rows[e.RowIndex].Cells["nums"].ReadOnly)
                     {
-                        int dtpnums = this.dgvSaleCheck.Rows[e.RowIndex].Cells["nums"].Value.ToInt();
-                        if (dtpnums > 0)
+                        int enteredNums = this.dgvSaleCheck.Rows[e.RowIndex].Cells["nums"].Value.ToInt();
+                        if (enteredNums > 0)
                         {
-                            this.dgvSaleCheck.Rows[e.RowIndex].Cells["nums"].Value = -dtpnums;
+                            this.dgvSaleCheck.Rows[e.RowIndex].Cells["nums"].Value = -enteredNums;
                         }
                         this.dgvSaleCheck.Rows[e.RowIndex].Cells["amount"].Value = this.dgvSaleCheck.Rows[e.RowIndex].Cells["price"].Value.ToDecimal() * this.dgvSaleCheck.Rows[e.RowIndex].Cells["nums"].Value.ToInt();
                     }
@@ -1277,11 +1277,11 @@ namespace NetShop.Stock.Client
             bool isSucc = false;
             if (isChecked)
             {
-                isSucc = saleCheckController.SaleCheckSaveAndChecked(saleCheckDTO, saleCheckItemDTOList, this.dicItemIdAndItemSku);
+                isSucc = saleReturnController.SaleCheckSaveAndChecked(saleCheckDTO, saleCheckItemDTOList, this.dicItemIdAndItemSku);
             }
             else
             {
-                isSucc = saleCheckController.SaleCheckSave(saleCheckDTO, saleCheckItemDTOList, this.dicItemIdAndItemSku);
+                isSucc = saleReturnController.SaleCheckSave(saleCheckDTO, saleCheckItemDTOList, this.dicItemIdAndItemSku);
             }
             if (!isSucc)
             {
