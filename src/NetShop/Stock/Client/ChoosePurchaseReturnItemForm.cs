@@ -48,7 +48,7 @@ namespace NetShop.Stock.Client
         /// <summary>
         /// 输入数量超出可用数量
         /// </summary>
-        private bool isFalse;
+        private bool exceedsAvailable;
         /// <summary>
         /// 是否修改了sku表格的数量和单价
         /// </summary>
@@ -344,16 +344,16 @@ namespace NetShop.Stock.Client
                     {
                         if ((num > DataConvert.ToInt(this.dgvSkuItem.Rows[e.RowIndex].Cells["skuAvailabeNums"].Value)))
                         {
-                            // isFalse stays set while any row still exceeds its available quantity,
+                            // exceedsAvailable stays set while any row still exceeds its available quantity,
                             // and btnOk_Click refuses to close while it is set. The rejected value is
                             // left in the cell, and the totals are not recomputed.
-                            isFalse = true;
+                            exceedsAvailable = true;
                             MessageBox.Show("输入数量不能大于可用的数量", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
                         else
                         {
-                            isFalse = false;
+                            exceedsAvailable = false;
                             foreach (DataGridViewRow checkRow in dgvSkuItem.Rows)
                             {
                                 int checkNum = DataConvert.ToInt(checkRow.Cells["num"].Value);
@@ -363,7 +363,7 @@ namespace NetShop.Stock.Client
                                 }
                                 if (checkNum > DataConvert.ToInt(checkRow.Cells["skuAvailabeNums"].Value))
                                 {
-                                    isFalse = true;
+                                    exceedsAvailable = true;
                                 }
                             }
                         }
@@ -465,9 +465,9 @@ namespace NetShop.Stock.Client
         private void btnOk_Click(object sender, EventArgs e)
         {
             // Moving focus out of dgvSkuItem ends any open cell edit. CellEndEdit then updates
-            // isFalse and the totals before they are read below.
+            // exceedsAvailable and the totals before they are read below.
             this.txtSearchText.Focus();
-            if (this.isFalse)
+            if (this.exceedsAvailable)
             {
                 return;
             }

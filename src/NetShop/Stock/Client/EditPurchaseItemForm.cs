@@ -187,14 +187,14 @@ namespace NetShop.Stock.Client
                 // With no rows at all there is no check and an empty SKU list is returned.
                 if (dgvSkuItem.Rows.Count > 0)
                 {
-                    bool ps = false;
+                    bool hasQuantity = false;
                     foreach (DataGridViewRow dr in dgvSkuItem.Rows)
                     {
                         // Only rows with a non-zero quantity are returned; if every row is zero
                         // the dialog stays open.
                         if (DataConvert.ToInt(dr.Cells[num.Name].Value) != 0)
                         {
-                            ps = true;
+                            hasQuantity = true;
                             ItemSkuDTO sku = new ItemSkuDTO();
                             sku.Id = DataConvert.ToInt(dr.Cells[skuId.Name].Value);
                             sku.ItemId = ItemId;
@@ -203,7 +203,7 @@ namespace NetShop.Stock.Client
                             skuData.Add(sku);
                         }
                     }
-                    if (!ps)
+                    if (!hasQuantity)
                     {
                         MessageBox.Show("请输入数量和实际单价", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;

@@ -283,7 +283,7 @@ namespace NetShop.Stock.Client
         /// <returns></returns>
         public bool getProvince(ref DataTable dt)
         {
-            bool rbool = true;
+            bool succeeded = true;
             // Provinces are the top-level rows (parentId 0) that are not marked deleted.
             string sql = "select ID,district from sys_sysDistrict  where del=0 and parentId = 0";
             try
@@ -292,10 +292,10 @@ namespace NetShop.Stock.Client
             }
             catch (Exception ex)
             {
-                rbool = false;
+                succeeded = false;
                 throw ex;
             }
-            return rbool;
+            return succeeded;
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace NetShop.Stock.Client
         /// <returns></returns>
         public bool getCityOrDistrict(int id, ref DataTable dt)
         {
-            bool rbool = true;
+            bool succeeded = true;
             string sql = "select ID,district from sys_sysDistrict where parentId=" + id;
             try
             {
@@ -314,10 +314,10 @@ namespace NetShop.Stock.Client
             }
             catch (Exception ex)
             {
-                rbool = false;
+                succeeded = false;
                 throw ex;
             }
-            return rbool;
+            return succeeded;
         }
         /// <summary>
         /// 根据districtID获取信息（省Id,市ID，地区ID,地区DT,城市DT,省份DT）

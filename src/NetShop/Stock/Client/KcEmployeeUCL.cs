@@ -385,7 +385,7 @@ namespace NetShop.Stock.Client
                     }
                 }
             }
-            int errorCount = 0;//有员工的角色
+            int skippedCount = 0;//有员工的角色
             foreach (int key in delDic2.Keys)
             {
                 // This asks the controller once per selected role, outside WaitExcFinishForm, so a
@@ -393,7 +393,7 @@ namespace NetShop.Stock.Client
                 DataTable dtEmployee = roleController.GetEmployeeByRole(key);
                 if (dtEmployee != null && dtEmployee.Rows.Count > 0)
                 {
-                    errorCount++;
+                    skippedCount++;
                     continue;
                 }
                 delDic.Add(key, delDic2[key]);
@@ -401,9 +401,9 @@ namespace NetShop.Stock.Client
             // Roles that still have employees were left out of delDic and are only reported here.
             // Deletion still goes ahead for the remaining roles, and may run with an empty
             // dictionary.
-            if (errorCount>0)
+            if (skippedCount>0)
             {
-                MessageBox.Show("有" + errorCount + "个角色下有员工，不可删除","提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("有" + skippedCount + "个角色下有员工，不可删除","提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             this.roleController.ExcCode = "DelRoleInfo";
             this.roleController.ExcText = "删除角色信息";
@@ -420,13 +420,13 @@ namespace NetShop.Stock.Client
             }
             // This counts server-side failures only. It is separate from the roles skipped for
             // still having employees.
-            int errorCount2 = DataConvert.ToInt(excResult.ResultList[0]);
-            if (errorCount2 <= 0)
+            int failCount = DataConvert.ToInt(excResult.ResultList[0]);
+            if (failCount <= 0)
             {
                 // This branch runs only when the server reports zero failures. The rows still
                 // selected in the grid are removed locally instead of reloading the list, unless
                 // some roles were skipped, in which case the list is reloaded.
-                if (errorCount > 0)
+                if (skippedCount > 0)
                 {
                     this.BindRoleGrid();
                 }
@@ -437,7 +437,7 @@ namespace NetShop.Stock.Client
             }
             else
             {
-                MessageBox.Show("共有" + errorCount2 + "个角色删除失败", "失败提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("共有" + failCount + "个角色删除失败", "失败提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
