@@ -315,33 +315,33 @@ namespace NetShop.Stock.Service
                   
             }
             
-            int temp = 0;
-            int temp2=0;
+            int parentId = 0;
+            int grandParentId=0;
             try
             {
                 //省份绑定列表
                 GetProvince(ref provinceDt,sysid);
-                Entity ev=new Entity("sys_sysDistrict").FindByKey(id);
-                if(ev!=null)
+                Entity districtEnt=new Entity("sys_sysDistrict").FindByKey(id);
+                if(districtEnt!=null)
                 {
-                    temp = ev.GetInt("parentId");  //市
+                    parentId = districtEnt.GetInt("parentId");  //市
                 }
                 else
                 {
-                    temp=provinceTemp;
+                    parentId=provinceTemp;
                 }
-                Entity tempevEn = new Entity("sys_sysDistrict").FindByKey(temp);
-                if (tempevEn != null)
+                Entity parentEnt = new Entity("sys_sysDistrict").FindByKey(parentId);
+                if (parentEnt != null)
                 {
-                    temp2 = tempevEn.GetInt("parentId");//省
+                    grandParentId = parentEnt.GetInt("parentId");//省
                 }
                
-                Entity evLast = new Entity("sys_sysDistrict");
-                evLast = evLast.GetFirstByWhere("parentId={0} and sysid={1}", id,sysid);
-                if (temp != 0 && temp2 == 0)//当前的地区是一个市
+                Entity firstChild = new Entity("sys_sysDistrict");
+                firstChild = firstChild.GetFirstByWhere("parentId={0} and sysid={1}", id,sysid);
+                if (parentId != 0 && grandParentId == 0)//当前的地区是一个市
                 {
                     cityID = id;
-                    provinceID = temp;
+                    provinceID = parentId;
                     districtID = 0;
 
                     if (provinceID != 0)
@@ -353,7 +353,7 @@ namespace NetShop.Stock.Service
                         GetCityOrDistrict(-1, ref cityDt,sysid);
                     }
 
-                    if (evLast == null)
+                    if (firstChild == null)
                     {
                         GetCityOrDistrict(-1, ref districtDt,sysid);
                     }
@@ -366,8 +366,8 @@ namespace NetShop.Stock.Service
                 else //当前的地区是一个区
                 {
 
-                    provinceID = temp2;
-                    cityID = temp;
+                    provinceID = grandParentId;
+                    cityID = parentId;
                     districtID = id;
 
                     if (provinceID != 0)
@@ -406,44 +406,44 @@ namespace NetShop.Stock.Service
         /// <param name="districtDt"></param>
         public void GetAddressInfo(int DistrictID,ref int districtID ,ref int provinceID, ref int cityID, ref DataTable provinceDt, ref DataTable cityDt, ref DataTable districtDt,int sysid)
         {
-            int temp=0;
-            int temp2=0;
+            int parentId=0;
+            int grandParentId=0;
             try
             {
                 GetProvince(ref provinceDt,sysid);
-                Entity ev = new Entity("sys_sysDistrict").FindByKey(DistrictID);
-                if (ev != null)
+                Entity districtEnt = new Entity("sys_sysDistrict").FindByKey(DistrictID);
+                if (districtEnt != null)
                 {
                     try
                     {
-                        temp = ev.GetInt("parentId");//市
+                        parentId = districtEnt.GetInt("parentId");//市
                     }
                     catch
                     {
-                        temp = 0;
+                        parentId = 0;
                     }
                 }
-                Entity evEN = new Entity("sys_sysDistrict").FindByKey(temp);
-                if (evEN != null)
+                Entity parentEnt = new Entity("sys_sysDistrict").FindByKey(parentId);
+                if (parentEnt != null)
                 {
                     try
                     {
-                        temp2 = evEN.GetInt("parentId");//省份
+                        grandParentId = parentEnt.GetInt("parentId");//省份
                     }
                     catch
                     {
-                        temp2 = 0;
+                        grandParentId = 0;
                     }
                 }
 
 
-                Entity evLast = new Entity("sys_sysDistrict");
-                evLast = evLast.GetFirstByWhere("parentId=" + DistrictID);
-                if (temp != 0 && temp2 == 0)
+                Entity firstChild = new Entity("sys_sysDistrict");
+                firstChild = firstChild.GetFirstByWhere("parentId=" + DistrictID);
+                if (parentId != 0 && grandParentId == 0)
                 {
                     //当前的地区是一个市
                     cityID = DistrictID;
-                    provinceID = temp;
+                    provinceID = parentId;
                     districtID = 0;
 
                     if (provinceID != 0)
@@ -455,7 +455,7 @@ namespace NetShop.Stock.Service
                         GetCityOrDistrict(-1, ref cityDt,sysid);
                     }
 
-                    if (evLast == null)
+                    if (firstChild == null)
                     {
                         GetCityOrDistrict(-1, ref districtDt,sysid);
                     }
@@ -467,8 +467,8 @@ namespace NetShop.Stock.Service
                 }
                 else
                 {
-                    provinceID = temp2;
-                    cityID = temp;
+                    provinceID = grandParentId;
+                    cityID = parentId;
                     districtID = DistrictID;
                     if (provinceID != 0)
                     {

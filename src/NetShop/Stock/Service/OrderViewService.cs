@@ -267,29 +267,28 @@ namespace NetShop.Stock.Service
             {
                 // The district row supplies the county name and its parent (city) name; the parent
                 // row is then read only for its own parent name, the province.
-                Entity first = new Entity("sys_sysDistrict").FindByKey(districtId);
-                if (first == null)
+                Entity district = new Entity("sys_sysDistrict").FindByKey(districtId);
+                if (district == null)
                 {
                     result = false;
                     return result;
                 }
-                int parentId = first.GetInt("parentId");
-                string countyName = first.GetString("district");
-                string cityName = first.GetString("parent");
+                int parentId = district.GetInt("parentId");
+                string countyName = district.GetString("district");
+                string cityName = district.GetString("parent");
 
-                Entity first2 = new Entity("sys_sysDistrict").FindByKey(parentId);
-                if (first2 == null)
+                Entity city = new Entity("sys_sysDistrict").FindByKey(parentId);
+                if (city == null)
                 {
                     result = false;
                     return result;
                 }
-                string provinceName = first2.GetString("parent");
+                string provinceName = city.GetString("parent");
 
                 // Result is "province city county" separated by single spaces. addressStr is set
                 // only when both rows are found; otherwise it keeps the caller's value and false
                 // is returned.
-                string str1 = provinceName + " " + cityName + " " + countyName;
-                addressStr = str1;
+                addressStr = provinceName + " " + cityName + " " + countyName;
             }
             catch (Exception ex)
             {

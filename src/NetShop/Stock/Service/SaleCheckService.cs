@@ -1109,17 +1109,17 @@ namespace NetShop.Stock.Service
         /// </summary>
         public bool GetAddressInfo(int districtId, ref string addressStr)
         {
-            Entity first = new Entity("sys_sysDistrict").FindByKey(districtId);
-            if (first == null)
+            Entity district = new Entity("sys_sysDistrict").FindByKey(districtId);
+            if (district == null)
             {
                 return false;
             }
-            Entity second = new Entity("sys_sysDistrict").FindByKey(first.GetInt("parentId"));
-            if (second == null)
+            Entity city = new Entity("sys_sysDistrict").FindByKey(district.GetInt("parentId"));
+            if (city == null)
             {
                 return false;
             }
-            addressStr = second.GetString("parent") + " " + first.GetString("parent") + " " + first.GetString("district");
+            addressStr = city.GetString("parent") + " " + district.GetString("parent") + " " + district.GetString("district");
             return true;
         }
         #endregion

@@ -445,17 +445,17 @@ namespace NetShop.Stock.Service
                     IList<Entity> listLocation = new Entity("kc_itemLocation").FindByWhere("itemSkuId = {0}", itemSkuId);
                     foreach (Entity entLocation in listLocation)
                     {
-                        Entity warehouse =
+                        Entity destLocation =
                             new Entity("kc_stockLocation").FindByKey(entLocation.GetInt("destWarehouseId"));
-                        if (warehouse != null)
+                        if (destLocation != null)
                         {
-                            stockLocationIn += warehouse.GetString("warehouseName") + warehouse.GetString("name") + ",";
+                            stockLocationIn += destLocation.GetString("warehouseName") + destLocation.GetString("name") + ",";
                         }
 
-                        Entity warehouse2 = new Entity("kc_stockLocation").FindByKey(entLocation.GetInt("sourceWarehouseId"));
-                        if (warehouse2 != null)
+                        Entity sourceLocation = new Entity("kc_stockLocation").FindByKey(entLocation.GetInt("sourceWarehouseId"));
+                        if (sourceLocation != null)
                         {
-                            stockLocationOut += warehouse2.GetString("warehouseName") + warehouse2.GetString("name") + ",";
+                            stockLocationOut += sourceLocation.GetString("warehouseName") + sourceLocation.GetString("name") + ",";
                         }
                     }
                     // Location names are joined with commas, and the trailing comma is trimmed

@@ -77,15 +77,15 @@ namespace NetShop.Stock.Service
                     //更新商品sku,不更新商品master
                     Entity objItemSku = new Entity("kc_itemSku").FindByKey(warehouseItemDTO.ItemSkuId);
                     //更新前数据
-                    int oldNum2 = 0;
-                    int oldAvaliableNum2 = 0;
+                    int oldSkuNum = 0;
+                    int oldSkuAvaliableNum = 0;
                     if (objItemSku != null)
                     {
-                        oldNum2 = objItemSku.GetInt("nums");
-                        oldAvaliableNum2 = objItemSku.GetInt("availabeNums");
+                        oldSkuNum = objItemSku.GetInt("nums");
+                        oldSkuAvaliableNum = objItemSku.GetInt("availabeNums");
 
-                        objItemSku["nums"] = oldNum2 + warehouseItemDTO.Nums - oldNum;
-                        objItemSku["availabeNums"] = oldAvaliableNum2 + warehouseItemDTO.AvailabeNums - oldAvaliableNum;
+                        objItemSku["nums"] = oldSkuNum + warehouseItemDTO.Nums - oldNum;
+                        objItemSku["availabeNums"] = oldSkuAvaliableNum + warehouseItemDTO.AvailabeNums - oldAvaliableNum;
                         objItemSku["modifyTime"] = DateTime.Now;
                         //保存仓库保存时的参照价格
 
@@ -105,14 +105,14 @@ namespace NetShop.Stock.Service
                         objItemSku.UpdateByKey();
                         if (dic.ContainsKey(objItemSku.GetInt("itemid")))
                         {
-                            dic[warehouseItemDTO.ItemId].Nums += objItemSku.GetInt("nums") - oldNum2;
-                            dic[warehouseItemDTO.ItemId].AvailabeNums += objItemSku.GetInt("availabeNums") - oldAvaliableNum2;
+                            dic[warehouseItemDTO.ItemId].Nums += objItemSku.GetInt("nums") - oldSkuNum;
+                            dic[warehouseItemDTO.ItemId].AvailabeNums += objItemSku.GetInt("availabeNums") - oldSkuAvaliableNum;
                         }
                         else
                         {
                             ItemDTO itemDTO = new ItemDTO();
-                            itemDTO.Nums = objItemSku.GetInt("nums") - oldNum2;
-                            itemDTO.AvailabeNums = objItemSku.GetInt("availabeNums") - oldAvaliableNum2;
+                            itemDTO.Nums = objItemSku.GetInt("nums") - oldSkuNum;
+                            itemDTO.AvailabeNums = objItemSku.GetInt("availabeNums") - oldSkuAvaliableNum;
                             dic.Add(objItemSku.GetInt("itemid"), itemDTO);
                         }
 
