@@ -570,18 +570,18 @@ namespace NetShop.Stock.Client
                 this.tsbPrint.Enabled = true;
                 // Edit, audit and delete need the first selected row at stateValue 0. Unaudit
                 // needs every selected row at 1. Any other value enables neither group.
-                if (CommonUtil.DataConvert.ToInt(this.dgvPurchase.SelectedRows[0].Cells["stateValue"].Value) == 0)
+                if (CommonUtil.DataConvert.ToInt(this.dgvPurchase.SelectedRows[0].Cells["stateValue"].Value) == (int)PurchaseStateEnum.Unaudited)
                 {
                     this.tsbEdit.Enabled = true;
                     this.tsbAudit.Enabled = true;
                     this.tsbDelete.Enabled = true;
                 }
-                if (CommonUtil.DataConvert.ToInt(this.dgvPurchase.SelectedRows[0].Cells["stateValue"].Value) == 1)
+                if (CommonUtil.DataConvert.ToInt(this.dgvPurchase.SelectedRows[0].Cells["stateValue"].Value) == (int)PurchaseStateEnum.Audited)
                 {
                     this.tsbRAudit.Enabled = true;
                     foreach (DataGridViewRow row in this.dgvPurchase.SelectedRows)
                     {
-                        if (CommonUtil.DataConvert.ToInt(row.Cells["stateValue"].Value) != 1)
+                        if (CommonUtil.DataConvert.ToInt(row.Cells["stateValue"].Value) != (int)PurchaseStateEnum.Audited)
                         {
                             this.tsbRAudit.Enabled = false;
                             break;
@@ -595,7 +595,7 @@ namespace NetShop.Stock.Client
                     this.tsbCombine.Enabled = true;
                     foreach (DataGridViewRow row in this.dgvPurchase.SelectedRows)
                     {
-                        if (CommonUtil.DataConvert.ToInt(row.Cells["stateValue"].Value) != 0)
+                        if (CommonUtil.DataConvert.ToInt(row.Cells["stateValue"].Value) != (int)PurchaseStateEnum.Unaudited)
                         {
                             this.tsbCombine.Enabled = false;
                             this.tsbAudit.Enabled = false;
