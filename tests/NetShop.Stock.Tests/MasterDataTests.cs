@@ -81,6 +81,22 @@ namespace NetShop.Stock.Tests
         }
 
         [Fact]
+        public void ChangingAnItemCodeLeavesAnotherAccountsListingWithTheOldCodeAlone()
+        {
+            int itemId = SaveItem("改码货品", 0);
+            Entity item = new ItemController().GetItemEntity(itemId);
+            string oldCode = item.GetString("code");
+            int listingId = DbUtil.GetIntBySql("select coalesce(max(id),0)+1 from sp_item");
+            Insert("sp_item", "id", listingId, "name", "别人的网店商品", "code", oldCode, "del", 0, "sszgUserName", "other-" + tag);
+
+            item["code"] = oldCode + "N";
+            Assert.True(string.IsNullOrEmpty(new ItemController().SaveItem(item, new ItemController().GetItemSkus(itemId), new List<int>(), 0, string.Empty)));
+
+            Assert.Equal(oldCode + "N", new ItemController().GetItemEntity(itemId).GetString("code"));
+            Assert.Equal(oldCode, new Entity("sp_item").FindByKey(listingId).GetString("code"));
+        }
+
+        [Fact]
         public void ItemUsedByAPurchaseIsOnlyFlaggedDeleted()
         {
             int itemId = SaveItem("采购货品", 0);

@@ -8,6 +8,7 @@ using NetShop.Client.DTO;
 using NetShop.OperateUtil;
 using NetShop.Stock.Client;
 using NetShop.Stock.Controller;
+using NetShop.Stock.DTO;
 using NetShopEngine;
 using Xunit;
 
@@ -182,6 +183,11 @@ namespace NetShop.Stock.Tests
                 Field<ComboBox>(form, "cmbWarehouseName").SelectedValue = warehouseId;
                 Field<TextBox>(form, "txtCode").Text = NewCode("XS");
                 Field<TextBox>(form, "txtLogisticsNo").Text = "SF0001";
+                // A save that fails after gathering the lines, then another: each line is sent once.
+                MethodInfo gatherLines = form.GetType().GetMethod("GetSaleCheckItemData", BindingFlags.Instance | BindingFlags.NonPublic);
+                gatherLines.Invoke(form, null);
+                gatherLines.Invoke(form, null);
+                Assert.Single(Field<IList<SaleCheckItemDTO>>(form, "saleCheckItemDTOList"));
                 Click(form, "btnSaveAndAdjust_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -201,6 +207,31 @@ namespace NetShop.Stock.Tests
             }
             Assert.Equal(tasks, new Entity("sys_uploadTaskDetail").GetCountByWhere("sszgUserName = {0} and dataName = {1} and dataOperateCode = {2}",
                 UserName, order.GetString("orderCode"), "order_consign"));
+        }
+
+        [Fact]
+        public void MakingAnotherSenderAddressTheDefaultLeavesOtherShopsDefaultsAlone()
+        {
+            Entity otherShop = new Entity("bill_deliveryAddress");
+            otherShop["shopId"] = shopId + 1;
+            otherShop["deliveryName"] = "别店发货人";
+            otherShop["isDefault"] = 1;
+            otherShop["sszgUserName"] = UserName;
+            otherShop.Insert();
+            Entity second = new Entity("bill_deliveryAddress");
+            second["shopId"] = shopId;
+            second["deliveryName"] = "第二发货人";
+            second["isDefault"] = 0;
+            second["sszgUserName"] = UserName;
+            second.Insert();
+
+            using (EditDeliveryAddressFrom form = new EditDeliveryAddressFrom(0, shopId, "1"))
+            {
+                form.GetType().GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { second.GetInt("id") });
+            }
+
+            Assert.Equal(1, new Entity("bill_deliveryAddress").FindByKey(otherShop.GetInt("id")).GetInt("isDefault"));
+            Assert.Equal(1, new Entity("bill_deliveryAddress").GetCountByWhere("shopId = {0} and isDefault = 1", shopId));
         }
 
         [Fact]

@@ -268,6 +268,14 @@ namespace NetShop.Stock.Tests
                     SelectRow(grid, locked + code);
                     Assert.False(edit.Enabled || delete.Enabled, locked);
                 }
+
+                // 审核 and 删除 act on every selected order, so an audited one among them turns them off.
+                SelectRow(grid, "CU" + code);
+                DataGridViewRow unauditedRow = grid.SelectedRows[0];
+                SelectRow(grid, "CA" + code);
+                unauditedRow.Selected = true;
+                Assert.Equal("CU" + code, grid.SelectedRows[0].Cells["code"].Value);
+                Assert.False(((ToolStripButton)Field(ucl, "tsbAudit")).Enabled || delete.Enabled);
             }
             Assert.NotNull(new Entity("kc_purchase").FindByKey(unaudited));
         }
@@ -315,6 +323,40 @@ namespace NetShop.Stock.Tests
                 Application.DoEvents();
                 Assert.True(refused);
                 Assert.Equal(-3, DataConvert.ToInt(grid.Rows[0].Cells["newNums"].Value));
+            }
+        }
+
+        [Fact]
+        public void ReturnPickerStillRefusesAnOverStockRowAfterAnotherRowIsEnteredWithinStock()
+        {
+            purchaseController.SetUserConfig("NetShopStock", "Basic", "allowNegativeStock", "false");
+            Entity sku = new Entity("kc_itemSku");
+            sku["itemId"] = itemId;
+            sku["code"] = code + "-02";
+            sku["del"] = 0;
+            Entity stock = new Entity("kc_warehouseItem");
+            stock["warehouseId"] = warehouseId;
+            stock["itemId"] = itemId;
+            stock["itemSkuId"] = sku.Insert().GetInt("id");
+            stock.Insert();
+            DbUtil.GetIntBySql("update kc_warehouseItem set nums = 3, availabeNums = 3 where itemId = {0}", itemId);
+
+            using (ChoosePurchaseReturnItemForm picker = new ChoosePurchaseReturnItemForm(warehouseId, true, false))
+            {
+                picker.Show();
+                ((TextBox)Field(picker, "txtSearchText")).Text = code;
+                Call(picker, "btnSearch_Click", null, EventArgs.Empty);
+                DataGridView items = (DataGridView)Field(picker, "dgvItem");
+                items.ClearSelection();
+                items.Rows[0].Selected = true;
+                DataGridView skus = (DataGridView)Field(picker, "dgvSkuItem");
+                skus.Rows[0].Cells["num"].Value = "4";
+                WhenShown("MessageBox", box => box.DialogResult = DialogResult.OK);
+                Call(picker, "dgvSkuItem_CellEndEdit", skus, new DataGridViewCellEventArgs(skus.Columns["num"].Index, 0));
+                skus.Rows[1].Cells["num"].Value = "1";
+                Call(picker, "dgvSkuItem_CellEndEdit", skus, new DataGridViewCellEventArgs(skus.Columns["num"].Index, 1));
+                Call(picker, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.None, picker.DialogResult);
             }
         }
     }

@@ -118,14 +118,14 @@ namespace NetShop.Stock.Tests
         }
 
         /// <summary>
-        /// Saves a stocktake of warehouse A with the counted quantity of the red SKU, as
+        /// Saves a stocktake of the warehouse with the book and counted quantity of the red SKU, as
         /// AddOrEditStockTakeForm does, and returns its id.
         /// </summary>
-        private int SaveStockTake(int realNums)
+        private int SaveStockTake(int warehouseId, int originalNums, int realNums)
         {
             StockTakeController controller = new StockTakeController();
-            StocktakeDTO take = new StocktakeDTO { Code = NewCode("PD"), WarehouseId = whA, WarehouseName = "库存测试甲仓" };
-            TakeItemSkuDTO line = new TakeItemSkuDTO { itemId = itemId, ItemSkuId = skuRed, OriginalNums = 10, RealNums = realNums.ToString(), VarianceNums = (realNums - 10).ToString() };
+            StocktakeDTO take = new StocktakeDTO { Code = NewCode("PD"), WarehouseId = warehouseId, WarehouseName = new Entity("kc_warehouse").FindByKey(warehouseId).GetString("name") };
+            TakeItemSkuDTO line = new TakeItemSkuDTO { itemId = itemId, ItemSkuId = skuRed, OriginalNums = originalNums, RealNums = realNums.ToString(), VarianceNums = (realNums - originalNums).ToString() };
             Assert.True((bool)Internal(controller, "SaveStockTake", take, new List<TakeItemSkuDTO> { line }));
             return new Entity("kc_stocktake").GetFirstByWhere("code = {0}", take.Code).GetInt("id");
         }
@@ -179,12 +179,15 @@ namespace NetShop.Stock.Tests
             StockListController controller = new StockListController();
             Assert.Equal(2, Run(controller, "GetStockList", "", whA, 0, "全部", "正常", 0).Rows.Count);
             Assert.Equal(0, Run(controller, "GetStockList", "", whB, 0, "全部", "正常", 0).Rows.Count);
+            // No upper limit is set on the SKUs: 10 available is normal, not a warning.
+            Assert.Equal(2, Run(controller, "GetStockList", "", whA, 0, "正常", "全部", 0).Rows.Count);
+            Assert.Equal(0, Run(controller, "GetStockList", "", whA, 0, "预警", "全部", 0).Rows.Count);
         }
 
         [Fact]
         public void StocktakeAuditSetsTheStockToTheCountedQuantity()
         {
-            int id = SaveStockTake(7);
+            int id = SaveStockTake(whA, 10, 7);
             StockTakeController controller = new StockTakeController();
             DataGridView grid = new DataGridView();
             grid.Columns.Add("id", "id");
@@ -199,6 +202,22 @@ namespace NetShop.Stock.Tests
             Assert.Equal(10, Stock(whA, skuBlue));
             Assert.Equal(7, new Entity("kc_itemSku").FindByKey(skuRed).GetInt("nums"));
             Assert.Equal(1, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0} and alterNums = {1} and alterAvailableNums = {1} and beforeAvailableNums = {2}", skuRed, -3, 10));
+        }
+
+        [Fact]
+        public void StocktakeAuditInAWarehouseWithoutTheSkuCreatesItsRowWithTheCountedQuantity()
+        {
+            int id = SaveStockTake(whB, 0, 5);
+            DataGridView grid = new DataGridView();
+            grid.Columns.Add("id", "id");
+            grid.Columns.Add("code", "code");
+            grid.Rows.Add(id, "PD");
+
+            Assert.Empty((List<DataGridViewRow>)Internal(new StockTakeController(), "AuditStockList", new List<DataGridViewRow> { grid.Rows[0] }));
+
+            Entity row = new Entity("kc_warehouseItem").GetFirstByWhere("warehouseId = {0} and itemSkuId = {1}", whB, skuRed);
+            Assert.Equal(5, row.GetInt("nums"));
+            Assert.Equal(5, row.GetInt("availabeNums"));
         }
 
         [Fact]
@@ -217,6 +236,12 @@ namespace NetShop.Stock.Tests
             Assert.Equal(10, Stock(whA, skuBlue));
             Assert.Equal(2, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0}", skuRed));
             Assert.Single(Run(controller, "GetStockAdjustInfo", code, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), "已审核", false).Rows);
+
+            // Auditing the same transfer again moves nothing.
+            Assert.True(controller.Adudit(TransferId(code)));
+            Assert.Equal(6, Stock(whA, skuRed));
+            Assert.Equal(4, Stock(whB, skuRed));
+            Assert.Equal(2, new Entity("kc_stockChanges").GetCountByWhere("itemSkuId = {0}", skuRed));
 
             // 保存并审核
             SaveTransfer(controller, true);
