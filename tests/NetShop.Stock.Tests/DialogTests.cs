@@ -26,8 +26,8 @@ namespace NetShop.Stock.Tests
         public DialogTests()
         {
             savedUser = LoginOnLine.CurLoginUser;
-            user = "h5test" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = user, Sequence = "h5" };
+            user = "dialog-test" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = user, Sequence = "dialog-test" };
         }
 
         public void Dispose()
@@ -268,7 +268,7 @@ namespace NetShop.Stock.Tests
             table.Columns.Add("销售数量", typeof(int));
             table.Rows.Add("A001", 3);
             table.Rows.Add("A002", 5);
-            string path = Path.Combine(Path.GetTempPath(), "h5-export-" + Guid.NewGuid().ToString("N") + ".xls");
+            string path = Path.Combine(Path.GetTempPath(), "dialog-export-" + Guid.NewGuid().ToString("N") + ".xls");
             try
             {
                 using (ExportExcelForm form = new ExportExcelForm(table, " 货品销售排行"))
@@ -304,7 +304,7 @@ namespace NetShop.Stock.Tests
             table.Rows.Add("主仓库", "A001", "衬衫", "A001-R", "7", "99", "50", "45", "1");
             table.Rows.Add("主仓库", "A001", "衬衫", "A001-B", "3", "99", "50", "45", "0");
             table.Rows.Add("总计：", null, null, null, "10", "", "", "", "");
-            string path = Path.Combine(Path.GetTempPath(), "h5-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            string path = Path.Combine(Path.GetTempPath(), "dialog-import-" + Guid.NewGuid().ToString("N") + ".xls");
             try
             {
                 using (ExportExcelForm export = new ExportExcelForm(table, "库存列表"))

@@ -23,8 +23,8 @@ namespace NetShop.Stock.Tests
         public HostScreenTests()
         {
             savedUser = LoginOnLine.CurLoginUser;
-            user = "h8test" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = user, Sequence = "h8" };
+            user = "host-screen-test" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = user, Sequence = "host-screen-test" };
         }
 
         public void Dispose()

@@ -19,7 +19,7 @@ namespace NetShop.Stock.Tests
     /// </summary>
     public class MasterDataScreenTests : IDisposable
     {
-        private const string User = "j10b-screens";
+        private const string User = "master-screen-test";
         private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly LoginUser savedUser;
         private readonly MainForm main;
@@ -32,7 +32,7 @@ namespace NetShop.Stock.Tests
         {
             savedUser = LoginOnLine.CurLoginUser;
             main = Program.CreateMainForm();
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = User, Sequence = "j10b" };
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = User, Sequence = "master-screen-test" };
             main.Show();
             timer.Tick += AnswerDialogs;
             timer.Start();

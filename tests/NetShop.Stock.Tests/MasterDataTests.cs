@@ -18,12 +18,12 @@ namespace NetShop.Stock.Tests
     /// </summary>
     public class MasterDataTests
     {
-        private const string UserName = "j10-master-test";
+        private const string UserName = "master-test";
         private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
 
         public MasterDataTests()
         {
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "j10" };
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "master-test" };
         }
 
         private static int Insert(string table, params object[] columnsAndValues)
@@ -155,7 +155,7 @@ namespace NetShop.Stock.Tests
         public void SavedCodeRuleGivesTheNextCode()
         {
             // a new account's first code gives it every rule of the "system" account
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = "rule-" + tag, Sequence = "j10" };
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = "rule-" + tag, Sequence = "master-test" };
             CodeGenerator.GetNextCode(CodeRuleEnum.Provider);
             Assert.Equal(new Entity("kc_codeRule").GetCountByWhere("sszgUserName={0}", "system"), new Entity("kc_codeRule").GetCountByWhere("sszgUserName={0}", "rule-" + tag));
             Entity rule = new Entity("kc_codeRule").GetFirstByWhere("codeType={0} and sszgUserName={1}", (int)CodeRuleEnum.Provider, "rule-" + tag);

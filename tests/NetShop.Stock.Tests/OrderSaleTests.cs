@@ -21,7 +21,7 @@ namespace NetShop.Stock.Tests
     /// </summary>
     public class OrderSaleTests
     {
-        private const string UserName = "j12-sales";
+        private const string UserName = "order-sale-test";
 
         private readonly int shopId;
         private readonly int warehouseId;
@@ -29,7 +29,7 @@ namespace NetShop.Stock.Tests
 
         public OrderSaleTests()
         {
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "j12" };
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "order-sale-test" };
             new SaleCheckController().SetUserConfig("NetShopStock", "Basic", "allowNegativeStock", "false");
             shopId = new Random().Next(400000000, 500000000);
             Entity shop = new Entity("sys_shop");

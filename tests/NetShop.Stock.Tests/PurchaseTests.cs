@@ -20,7 +20,7 @@ namespace NetShop.Stock.Tests
     /// </summary>
     public class PurchaseTests
     {
-        private const string UserName = "j11-purchase";
+        private const string UserName = "purchase-test";
         private readonly PurchaseController purchaseController = new PurchaseController();
         private readonly PurchaseCheckController checkController = new PurchaseCheckController();
         private readonly int warehouseId;
@@ -30,7 +30,7 @@ namespace NetShop.Stock.Tests
 
         public PurchaseTests()
         {
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "j11" };
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "purchase-test" };
             warehouseId = DataConvert.ToInt(purchaseController.GetAllWarehouse().Rows[0]["id"]);
             Entity item = new Entity("kc_item2");
             item["code"] = code;

@@ -21,13 +21,13 @@ namespace NetShop.Stock.Tests
     /// </summary>
     public class ReportTests
     {
-        private readonly string user = "j14-report-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string user = "report-test-" + Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly DateTime dayStart = DateTime.Today;
         private readonly DateTime dayEnd = DateTime.Today.AddDays(1).AddSeconds(-1);
 
         public ReportTests()
         {
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = user, Sequence = "j14" };
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = user, Sequence = "report-test" };
         }
 
         private static string NewCode()

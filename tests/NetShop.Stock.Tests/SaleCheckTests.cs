@@ -21,7 +21,7 @@ namespace NetShop.Stock.Tests
     /// </summary>
     public class SaleCheckTests
     {
-        private const string UserName = "h7-sales-test";
+        private const string UserName = "sale-check-test";
 
         private int warehouseId;
         private int itemId;
@@ -30,7 +30,7 @@ namespace NetShop.Stock.Tests
 
         public SaleCheckTests()
         {
-            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "h7" };
+            LoginOnLine.CurLoginUser = new LoginUser { UserName = UserName, Sequence = "sale-check-test" };
             controller = new SaleCheckController();
             controller.SetUserConfig("NetShopStock", "Basic", "allowNegativeStock", "false");
             CreateStock(10);
