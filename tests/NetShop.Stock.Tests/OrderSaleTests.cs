@@ -39,12 +39,7 @@ namespace NetShop.Stock.Tests
             shop["isDelete"] = 0;
             shop["sszgUserName"] = UserName;
             shop.Insert();
-            Entity address = new Entity("bill_deliveryAddress");
-            address["shopId"] = shopId;
-            address["deliveryName"] = "发货人";
-            address["isDefault"] = 1;
-            address["sszgUserName"] = UserName;
-            address.Insert();
+            AddSenderAddress(shopId, "发货人", 1);
             Entity employee = new Entity("kc_employee");
             employee["code"] = NewCode("E");
             employee["name"] = "经办人";
@@ -83,6 +78,16 @@ namespace NetShop.Stock.Tests
             stock["availabeNums"] = 10;
             stock["modifyTime"] = DateTime.Now;
             stock.Insert();
+        }
+
+        private static Entity AddSenderAddress(int shop, string deliveryName, int isDefault)
+        {
+            Entity address = new Entity("bill_deliveryAddress");
+            address["shopId"] = shop;
+            address["deliveryName"] = deliveryName;
+            address["isDefault"] = isDefault;
+            address["sszgUserName"] = UserName;
+            return address.Insert();
         }
 
         private static string NewCode(string prefix)
@@ -212,18 +217,8 @@ namespace NetShop.Stock.Tests
         [Fact]
         public void MakingAnotherSenderAddressTheDefaultLeavesOtherShopsDefaultsAlone()
         {
-            Entity otherShop = new Entity("bill_deliveryAddress");
-            otherShop["shopId"] = shopId + 1;
-            otherShop["deliveryName"] = "别店发货人";
-            otherShop["isDefault"] = 1;
-            otherShop["sszgUserName"] = UserName;
-            otherShop.Insert();
-            Entity second = new Entity("bill_deliveryAddress");
-            second["shopId"] = shopId;
-            second["deliveryName"] = "第二发货人";
-            second["isDefault"] = 0;
-            second["sszgUserName"] = UserName;
-            second.Insert();
+            Entity otherShop = AddSenderAddress(shopId + 1, "别店发货人", 1);
+            Entity second = AddSenderAddress(shopId, "第二发货人", 0);
 
             using (EditDeliveryAddressFrom form = new EditDeliveryAddressFrom(0, shopId, "1"))
             {
