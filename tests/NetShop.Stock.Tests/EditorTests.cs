@@ -181,5 +181,52 @@ namespace NetShop.Stock.Tests
             Assert.True(new PurchaseCheckController().Adudit(ret.GetInt("id")));
             Assert.Equal(-2, new Entity("kc_itemSku").FindByKey(itemSkuId).GetInt("nums"));
         }
+
+        [Fact]
+        public void SpecEditorRenamesAfterACancelledEditAndDeletesARenamedProperty()
+        {
+            int itemId = CreateItem(NewCode("SP"));
+            SkuDTO spec = new SkuDTO { Name = NewCode("规格"), Info = "颜色+尺码", SkuPropertys = new List<SkuPropertyDTO>() };
+            spec.SkuPropertys.Add(new SkuPropertyDTO { Name = "颜色", SkuPropertyValues = new List<SkuPropertyValueDTO> { new SkuPropertyValueDTO { Name = "红" }, new SkuPropertyValueDTO { Name = "蓝" } } });
+            spec.SkuPropertys.Add(new SkuPropertyDTO { Name = "尺码", SkuPropertyValues = new List<SkuPropertyValueDTO> { new SkuPropertyValueDTO { Name = "S" } } });
+            Assert.Equal(string.Empty, new SkuController().SaveSku(spec, null, null));
+            Entity specRow = new Entity("kc_sku").FindByKey(spec.Id);
+            specRow["itemId"] = itemId;
+            specRow.UpdateByKey();
+            Entity itemSku = new ItemController().GetItemSkus(itemId)[0];
+            itemSku["skuPropertyName1"] = "颜色";
+            itemSku["skuPropertyValue1"] = "红";
+            itemSku.UpdateByKey();
+
+            using (AddOrEditSkuForm form = new AddOrEditSkuForm(spec.Id))
+            {
+                form.Show();
+                UserControl editor = (UserControl)Field(form, "skuEditUCL1");
+                TableLayoutPanel table = (TableLayoutPanel)Field(editor, "tableLayoutPanel1");
+                Button edit = (Button)Field(editor, "btnOk");
+                // 编辑, 取消, then 编辑 again: 颜色 becomes 色彩 and its value 红 becomes 赤.
+                edit.PerformClick();
+                ((Button)Field(editor, "btnCancel")).PerformClick();
+                edit.PerformClick();
+                table.Controls[1].Text = "色彩";
+                table.Controls[3].Controls[0].Text = "赤";
+                edit.PerformClick();
+                // 尺码 renamed to 大小, then its delete picture clicked.
+                edit.PerformClick();
+                table.Controls[5].Text = "大小";
+                edit.PerformClick();
+                Call(editor, "pic_Click_Del", table.Controls[4].Controls[0], EventArgs.Empty);
+                Assert.Equal(4, table.Controls.Count);
+
+                Call(form, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            SkuDTO saved = new SkuController().GetSkuDto(0, spec.Id);
+            Assert.Equal("色彩", Assert.Single(saved.SkuPropertys).Name);
+            itemSku = new Entity("kc_itemSku").FindByKey(itemSku.GetInt("id"));
+            Assert.Equal("色彩", itemSku.GetString("skuPropertyName1"));
+            Assert.Equal("赤", itemSku.GetString("skuPropertyValue1"));
+        }
     }
 }

@@ -359,10 +359,11 @@ namespace NetShop.Stock.Client
                 int rowCount=0;
                 // Each row adds four controls in a fixed order: Panel, name TextBox, Label,
                 // FlowLayoutPanel. propertyName is set by a row's name box and used by the
-                // FlowLayoutPanel that follows it.
+                // FlowLayoutPanel that follows it; picDel is set by the row's Panel and tagged by
+                // the name box.
+                PictureBox picDel = null;
                 foreach (Control item in this.tableLayoutPanel1.Controls)
                 {
-                    PictureBox picDel = null;
                     // FlowLayoutPanel derives from Panel, so it must be excluded here; only the
                     // plain Panel in the first cell of a row holds the delete picture at index 0.
                     if (item is Panel&&!(item is FlowLayoutPanel))
@@ -580,6 +581,13 @@ namespace NetShop.Stock.Client
         /// <param name="editState"></param>
         private void ReloadSkuDetail(EditStateEnum editState) 
         {
+            // Each row's name box and value flow, by the name on the row's delete picture, so the
+            // rebuilt boxes keep their DTOs.
+            Dictionary<string, Control[]> oldRows = new Dictionary<string, Control[]>();
+            for (int i = 0; i + 3 < this.tableLayoutPanel1.Controls.Count; i += 4)
+            {
+                oldRows[CommonUtil.DataConvert.ToString(this.tableLayoutPanel1.Controls[i].Controls[0].Tag)] = new Control[] { this.tableLayoutPanel1.Controls[i + 1], this.tableLayoutPanel1.Controls[i + 3] };
+            }
             this.tableLayoutPanel1.Controls.Clear();
             // The row count is reset from the dictionary, so it matches the rows rebuilt here.
             this._rowCount = this._property2Values.Count;
@@ -604,10 +612,14 @@ namespace NetShop.Stock.Client
                 panel.Controls.Add(pic);
                 this.tableLayoutPanel1.Controls.Add(panel);
 
-                // Boxes rebuilt here carry no DTO in Tag, unlike those built in InitionSkuDetail.
+                // The rebuilt boxes carry the DTOs of the boxes they replace (a value's by its
+                // place in the row), so a later rename is still recorded.
+                Control[] oldRow = null;
+                oldRows.TryGetValue(skuProperty.Key, out oldRow);
                 TextBox tbSkuPropertyName = new TextBox()
                 {
                     Text = skuProperty.Key,
+                    Tag = oldRow == null ? null : oldRow[0].Tag,
                     ReadOnly = true,
                     Size = new Size(50, 21),
                     BorderStyle = BorderStyle.FixedSingle
@@ -631,9 +643,11 @@ namespace NetShop.Stock.Client
                 TextBox tbValue = null;
                 foreach (string item in skuProperty.Value)
                 {
+                    int index = skuProperty.Value.IndexOf(item);
                     tbValue = new TextBox()
                     {
                         Text = item,
+                        Tag = oldRow != null && index < oldRow[1].Controls.Count ? oldRow[1].Controls[index].Tag : null,
                         ReadOnly = true,
                         Size = new Size(50, 21),
                         BorderStyle = BorderStyle.FixedSingle
