@@ -47,7 +47,7 @@ namespace NetShop.Stock.Tests
             new Entity("kc_itemSku").DeleteByWhere("itemId in (select id from kc_item2 where sszgUserName={0})", User);
             new Entity("kc_stockLocation").DeleteByWhere("warehouseId in (select id from kc_warehouse where sszgUserName={0})", User);
             new Entity("kc_employeeRole").DeleteByWhere("employeeId in (select id from kc_employee where sszgUserName={0})", User);
-            foreach (string table in new[] { "kc_customer", "bill_order", "kc_saleCheck", "sys_shop", "sp_item", "kc_warehouse", "kc_warehouseType", "kc_item2", "kc_role", "kc_employee", "kc_log", "kc_codeRule", "kc_codeRecord" })
+            foreach (string table in new[] { "kc_customer", "bill_order", "kc_saleCheck", "sys_shop", "sp_item", "kc_warehouse", "kc_warehouseType", "kc_item2", "kc_role", "kc_employee", "kc_provider", "kc_log", "kc_codeRule", "kc_codeRecord" })
             {
                 new Entity(table).DeleteByWhere("sszgUserName={0}", User);
             }
@@ -270,6 +270,23 @@ namespace NetShop.Stock.Tests
             Field<ToolStripButton>(ucl, "tsbRoleDelete").PerformClick();
             Assert.Contains(messages, m => m.Contains("有1个角色下有员工"));
             Assert.Equal(1, new Entity("kc_role").GetCountByWhere("id={0}", firstRole));
+        }
+
+        [Fact]
+        public void SupplierSelectedBeforeACancelledAddIsTheOneEdited()
+        {
+            Insert("kc_provider", "code", "P" + tag, "name", "供应商" + tag, "sszgUserName", User, "modifyTime", DateTime.Now);
+            UserControl ucl = Open("供应商");
+            Field<TextBox>(ucl, "txtSearchText").Text = "P" + tag;
+            Call(ucl, "btnRefresh_Click");
+            Select(Field<DataGridView>(ucl, "dgvProvider"), "code", "P" + tag);
+
+            On<AddOrEditProviderForm>(f => Click(f, "btnCancel"));
+            Field<ToolStripButton>(ucl, "tsbAdd").PerformClick();
+            string edited = null;
+            On<AddOrEditProviderForm>(f => { edited = Field<TextBox>(f, "txtCode").Text; Click(f, "btnCancel"); });
+            Field<ToolStripButton>(ucl, "tsbEdit").PerformClick();
+            Assert.Equal("P" + tag, edited);
         }
     }
 }

@@ -167,10 +167,10 @@ namespace NetShop.Stock.Client
 
         private void tsbAdd_Click(object sender, EventArgs e)
         {
-            // A zero id and an empty code are what the dialog gets for a new supplier. They also
-            // overwrite the fields for the current selection.
-            providerId = 0;
-            providerCode = "";
+            // A zero id and an empty code are what the dialog gets for a new supplier. These locals
+            // shadow the fields, so the current selection is kept for Edit and the tabs.
+            int providerId = 0;
+            string providerCode = "";
             AddOrEditProviderForm f = new AddOrEditProviderForm(providerId, providerCode);
             if (f.ShowDialog() == DialogResult.OK)
             {
