@@ -109,6 +109,27 @@ namespace NetShop.Stock.Tests
             throw new MissingMethodException(name);
         }
 
+        /// <summary>
+        /// Answers the next message box with the given button, as a user would.
+        /// </summary>
+        private static void AnswerMessageBox(DialogResult answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name.Contains("MessageBox") && form.Visible)
+                    {
+                        timer.Stop();
+                        form.DialogResult = answer;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
         private static DataTable Run(BaseController controller, string excCode, params object[] args)
         {
             controller.ExcCode = excCode;
@@ -218,6 +239,35 @@ namespace NetShop.Stock.Tests
             Entity row = new Entity("kc_warehouseItem").GetFirstByWhere("warehouseId = {0} and itemSkuId = {1}", whB, skuRed);
             Assert.Equal(5, row.GetInt("nums"));
             Assert.Equal(5, row.GetInt("availabeNums"));
+        }
+
+        [Fact]
+        public void StocktakeEditorKeepsTheCountsWhenAWarehouseSwitchOrARefreshIsCancelled()
+        {
+            using (AddOrEditStockTakeForm form = new AddOrEditStockTakeForm(0, whA))
+            {
+                form.IsSave = true;
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dgvWarehouseItem");
+                DataGridViewRow red = null;
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (DataConvert.ToInt(row.Cells["itemSkuId"].Value) == skuRed) red = row;
+                }
+                red.Cells["SkuRealNums"].Value = 7;
+                Internal(form, "dgvWarehouseItem_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["SkuRealNums"].Index, red.Index));
+
+                // 仓库 switched to B and Enter pressed in the search box, both answered 取消.
+                AnswerMessageBox(DialogResult.Cancel);
+                Field<ComboBox>(form, "cmbWareHouse").SelectedValue = whB;
+                AnswerMessageBox(DialogResult.Cancel);
+                Internal(form, "txtSearchText_KeyDown", form, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("7", Convert.ToString(red.Cells["SkuRealNums"].Value));
+
+                Internal(form, "btnSave_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal(0, new Entity("kc_stocktake").GetCountByWhere("warehouseId = {0}", whB));
+            Assert.Equal(1, new Entity("kc_stocktake").GetCountByWhere("warehouseId = {0}", whA));
         }
 
         [Fact]

@@ -269,14 +269,17 @@ namespace NetShop.Stock.Client
         /// </summary>
         private void cmbWareHouse_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The id follows the combo even if the prompt below is cancelled. In that case the
-            // grid is not reloaded, and a save uses this id.
-            this.currentWareHouseId = DataConvert.ToInt(this.cmbWareHouse.SelectedValue);
+            // When the prompt below is cancelled, the combo goes back to the warehouse whose counts
+            // the grid holds, and a save uses that warehouse.
             if(isEdit && MessageBox.Show("切换仓库后之前输入的盘点量和备注将丢失，你确定要切换吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
             {
+                this.cmbWareHouse.SelectedIndexChanged -= new System.EventHandler(this.cmbWareHouse_SelectedIndexChanged);
+                this.cmbWareHouse.SelectedValue = this.currentWareHouseId;
+                this.cmbWareHouse.SelectedIndexChanged += new System.EventHandler(this.cmbWareHouse_SelectedIndexChanged);
                 return;
             }
             isEdit = false;
+            this.currentWareHouseId = DataConvert.ToInt(this.cmbWareHouse.SelectedValue);
             // In edit mode the combo is disabled on load, but any change still reloads by
             // stock-take id.
             if (currentStockTakeId > 0)
@@ -404,8 +407,12 @@ namespace NetShop.Stock.Client
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Unlike btnSearch, Enter reloads without the discard prompt and leaves isEdit
-                // unchanged.
+                // As btnSearch, Enter asks before discarding the entered counts.
+                if(isEdit && MessageBox.Show("刷新后之前输入的盘点量和备注将丢失，你确定要切换吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+                {
+                    return;
+                }
+                isEdit = false;
                 if (currentStockTakeId > 0)
                 {
                     InitGridById();
