@@ -96,12 +96,13 @@ namespace NetShop.Stock.Tests
         }
 
         /// <summary>
-        /// A paid order waiting to ship (state 1), with one product line of the test SKU.
+        /// A paid order waiting to ship (state 1), with one product line of the test SKU; a new
+        /// id and code unless given.
         /// </summary>
-        private Entity AddOrder(int nums)
+        private Entity AddOrder(int nums, int id = 0, string code = null)
         {
-            int id = new Random().Next(500000000, 600000000);
-            string code = NewCode("O");
+            id = id == 0 ? new Random().Next(500000000, 600000000) : id;
+            code = code ?? NewCode("O");
             Entity order = new Entity("bill_order");
             order["id"] = id;
             order["orderCode"] = code;
@@ -175,7 +176,9 @@ namespace NetShop.Stock.Tests
         {
             new SaleCheckController().SetUserConfig("NetShopStock", "Basic", "deliverGoodsAfterReview", deliverGoodsAfterReview);
             Entity order = AddOrder(3);
-            List<Entity> orders = new List<Entity> { order };
+            // A second order whose code and id are the ends of the first one's.
+            Entity inner = AddOrder(1, order.GetInt("id") % 100000000, order.GetString("orderCode").Substring(1));
+            List<Entity> orders = new List<Entity> { order, inner };
 
             // OrderViewUCL.tsbOutSale_Click, then 保存并审核 in the dialog.
             using (AddOrEditSaleCheckForm form = new AddOrEditSaleCheckForm(0, string.Empty))
@@ -197,7 +200,8 @@ namespace NetShop.Stock.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
-            Assert.Equal(7, WarehouseNums());
+            Assert.Equal(6, WarehouseNums());
+            Assert.Equal(1, new Entity("bill_order").FindByKey(inner.GetInt("id")).GetInt("KcSaleCheckState"));
             Entity shipped = new Entity("bill_order").FindByKey(order.GetInt("id"));
             Assert.Equal(1, shipped.GetInt("KcSaleCheckState"));
             Assert.Equal((int)OrderState.已发货, shipped.GetInt("state"));
@@ -230,16 +234,19 @@ namespace NetShop.Stock.Tests
         }
 
         [Fact]
-        public void ReturnEditedBeforeAuditStillMarksItsOrderReturned()
+        public void ReturnEditedBeforeAuditMarksItsOrdersReturnedAndMovesTheStockOnce()
         {
             Entity order = AddOrder(2);
+            // A second order whose code and id are the ends of the first one's.
+            Entity inner = AddOrder(1, order.GetInt("id") % 100000000, order.GetString("orderCode").Substring(1));
+            List<Entity> orders = new List<Entity> { order, inner };
             string code = NewCode("TH");
             // OrderViewUCL.tsbInSale_Click, then 保存 in the dialog.
             using (AddOrEditSaleReturnForm form = new AddOrEditSaleReturnForm(0, string.Empty))
             {
                 form.IsSave = true;
-                form.getSkuItemData(new List<Entity> { order });
-                form.tempEntOrderList = new List<Entity> { order };
+                form.getSkuItemData(orders);
+                form.tempEntOrderList = orders;
                 form.Show();
                 Field<ComboBox>(form, "cmbWarehouseName").SelectedValue = warehouseId;
                 Field<TextBox>(form, "txtCode").Text = code;
@@ -255,10 +262,18 @@ namespace NetShop.Stock.Tests
                 Field<TextBox>(edit, "txtRemark").Text = "改过备注";
                 Click(edit, "btnSave_Click");
             }
-            Assert.True(new SaleReturnController().Adudit(id));
+            SaleReturnController controller = new SaleReturnController();
+            Assert.True(controller.Adudit(id));
 
-            Assert.Equal(12, WarehouseNums());
+            Assert.Equal(13, WarehouseNums());
             Assert.Equal(2, new Entity("bill_order").FindByKey(order.GetInt("id")).GetInt("KcSaleCheckState"));
+            Assert.Equal(2, new Entity("bill_order").FindByKey(inner.GetInt("id")).GetInt("KcSaleCheckState"));
+            // Audited again, then undone twice: the stock moves once each way.
+            Assert.True(controller.Adudit(id));
+            Assert.Equal(13, WarehouseNums());
+            Assert.True(controller.RAdudit(id));
+            Assert.True(controller.RAdudit(id));
+            Assert.Equal(10, WarehouseNums());
         }
     }
 }

@@ -286,6 +286,20 @@ namespace NetShop.Stock.Tests
         }
 
         [Fact]
+        public void ReturnBillLineWithoutSkuRowsIsListedWithItsOwnQuantity()
+        {
+            SaleReturnController returns = new SaleReturnController();
+            SaleCheckDTO dto = new SaleCheckDTO { Code = NewCode("XT"), CheckType = 2, CreateTime = DateTime.Now, WarehouseId = warehouseId, WarehouseName = "出库测试仓" };
+            SaleCheckItemDTO line = new SaleCheckItemDTO { ItemId = itemId, Nums = -1, Price = 5m, Amount = -5m };
+            Assert.True(returns.SaleCheckSave(dto, new List<SaleCheckItemDTO> { line }, new Dictionary<int, List<ItemSkuDTO>>()));
+
+            // KcSaleReturnUCL lists the lines of the selected bill.
+            DataTable lines = returns.GetSaleCheckItemList(new Entity("kc_saleCheck").GetFirstByWhere("code = {0}", dto.Code).GetInt("id"));
+            Assert.Single(lines.Rows);
+            Assert.Equal(-1, DataConvert.ToInt(lines.Rows[0]["nums"]));
+        }
+
+        [Fact]
         public void PrintGivesOneRecordPerSkuLineAndMarksTheBillPrinted()
         {
             Entity order = new Entity("bill_order");

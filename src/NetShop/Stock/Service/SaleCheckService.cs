@@ -789,7 +789,7 @@ namespace NetShop.Stock.Service
                     Entity entItem = entItemSku == null ? null : new Entity("kc_item2").FindByKey(entItemSku.GetInt("itemId"));
                     if (entItem == null)
                     {
-                        if (failOrderCode.IndexOf(orderCode + ",") < 0)
+                        if (("," + failOrderCode).IndexOf("," + orderCode + ",") < 0)
                         {
                             failOrderCode += orderCode + ",";
                         }
@@ -797,7 +797,7 @@ namespace NetShop.Stock.Service
                         codeAndNameList.Add("商品名称：" + e.GetString("productName") + ",商家编码：" + outerCode);
                         continue;
                     }
-                    if (sucOrderCode.IndexOf(orderCode + ",") < 0)
+                    if (("," + sucOrderCode).IndexOf("," + orderCode + ",") < 0)
                     {
                         sucOrderCode += orderCode + ",";
                         sucOrderId += entOrder.GetString("id") + ",";

@@ -578,8 +578,11 @@ namespace NetShop.Stock.Service
                 dr["shortName"] = entItem.GetString("shortName");
                 dr["unitName"] = entItem.GetString("unitName");
 
-                dr["skuCode"] = entItemSku.GetString("code");
-                dr["skuInfoName"] = entItemSku.GetString("skuInfoName");
+                if (entItemSku != null)
+                {
+                    dr["skuCode"] = entItemSku.GetString("code");
+                    dr["skuInfoName"] = entItemSku.GetString("skuInfoName");
+                }
                 dr["discount"] = "";
 
                 // itemSkuId is 0 when the joined SKU columns are empty, which marks a row that
@@ -759,7 +762,8 @@ namespace NetShop.Stock.Service
         private void Adudit(IDbHelper dbhelper, int saleCheckId)
         {
             Entity entSaleCheckIn = new Entity("kc_saleCheck", dbhelper).FindByKey(saleCheckId);
-            if (entSaleCheckIn != null)
+            // Only an unaudited bill (state 0) is audited, so its stock moves once.
+            if (entSaleCheckIn != null && entSaleCheckIn.GetInt("state") == 0)
             {
                 /*单据状态修改*/
                 if (!string.IsNullOrEmpty(entSaleCheckIn.GetString("sourceIds")))
@@ -885,12 +889,12 @@ namespace NetShop.Stock.Service
         /// </summary>
         public bool RAdudit(int saleCheckId)
         {
-            // The bill and its lines are read before the transaction starts. The state is not
-            // checked, so undoing a bill that was never audited still adds stock back.
+            // The bill and its lines are read before the transaction starts. Only an audited bill
+            // (state 1) is undone, so stock is added back once.
             Entity entSaleCheckIn = new Entity("kc_saleCheck").FindByKey(saleCheckId);
 
 
-            if (entSaleCheckIn != null)
+            if (entSaleCheckIn != null && entSaleCheckIn.GetInt("state") == 1)
             {
                 IList<Entity> entSCheckItemList = new Entity("kc_saleCheckItem").FindByWhere("saleCheckId = {0}", saleCheckId);
                 if (entSCheckItemList != null && entSCheckItemList.Count > 0)
@@ -1224,13 +1228,13 @@ namespace NetShop.Stock.Service
                             Entity entItem = new Entity("kc_item2").FindByKey(entitemSku.GetInt("itemId"));
                             if (entItem != null)
                             {
-                                // Order codes are added at most once by substring check, so a code
-                                // contained in another already listed is not added again.
-                                if (sucOrderCode.IndexOf(e.GetString("orderCode")) < 0)
+                                // Order codes and ids are added at most once; each is compared
+                                // with the whole entries of the comma list.
+                                if (("," + sucOrderCode).IndexOf("," + e.GetString("orderCode") + ",") < 0)
                                 {
                                     sucOrderCode += e.GetString("orderCode") + ",";
                                 }
-                                if (sucOrderId.IndexOf(e.GetString("bill_order_id")) < 0)
+                                if (("," + sucOrderId).IndexOf("," + e.GetString("bill_order_id") + ",") < 0)
                                 {
                                     sucOrderId += e.GetString("bill_order_id") + ",";
 
@@ -1347,7 +1351,7 @@ namespace NetShop.Stock.Service
                             {
                                 // Failed order codes are collected once each, and every unmatched
                                 // product is listed with its name and the code that was tried.
-                                if (failOrderCode.IndexOf(e.GetString("orderCode")) < 0)
+                                if (("," + failOrderCode).IndexOf("," + e.GetString("orderCode") + ",") < 0)
                                 {
                                     failOrderCode += e.GetString("orderCode") + ",";
                                 }
@@ -1358,7 +1362,7 @@ namespace NetShop.Stock.Service
                         else
                         {
 
-                            if (failOrderCode.IndexOf(e.GetString("orderCode")) < 0)
+                            if (("," + failOrderCode).IndexOf("," + e.GetString("orderCode") + ",") < 0)
                             {
                                 failOrderCode += e.GetString("orderCode") + ",";
                             }
@@ -1387,11 +1391,11 @@ namespace NetShop.Stock.Service
                                 Entity entItem = new Entity("kc_item2").FindByKey(entitemSku.GetInt("itemId"));
                                 if (entItem != null)
                                 {
-                                    if (sucOrderCode.IndexOf(e.GetString("orderCode")) < 0)
+                                    if (("," + sucOrderCode).IndexOf("," + e.GetString("orderCode") + ",") < 0)
                                     {
                                         sucOrderCode += e.GetString("orderCode") + ",";
                                     }
-                                    if (sucOrderId.IndexOf(e.GetString("bill_order_id")) < 0)
+                                    if (("," + sucOrderId).IndexOf("," + e.GetString("bill_order_id") + ",") < 0)
                                     {
                                         sucOrderId += e.GetString("bill_order_id") + ",";
 
@@ -1493,7 +1497,7 @@ namespace NetShop.Stock.Service
                                 }
                                 else
                                 {
-                                    if (failOrderCode.IndexOf(e.GetString("orderCode")) < 0)
+                                    if (("," + failOrderCode).IndexOf("," + e.GetString("orderCode") + ",") < 0)
                                     {
                                         failOrderCode += e.GetString("orderCode") + ",";
                                     }
@@ -1503,7 +1507,7 @@ namespace NetShop.Stock.Service
                             }
                             else
                             {
-                                if (failOrderCode.IndexOf(e.GetString("orderCode")) < 0)
+                                if (("," + failOrderCode).IndexOf("," + e.GetString("orderCode") + ",") < 0)
                                 {
                                     failOrderCode += e.GetString("orderCode") + ",";
                                 }
