@@ -407,20 +407,8 @@ namespace NetShop.Stock.Client
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // As btnSearch, Enter asks before discarding the entered counts.
-                if(isEdit && MessageBox.Show("刷新后之前输入的盘点量和备注将丢失，你确定要切换吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
-                {
-                    return;
-                }
-                isEdit = false;
-                if (currentStockTakeId > 0)
-                {
-                    InitGridById();
-                }
-                else
-                {
-                    BindGrid();
-                }
+                // Enter refreshes as btnSearch does, asking before discarding the entered counts.
+                this.btnSearch_Click(sender, e);
             }
         }
     }
